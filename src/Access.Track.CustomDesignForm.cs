@@ -1,0 +1,48 @@
+using System;
+using DevExpress.XtraReports.UserDesigner;
+
+namespace Access.Track
+{
+	public class CustomDesignForm : XRDesignFormExBase
+	{
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public CustomDesignForm()
+		{
+			// Designer setup waits for Load rather than running at construction.
+			this.Load += (object sender, EventArgs e) => this.InitializeDesigner();
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			// Only on explicit disposal; managed objects are not touched during finalization.
+			if (disposing)
+			{
+				XRDesignPanel designPanel;
+				// The design panel is disposed before base disposal, so the design surface is
+				// released when the window closes. It may be null, so it is checked first.
+				designPanel = base.DesignPanel;
+				if (designPanel != null)
+				{
+					designPanel.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void InitializeDesigner()
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void SaveLayout()
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void RestoreLayout()
+		{
+		}
+	}
+}

@@ -1,0 +1,80 @@
+using System.ComponentModel;
+using AccessLogic;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+
+namespace Access.Track
+{
+    [ToolboxItem(false)]
+    public partial class HolidayPopUpData : XtraUserControl
+    {
+        /// <summary>
+        /// Id of the holiday in this tab. For a new holiday it is null, set after addDataToForm has
+        /// received "-1".
+        /// </summary>
+        public string idHoliday;
+        /// <summary>
+        /// Keeps the tab page and the pop-up that owns it, which provides delTabPage.
+        /// </summary>
+        private XtraTabPage tabPage;
+        private HolidayPopUp HoliPopUp;
+        private int selectedYear;
+        private FormMain main;
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonSave;
+        private DevExpress.XtraEditors.MemoEdit memoEditDescription;
+        private DevExpress.XtraEditors.TextEdit textEditName;
+        private DevExpress.XtraEditors.CheckEdit checkEditFixed;
+        private DevExpress.XtraEditors.TextEdit textEditYear;
+        private DevExpress.XtraEditors.TextEdit textEditDay;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDel;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditMonth;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider dxErrorProvider1;
+
+        public HolidayPopUpData(AccessTrack acTrackRef, FormMain main)
+        {
+            InitializeComponent();
+
+            this.atAccessTrack = acTrackRef;
+            this.main = main;
+        }
+
+        //Carga los datos del festivo en la ficha
+        public void addDataToForm(string id, int day, int month, int year, bool fixe, string name, string desc, XtraTabPage tab, HolidayPopUp hpop)
+        {
+            this.idHoliday = id;
+            this.tabPage = tab;
+            this.HoliPopUp = hpop;
+            this.selectedYear = year;
+
+            textEditDay.Text = day.ToString();
+            // month is 1-based and the combo index 0-based, so month 3 selects index 2. A month
+            // outside 1 to 12 gives an index outside the list.
+            comboBoxEditMonth.SelectedIndex = month - 1;
+            textEditYear.Text = year.ToString();
+            checkEditFixed.Checked = fixe;
+            textEditName.Text = name;
+            memoEditDescription.Text = desc;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
