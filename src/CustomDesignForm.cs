@@ -3,28 +3,13 @@ using DevExpress.XtraReports.UserDesigner;
 namespace Access.Track
 {
 	/// <summary>
-	/// Report designer window; layout saving and restoring go through the overrides below.
+	/// Report designer window; layout saving and restoring go through the overrides in
+	/// CustomDesignForm.2.cs.
 	/// </summary>
-	public class CustomDesignForm : XRDesignFormExBase
+	public partial class CustomDesignForm : XRDesignFormExBase
 	{
-		public CustomDesignForm()
-		{
-		}
+		private System.ComponentModel.IContainer components = null;
 
-		protected override void Dispose(bool disposing)
-		{
-		}
-
-		private void InitializeComponent()
-		{
-		}
-
-		protected override void SaveLayout()
-		{
-		}
-
-		protected override void RestoreLayout()
-		{
-		}
+		private ExtraReportEditors ExtraReportEditor;
 	}
 }

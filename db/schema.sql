@@ -1,0 +1,1 @@
+-- The tables the program's jobs read and write, created when missing.

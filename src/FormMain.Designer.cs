@@ -1,0 +1,66 @@
+namespace Access.Track
+{
+    partial class FormMain
+    {
+        public LocalizedRibbonControl ribbonControl1;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageMain;
+        public DevExpress.XtraEditors.PanelControl mainPanel;
+        private DevExpress.XtraEditors.PanelControl containerInfoView;
+        private DevExpress.XtraEditors.PanelControl panelDetailEditor;
+        public HelpMenu helpMenu;
+
+        private void InitializeComponent()
+        {
+            this.ribbonControl1 = new Access.Track.LocalizedRibbonControl();
+            this.ribbonPageMain = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.mainPanel = new DevExpress.XtraEditors.PanelControl();
+            this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
+            this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
+            this.helpMenu = new Access.Track.HelpMenu();
+            this.SuspendLayout();
+            // 
+            // ribbonControl1
+            // 
+            this.ribbonControl1.Name = "ribbonControl1";
+            this.ribbonControl1.Pages.Add(this.ribbonPageMain);
+            // 
+            // ribbonPageMain
+            // 
+            this.ribbonPageMain.Name = "ribbonPageMain";
+            this.ribbonPageMain.Text = "Início";
+            // 
+            // mainPanel
+            // 
+            this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainPanel.Name = "mainPanel";
+            // 
+            // containerInfoView
+            // 
+            this.containerInfoView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.containerInfoView.Name = "containerInfoView";
+            // 
+            // panelDetailEditor
+            // 
+            this.panelDetailEditor.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panelDetailEditor.Name = "panelDetailEditor";
+            this.panelDetailEditor.Visible = false;
+            this.panelDetailEditor.Width = 440;
+            // 
+            // helpMenu
+            // 
+            this.helpMenu.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.helpMenu.Name = "helpMenu";
+            // 
+            // FormMain
+            // 
+            this.ClientSize = new System.Drawing.Size(1200, 800);
+            this.Controls.Add(this.mainPanel);
+            this.Controls.Add(this.panelDetailEditor);
+            this.Controls.Add(this.helpMenu);
+            this.Controls.Add(this.ribbonControl1);
+            this.Name = "FormMain";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.ResumeLayout(false);
+        }
+    }
+}

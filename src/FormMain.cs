@@ -1,0 +1,56 @@
+using System;
+using System.Windows.Forms;
+using AccessLogic;
+using DevExpress.XtraEditors;
+
+namespace Access.Track
+{
+    /// <summary>
+    /// The main window: the ribbon opens each screen in the info view of the main area; an editor opens
+    /// in the detail area beside it. Opened only by a valid licence.
+    /// </summary>
+    public partial class FormMain : FormDefault
+    {
+        public WorkspaceManager workspaceManager = new WorkspaceManager();
+        public Logger Log = new Logger();
+
+        public FormMain(AccessTrack acTrackRef)
+        {
+            InitializeComponent();
+
+            this._acTrackRef = acTrackRef;
+            this._acTrackRef.FormMain = this;
+            this.ribbonControl1.AccessTrack = acTrackRef;
+            this.workspaceManager.AddModuleScreen("InfoView", this.containerInfoView);
+        }
+
+        public AccessTrack AccessTrack { get { return this._acTrackRef; } }
+
+        /// <summary>
+        /// Shows a screen in the info view of the main area; an EmptyViewInfo leaves it empty.
+        /// </summary>
+        public void setContainerInfoView(Control view)
+        {
+            this.containerInfoView.Controls.Clear();
+            view.Dock = DockStyle.Fill;
+            this.containerInfoView.Controls.Add(view);
+            this.workspaceManager.PresentModuleScreen("InfoView", this.mainPanel);
+        }
+
+        /// <summary>
+        /// Shows an editor in the detail area; an emtpyControl closes the area.
+        /// </summary>
+        public void setDetailEditorServices(Control editor)
+        {
+            this.panelDetailEditor.Controls.Clear();
+            editor.Dock = DockStyle.Fill;
+            this.panelDetailEditor.Controls.Add(editor);
+            this.panelDetailEditor.Visible = !(editor is emtpyControl);
+        }
+
+        public void ShowWarningDialog(string text)
+        {
+            XtraMessageBox.Show(text, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+    }
+}

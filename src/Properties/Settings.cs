@@ -1,0 +1,40 @@
+using System.Configuration;
+using System.Drawing;
+
+namespace Access.Track.Properties
+{
+    /// <summary>
+    /// The program's settings: the application settings come from App.config, the user settings are
+    /// kept per user.
+    /// </summary>
+    internal sealed partial class Settings : ApplicationSettingsBase
+    {
+        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default { get { return defaultInstance; } }
+
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("Server=127.0.0.1;Port=3306;Database=accesstrack;User ID=accesstrack;Password=accesstrack")]
+        public string ConnectionString { get { return (string)this["ConnectionString"]; } }
+
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("http://127.0.0.1/licence/ActivationService.asmx")]
+        public string LicenceServiceUrl { get { return (string)this["LicenceServiceUrl"]; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string LicenceKey { get { return (string)this["LicenceKey"]; } set { this["LicenceKey"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Control")]
+        public Color BackColor { get { return (Color)this["BackColor"]; } set { this["BackColor"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("ControlText")]
+        public Color FontColor { get { return (Color)this["FontColor"]; } set { this["FontColor"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("8.25")]
+        public float FontSize { get { return (float)this["FontSize"]; } set { this["FontSize"] = value; } }
+    }
+}
