@@ -4,6 +4,10 @@ namespace Access.Track
     {
         public LocalizedRibbonControl ribbonControl1;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageMain;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupConfiguration;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupEmployees;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupVisitors;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupDashboards;
         public DevExpress.XtraEditors.PanelControl mainPanel;
         private DevExpress.XtraEditors.PanelControl containerInfoView;
         private DevExpress.XtraEditors.PanelControl panelDetailEditor;
@@ -13,6 +17,10 @@ namespace Access.Track
         {
             this.ribbonControl1 = new Access.Track.LocalizedRibbonControl();
             this.ribbonPageMain = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupConfiguration = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroupEmployees = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroupVisitors = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroupDashboards = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.mainPanel = new DevExpress.XtraEditors.PanelControl();
             this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
             this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
@@ -26,8 +34,19 @@ namespace Access.Track
             // 
             // ribbonPageMain
             // 
+            this.ribbonPageMain.Groups.Add(this.ribbonPageGroupConfiguration);
+            this.ribbonPageMain.Groups.Add(this.ribbonPageGroupEmployees);
+            this.ribbonPageMain.Groups.Add(this.ribbonPageGroupVisitors);
+            this.ribbonPageMain.Groups.Add(this.ribbonPageGroupDashboards);
             this.ribbonPageMain.Name = "ribbonPageMain";
             this.ribbonPageMain.Text = "Início";
+            // 
+            // ribbonPageGroups
+            // 
+            this.ribbonPageGroupConfiguration.Text = "Configuração";
+            this.ribbonPageGroupEmployees.Text = "Colaboradores";
+            this.ribbonPageGroupVisitors.Text = "Visitantes e clientes";
+            this.ribbonPageGroupDashboards.Text = "Painéis";
             // 
             // mainPanel
             // 

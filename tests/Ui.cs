@@ -38,6 +38,20 @@ namespace Access.Track.Tests
             return main;
         }
 
+        /// <summary>Clicks a ribbon button of the main window and returns the screen it shows in the info view.</summary>
+        public static T Open<T>(FormMain main, string ribbonButton) where T : Control
+        {
+            Get<DevExpress.XtraBars.BarItem>(main, ribbonButton).PerformClick();
+            Application.DoEvents();
+            return Shown<T>(main);
+        }
+
+        /// <summary>The screen shown in the info view of the main window.</summary>
+        public static T Shown<T>(FormMain main) where T : Control
+        {
+            return (T)Get<Control>(main, "containerInfoView").Controls[0];
+        }
+
         public static T Get<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)

@@ -16,6 +16,7 @@ namespace AccessLogic
         public AccessTrack(string connectionString)
         {
             this.ConnectionString = connectionString;
+            DataLayer.DataObject.ConnectionString = connectionString;
             this.RM = new ResourceManager("Access.Track.Resources.Language", typeof(AccessTrack).Assembly);
             this.CurrentCulture = new CultureInfo("pt-PT");
         }
