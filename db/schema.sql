@@ -1,1 +1,13 @@
 -- The tables the program's jobs read and write, created when missing.
+
+-- The devices the program knows (card readers, terminals, counters, ticket printers), each on the
+-- computer it is attached to. A job that needs more of a device adds its columns here with
+-- ALTER TABLE Devices ADD COLUMN IF NOT EXISTS.
+CREATE TABLE IF NOT EXISTS Devices (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Type VARCHAR(50) NOT NULL DEFAULT '',
+  Computer VARCHAR(100) NOT NULL DEFAULT '',
+  Address VARCHAR(200) NOT NULL DEFAULT '',
+  Enabled TINYINT(1) NOT NULL DEFAULT 1
+);
