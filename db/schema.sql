@@ -11,3 +11,21 @@ CREATE TABLE IF NOT EXISTS Devices (
   Address VARCHAR(200) NOT NULL DEFAULT '',
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The articles (tickets) sold to clients; ArtType is one of the ticket types of the devices.
+CREATE TABLE IF NOT EXISTS ClientArticles (
+  ArtId VARCHAR(36) PRIMARY KEY,
+  ArtName VARCHAR(100) NOT NULL,
+  ArtNumber VARCHAR(50) NOT NULL DEFAULT '',
+  ArtPrice DECIMAL(10,2) NOT NULL DEFAULT 0,
+  ArtType VARCHAR(50) NOT NULL DEFAULT '',
+  ArtEntryNumber INT NOT NULL DEFAULT 1,
+  Imagem LONGBLOB NULL
+);
+
+-- A ticket device: the ticket types it accepts (comma-separated), the printers of its four buttons.
+ALTER TABLE Devices ADD COLUMN IF NOT EXISTS SPEAccessor VARCHAR(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PrinterNameButton1 VARCHAR(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PrinterNameButton2 VARCHAR(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PrinterNameButton3 VARCHAR(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PrinterNameButton4 VARCHAR(100) NOT NULL DEFAULT '';

@@ -6,20 +6,15 @@ using System.Data;
 
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using DevExpress.LookAndFeel;
 
 using Logic = AccessLogic;
-using Defs = CardLib.Defines;
 using Data = DataLayer;
 
 using System.IO;
 using System.ComponentModel;
 
-using Utils = Common.Utils;
 using Access.Track;
 using AccessLogic;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 
 namespace Access.Track {
@@ -81,13 +76,119 @@ namespace Access.Track {
 		/// Required designer variable.
 		/// </summary>
 		private IContainer components;
+
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.groupControlAddEmployee = new DevExpress.XtraEditors.GroupControl();
+			this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+			this.simpleButtonSave = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonAddPhoto = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonCleanPhoto = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonBackUser = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonFrontUser = new DevExpress.XtraEditors.SimpleButton();
+			this.labelControlAddCompleteName = new DevExpress.XtraEditors.LabelControl();
+			this.pictureBoxPhotoAddPhoto = new System.Windows.Forms.PictureBox();
+			this.textEditAddName = new DevExpress.XtraEditors.TextEdit();
+			this.textEditNumber = new DevExpress.XtraEditors.TextEdit();
+			this.spinEditPrice = new DevExpress.XtraEditors.SpinEdit();
+			this.lookUpEditArticlesType = new DevExpress.XtraEditors.LookUpEdit();
+			this.spinEditEntryNumber = new DevExpress.XtraEditors.SpinEdit();
+			this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
+			this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlGroup15 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem22 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem23 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem44 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem68 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItemCode = new DevExpress.XtraLayout.LayoutControlItem();
+			this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem8 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.groupControlAddEmployee.Controls.Add(this.layoutControl1);
+			this.groupControlAddEmployee.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupControlAddEmployee.Text = "Artigo";
+			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.layoutControl1.Root = this.layoutControlGroup1;
+			this.simpleButtonSave.Text = "Gravar";
+			this.simpleButtonSave.Click += new System.EventHandler(this.simpleButtonSave_Click);
+			this.simpleButtonCancel.Text = "Cancelar";
+			this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+			this.simpleButtonAddPhoto.Text = "Adicionar foto";
+			this.simpleButtonAddPhoto.Click += new System.EventHandler(this.simpleButtonAddPhoto_Click);
+			this.simpleButtonCleanPhoto.Text = "Limpar foto";
+			this.simpleButtonCleanPhoto.Click += new System.EventHandler(this.simpleButtonCleanPhoto_Click);
+			this.simpleButtonBackUser.Text = "Ajuda";
+			this.simpleButtonBackUser.Click += new System.EventHandler(this.simpleButtonBackUser_Click);
+			this.simpleButtonFrontUser.Text = "Artigo";
+			this.simpleButtonFrontUser.Click += new System.EventHandler(this.simpleButtonFrontUser_Click);
+			this.labelControlAddCompleteName.Text = "O nome e o número do artigo são obrigatórios.";
+			this.pictureBoxPhotoAddPhoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+			this.textEditNumber.Validating += new System.ComponentModel.CancelEventHandler(this.NonNumberEntered_Validating);
+			this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlItem23,
+			this.layoutControlItem22,
+			this.emptySpaceItem2,
+			this.layoutControlGroup15,
+			this.layoutControlGroup2,
+			this.layoutControlItem68,
+			this.emptySpaceItem8,
+			this.layoutControlItem6});
+			this.layoutControlItem23.Control = this.simpleButtonFrontUser;
+			this.layoutControlItem22.Control = this.simpleButtonBackUser;
+			this.layoutControlItem22.Location = new System.Drawing.Point(100, 0);
+			this.emptySpaceItem2.Location = new System.Drawing.Point(200, 0);
+			this.layoutControlGroup15.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlItem7,
+			this.layoutControlItem44,
+			this.layoutControlItem1,
+			this.layoutControlItem4,
+			this.layoutControlItemCode,
+			this.layoutControlItem2,
+			this.layoutControlItem5,
+			this.layoutControlItem8});
+			this.layoutControlGroup15.Text = "Dados do artigo";
+			this.layoutControlItem7.Control = this.pictureBoxPhotoAddPhoto;
+			this.layoutControlItem44.Control = this.simpleButtonAddPhoto;
+			this.layoutControlItem1.Control = this.simpleButtonCleanPhoto;
+			this.layoutControlItem1.Location = new System.Drawing.Point(100, 0);
+			this.layoutControlItem4.Control = this.textEditAddName;
+			this.layoutControlItem4.Text = "Nome";
+			this.layoutControlItemCode.Control = this.textEditNumber;
+			this.layoutControlItemCode.Text = "Número";
+			this.layoutControlItem2.Control = this.spinEditPrice;
+			this.layoutControlItem2.Text = "Preço";
+			this.layoutControlItem5.Control = this.lookUpEditArticlesType;
+			this.layoutControlItem5.Text = "Tipo de bilhete";
+			this.layoutControlItem8.Control = this.spinEditEntryNumber;
+			this.layoutControlItem8.Text = "Entradas";
+			this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlItem3});
+			this.layoutControlGroup2.Text = "Ajuda";
+			this.layoutControlGroup2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+			this.layoutControlItem3.Control = this.labelControlAddCompleteName;
+			this.layoutControlItem68.Control = this.simpleButtonSave;
+			this.emptySpaceItem8.Location = new System.Drawing.Point(100, 0);
+			this.layoutControlItem6.Control = this.simpleButtonCancel;
+			this.layoutControlItem6.Location = new System.Drawing.Point(200, 0);
+			this.Controls.Add(this.groupControlAddEmployee);
+			this.Load += new System.EventHandler(this.ArticlesDetails_Load);
+		}
 		#endregion
 
 		#region Constructors
 		/// <summary>
-		/// Reads every article once, when the control is built, so the name and number checks in
-		/// save compare against this snapshot and not against rows saved later. It also fills the
-		/// type lookup. Each table is kept only when its request returns more than zero.
+		/// Reads every article when the control is built, and again each time AddArticlesDataToForm
+		/// opens one, so the name and number checks in save compare against the rows saved so far.
+		/// It also fills the type lookup. Each table is kept only when its request returns more than zero.
 		/// </summary>
 		public ArticlesDetails(Logic.AccessTrack acTrackRef) {
 			InitializeComponent();
@@ -101,7 +202,7 @@ namespace Access.Track {
 			// Load all articles
 			Data.Article articleList = new Data.Article(false);
 			String s = "";
-			int l = articleList.Request(ref s);
+			int l = articleList.Request(out s);
 			if (l < 0) {
 				if (s == null)
 					s = "";
@@ -371,7 +472,8 @@ namespace Access.Track {
 		}
 
 		private void simpleButtonCancel_Click(object sender, EventArgs e) {
-
+			this.main.workspaceManager.PresentModuleScreen("InfoView", this.main.mainPanel);
+			this.main.showArticles.RefreshData();
 		}
 
 		private void simpleButtonAddPhoto_Click(object sender, EventArgs e) {
@@ -424,7 +526,7 @@ namespace Access.Track {
 		private void simpleButtonCleanPhoto_Click(object sender, EventArgs e) {
 
 			// The relative path is resolved against the current working directory.
-			this.pictureBoxPhotoAddPhoto.Image = Image.FromFile("..\\..\\Resources\\todosNovo\\person.png");
+			this.pictureBoxPhotoAddPhoto.Image = Image.FromFile(Path.Combine("..", "..", "Resources", "todosNovo", "person.png"));
 			photo = new Bitmap(1, 1);
 			photoFileName = "";
 
@@ -434,7 +536,7 @@ namespace Access.Track {
 		private void flushEditText(String type) {
 			// Resets the fields to their defaults: number "2", price 0, entries 1, and a blank
 			// type.
-			this.pictureBoxPhotoAddPhoto.Image = Image.FromFile("..\\..\\Resources\\todosNovo\\person.png");
+			this.pictureBoxPhotoAddPhoto.Image = Image.FromFile(Path.Combine("..", "..", "Resources", "todosNovo", "person.png"));
 
 			this.textEditAddName.Text = "";
 			this.textEditNumber.Text = "2";
@@ -449,18 +551,26 @@ namespace Access.Track {
 
 		// Populate Article details data und flush Article details
 		public int AddArticlesDataToForm(string id) {
+			// An empty id opens a new article; save then inserts it, else it updates this one.
+			this._idArticle = id;
+			this.edit = id.Length > 0;
+			this.flushEditText(id);
+			Data.Article articleList = new Data.Article(false);
+			articleList.Request(out string listed);
+			this.articles = articleList.Response();
 
 			// Load Article values getting its ID
 			Data.Article articleDetail = new Data.Article(false);
 			articleDetail.SetId(id);
 			String s = "";
 			// Returns 0 when a row was loaded, 2 when the request succeeded but ClientArticles is
-			// empty, and 1 when the request returns zero or less. In cases 1 and 2 no field is
-			// touched.
+			// empty, and 1 when the request returns zero or less. In cases 1 and 2 the fields keep
+			// the defaults of flushEditText.
 			int l = articleDetail.RequestValuesFromID(ref s);
 			if (l < 0) {
 				if (s == null)
 					s = "";
+				return 1;
 			} else if (l > 0) {
 				DataSet articleDetailds = new DataSet();
 				articleDetailds = articleDetail.ResponseValuesDataSet();
@@ -481,7 +591,7 @@ namespace Access.Track {
 
 						this.pictureBoxPhotoAddPhoto.Image = this.photo;
 					} else {
-						this.pictureBoxPhotoAddPhoto.Image = Image.FromFile("..\\..\\Resources\\todosNovo\\person.png");
+						this.pictureBoxPhotoAddPhoto.Image = Image.FromFile(Path.Combine("..", "..", "Resources", "todosNovo", "person.png"));
 					}
 
 					//Name

@@ -3,19 +3,14 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using DevExpress.LookAndFeel;
 
 using Logic = AccessLogic;
-using Defs = CardLib.Defines;
 using Data = DataLayer;
 
 using System.ComponentModel;
 
-using Utils = Common.Utils;
 using Access.Track;
 using AccessLogic;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting;
 
 namespace Access.Track {
 	[ToolboxItem(false)]
@@ -61,6 +56,69 @@ namespace Access.Track {
 		/// Required designer variable.
 		/// </summary>
 		private IContainer components;
+
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.groupControlAddEmployee = new DevExpress.XtraEditors.GroupControl();
+			this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+			this.simpleButtonSave = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.lookUpEditDevices = new DevExpress.XtraEditors.LookUpEdit();
+			this.textEditPrinterNameButton1 = new DevExpress.XtraEditors.TextEdit();
+			this.textEditPrinterNameButton2 = new DevExpress.XtraEditors.TextEdit();
+			this.textEditPrinterNameButton3 = new DevExpress.XtraEditors.TextEdit();
+			this.textEditPrinterNameButton4 = new DevExpress.XtraEditors.TextEdit();
+			this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
+			this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlGroup15 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem68 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.emptySpaceItem8 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.groupControlAddEmployee.Controls.Add(this.layoutControl1);
+			this.groupControlAddEmployee.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupControlAddEmployee.Text = "Impressoras de bilhetes";
+			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.layoutControl1.Root = this.layoutControlGroup1;
+			this.simpleButtonSave.Text = "Gravar";
+			this.simpleButtonSave.Click += new System.EventHandler(this.simpleButtonSave_Click);
+			this.simpleButtonCancel.Text = "Fechar";
+			this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+			this.lookUpEditDevices.Properties.DisplayMember = "Name";
+			this.lookUpEditDevices.Properties.ValueMember = "Id";
+			this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlGroup15,
+			this.layoutControlItem68,
+			this.emptySpaceItem8,
+			this.layoutControlItem6});
+			this.layoutControlGroup15.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlItem1,
+			this.layoutControlItem4,
+			this.layoutControlItem3,
+			this.layoutControlItem2,
+			this.layoutControlItem5});
+			this.layoutControlGroup15.Text = "Dispositivo";
+			this.layoutControlItem1.Control = this.lookUpEditDevices;
+			this.layoutControlItem1.Text = "Dispositivo";
+			this.layoutControlItem4.Control = this.textEditPrinterNameButton1;
+			this.layoutControlItem4.Text = "Impressora do botão 1";
+			this.layoutControlItem3.Control = this.textEditPrinterNameButton2;
+			this.layoutControlItem3.Text = "Impressora do botão 2";
+			this.layoutControlItem2.Control = this.textEditPrinterNameButton3;
+			this.layoutControlItem2.Text = "Impressora do botão 3";
+			this.layoutControlItem5.Control = this.textEditPrinterNameButton4;
+			this.layoutControlItem5.Text = "Impressora do botão 4";
+			this.layoutControlItem68.Control = this.simpleButtonSave;
+			this.emptySpaceItem8.Location = new System.Drawing.Point(100, 0);
+			this.layoutControlItem6.Control = this.simpleButtonCancel;
+			this.layoutControlItem6.Location = new System.Drawing.Point(200, 0);
+			this.Controls.Add(this.groupControlAddEmployee);
+			this.Load += new System.EventHandler(this.DeviceTicketsDetails_Load);
+		}
 		#endregion
 
 		#region Constructors
@@ -76,6 +134,10 @@ namespace Access.Track {
 		}
 
 		private void DeviceTicketsDetails_Load(object sender, EventArgs e) {
+			Data.AllowedDevice devices = new Data.AllowedDevice(false);
+			String s = "";
+			devices.Request(ref s);
+			this.lookUpEditDevices.Properties.DataSource = devices.Response();
 		}
 
 		private void simpleButtonSave_Click(object sender, EventArgs e) {
@@ -99,6 +161,7 @@ namespace Access.Track {
 			// New Device 
 			Data.AllowedDevice newClientEmployee = new Data.AllowedDevice(true);
 			// Set fields
+			newClientEmployee.SetId(this.lookUpEditDevices.EditValue);
 			newClientEmployee.SetPrinterNameButton1(strPrinterNameButton1);
 			newClientEmployee.SetPrinterNameButton2(strPrinterNameButton2);
 			newClientEmployee.SetPrinterNameButton3(strPrinterNameButton3);
@@ -125,7 +188,7 @@ namespace Access.Track {
 		}
 
 		private void simpleButtonCancel_Click(object sender, EventArgs e) {
-
+			this.main.setContainerInfoView(new EmptyViewInfo());
 		}
 
 

@@ -12,6 +12,8 @@ namespace Access.Track
         private DevExpress.XtraEditors.PanelControl containerInfoView;
         private DevExpress.XtraEditors.PanelControl panelDetailEditor;
         public HelpMenu helpMenu;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemArticles;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDeviceTickets;
 
         private void InitializeComponent()
         {
@@ -25,12 +27,16 @@ namespace Access.Track
             this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
             this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
             this.helpMenu = new Access.Track.HelpMenu();
+            this.barButtonItemArticles = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDeviceTickets = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
             // 
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.Add(this.ribbonPageMain);
+            this.ribbonControl1.Items.Add(this.barButtonItemArticles);
+            this.ribbonControl1.Items.Add(this.barButtonItemDeviceTickets);
             // 
             // ribbonPageMain
             // 
@@ -47,6 +53,12 @@ namespace Access.Track
             this.ribbonPageGroupEmployees.Text = "Colaboradores";
             this.ribbonPageGroupVisitors.Text = "Visitantes e clientes";
             this.ribbonPageGroupDashboards.Text = "Painéis";
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemDeviceTickets);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemArticles);
+            this.barButtonItemArticles.Caption = "Artigos";
+            this.barButtonItemArticles.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemArticles_ItemClick);
+            this.barButtonItemDeviceTickets.Caption = "Impressoras de bilhetes";
+            this.barButtonItemDeviceTickets.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDeviceTickets_ItemClick);
             // 
             // mainPanel
             // 

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using Access.Track;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using AccessLogic;
 using DevExpress.XtraSplashScreen;
@@ -58,6 +57,88 @@ namespace Access.Track {
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
 		private IContainer components;
 
+		private void InitializeComponent() {
+			this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+			this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+			this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+			this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumnPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumnEntryNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumnIdArticle = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.labelControlNumberOfArticles = new DevExpress.XtraEditors.LabelControl();
+			this.simpleButtonNew = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonUpdate = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonDelete = new DevExpress.XtraEditors.SimpleButton();
+			this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+			this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.groupControl1.Controls.Add(this.layoutControl1);
+			this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupControl1.Text = "Artigos";
+			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.layoutControl1.Root = this.layoutControlGroup1;
+			this.gridControl1.MainView = this.gridView1;
+			this.gridControl1.ViewCollection.Add(this.gridView1);
+			this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+			this.gridColumnNumber,
+			this.gridColumnName,
+			this.gridColumnPrice,
+			this.gridColumnEntryNumber,
+			this.gridColumnIdArticle});
+			this.gridView1.OptionsBehavior.Editable = false;
+			this.gridColumnNumber.Caption = "Número";
+			this.gridColumnNumber.FieldName = "ArtNumber";
+			this.gridColumnNumber.VisibleIndex = 0;
+			this.gridColumnName.Caption = "Nome";
+			this.gridColumnName.FieldName = "ArtName";
+			this.gridColumnName.Name = "gridColumnName";
+			this.gridColumnName.VisibleIndex = 1;
+			this.gridColumnPrice.Caption = "Preço";
+			this.gridColumnPrice.FieldName = "ArtPrice";
+			this.gridColumnPrice.VisibleIndex = 2;
+			this.gridColumnEntryNumber.Caption = "Entradas";
+			this.gridColumnEntryNumber.FieldName = "ArtEntryNumber";
+			this.gridColumnEntryNumber.VisibleIndex = 3;
+			this.gridColumnIdArticle.FieldName = "ArtId";
+			this.gridColumnIdArticle.Name = "gridColumnIdArticle";
+			this.simpleButtonNew.Text = "Novo";
+			this.simpleButtonNew.Click += new System.EventHandler(this.simpleButtonNew_Click);
+			this.simpleButtonUpdate.Text = "Editar";
+			this.simpleButtonUpdate.Click += new System.EventHandler(this.simpleButtonUpdate_Click);
+			this.simpleButtonDelete.Text = "Eliminar";
+			this.simpleButtonDelete.Click += new System.EventHandler(this.simpleButtonDelete_Click);
+			this.simpleButtonCancel.Text = "Fechar";
+			this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+			this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+			this.layoutControlItem3,
+			this.layoutControlItem1,
+			this.layoutControlItem2,
+			this.layoutControlItem5,
+			this.layoutControlItem6,
+			this.emptySpaceItem1,
+			this.layoutControlItem4});
+			this.layoutControlItem3.Control = this.labelControlNumberOfArticles;
+			this.layoutControlItem1.Control = this.gridControl1;
+			this.layoutControlItem2.Control = this.simpleButtonNew;
+			this.layoutControlItem5.Control = this.simpleButtonUpdate;
+			this.layoutControlItem5.Location = new System.Drawing.Point(100, 0);
+			this.layoutControlItem6.Control = this.simpleButtonDelete;
+			this.layoutControlItem6.Location = new System.Drawing.Point(200, 0);
+			this.emptySpaceItem1.Location = new System.Drawing.Point(300, 0);
+			this.layoutControlItem4.Control = this.simpleButtonCancel;
+			this.layoutControlItem4.Location = new System.Drawing.Point(600, 0);
+			this.Controls.Add(this.groupControl1);
+			this.Load += new System.EventHandler(this.ShowArticles_Load);
+		}
+
 		#endregion
 
 		#region Constructors
@@ -81,6 +162,8 @@ namespace Access.Track {
 		}
 		
 		private void displayNews() {
+			this.RefreshData();
+			this.labelControlNumberOfArticles.Text = "Número de artigos: " + this.gridView1.RowCount;
 		}
 		#endregion
 
@@ -117,7 +200,7 @@ namespace Access.Track {
 			// Load Articles
 			Data.Article articles = new Data.Article(false);
 			String s = "";
-			int l = articles.Request(ref s);
+			int l = articles.Request(out s);
 			// The grid is rebound only when rows come back. For zero or a negative result,
 			// DataSource is left as it was.
 			if (l < 0) {
@@ -172,7 +255,7 @@ namespace Access.Track {
 						DataLayer.Article deleteArticle = new Data.Article(true);
 						deleteArticle.SetId(rowId);
 						int rcDELETE = deleteArticle.RequestDelete(out receivedData);
-						// On success only the empty cancel handler runs. The grid is reloaded only
+						// On success the cancel handler closes the list. The grid is reloaded only
 						// on the failure path.
 						if (rcDELETE > 0) {
 							// Delete Article and go back to ShowUsers screen
@@ -202,10 +285,11 @@ namespace Access.Track {
 
 		#region Handle GUI Events
 		private void ShowArticles_Load(object sender, EventArgs e) {
+			this.displayNews();
 		}
 
 		private void simpleButtonCancel_Click(object sender, EventArgs e) {
-
+			this.main.setContainerInfoView(new EmptyViewInfo());
 		}
 		#endregion
 
