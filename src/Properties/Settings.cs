@@ -17,6 +17,16 @@ namespace Access.Track.Properties
         [DefaultSettingValue("Server=127.0.0.1;Port=3306;Database=accesstrack;User ID=accesstrack;Password=accesstrack")]
         public string ConnectionString { get { return (string)this["ConnectionString"]; } }
 
+        /// <summary>
+        /// The connection parameters configured on this computer; empty: the default ones (ConnectionString).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string DataBaseConnection { get { return (string)this["DataBaseConnection"]; } set { this["DataBaseConnection"] = value; } }
+
+        /// <summary>The connection the program uses: the one configured on this computer, else the default.</summary>
+        public string ConfiguredConnectionString { get { return this.DataBaseConnection.Length > 0 ? this.DataBaseConnection : this.ConnectionString; } }
+
         [ApplicationScopedSetting]
         [DefaultSettingValue("http://127.0.0.1/licence/ActivationService.asmx")]
         public string LicenceServiceUrl { get { return (string)this["LicenceServiceUrl"]; } }
