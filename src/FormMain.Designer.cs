@@ -12,6 +12,7 @@ namespace Access.Track
         private DevExpress.XtraEditors.PanelControl containerInfoView;
         private DevExpress.XtraEditors.PanelControl panelDetailEditor;
         public HelpMenu helpMenu;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSuprema;
 
         private void InitializeComponent()
         {
@@ -25,12 +26,17 @@ namespace Access.Track
             this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
             this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
             this.helpMenu = new Access.Track.HelpMenu();
+            this.barButtonItemSuprema = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
             // 
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.Add(this.ribbonPageMain);
+            this.ribbonControl1.Items.Add(this.barButtonItemSuprema);
+            this.barButtonItemSuprema.Caption = "Terminal Suprema";
+            this.barButtonItemSuprema.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSuprema_ItemClick);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemSuprema);
             // 
             // ribbonPageMain
             // 

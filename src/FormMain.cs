@@ -52,5 +52,17 @@ namespace Access.Track
         {
             XtraMessageBox.Show(text, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        /// <summary>
+        /// Opens the settings of the Suprema terminal recorded in the devices.
+        /// </summary>
+        private void barButtonItemSuprema_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            string idDevice = this._acTrackRef.getSupremaDeviceID();
+            if (idDevice == null)
+                this.ShowWarningDialog("Não há nenhum terminal Suprema registado nos dispositivos.");
+            else
+                this.setContainerInfoView(new setSuprema(this._acTrackRef, this, idDevice));
+        }
     }
 }
