@@ -14,6 +14,7 @@ namespace Access.Track
         public HelpMenu helpMenu;
         private DevExpress.XtraBars.BarButtonItem barButtonItemArticles;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDeviceTickets;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSuprema;
 
         private void InitializeComponent()
         {
@@ -29,6 +30,7 @@ namespace Access.Track
             this.helpMenu = new Access.Track.HelpMenu();
             this.barButtonItemArticles = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDeviceTickets = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSuprema = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -37,6 +39,10 @@ namespace Access.Track
             this.ribbonControl1.Pages.Add(this.ribbonPageMain);
             this.ribbonControl1.Items.Add(this.barButtonItemArticles);
             this.ribbonControl1.Items.Add(this.barButtonItemDeviceTickets);
+            this.ribbonControl1.Items.Add(this.barButtonItemSuprema);
+            this.barButtonItemSuprema.Caption = "Terminal Suprema";
+            this.barButtonItemSuprema.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSuprema_ItemClick);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemSuprema);
             // 
             // ribbonPageMain
             // 
