@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using AccessLogic;
 using AccessUtils;
-using DevExpress.Schedule;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -12,7 +11,6 @@ using Microsoft.ApplicationBlocks.Data;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data.SqlClient;
 using Access.Track.Properties;
@@ -88,7 +86,7 @@ namespace Access.Track
 
             // The saved year goes into the editor before its item list is rebuilt below. The first
             // listing therefore uses it even if it is not one of the years offered.
-            comboBoxEditYEar.EditValue = Settings.Default.HolidayYearForList;
+            comboBoxEditYEar.EditValue = Properties.Settings.Default.HolidayYearForList;
             year.SelectedValueChanged += YearCombo_SelectedValueChanged;
             // Convert.ToInt32 turns a null setting into 0.
             showYearHolidays(Convert.ToInt32(comboBoxEditYEar.EditValue));
@@ -337,6 +335,12 @@ namespace Access.Track
             return deleted;
             }
 
+        // Botón borrar
+        private void simpleButtonDel_Click(object sender, EventArgs e)
+        {
+            this.delHoliday(null, true, null);
+        }
+
         // Actualizar días
         private void simpleButtonUpdate_Click(object sender, EventArgs e) {
 
@@ -351,7 +355,7 @@ namespace Access.Track
 
         private void simpleButtonChange_Click(object sender, EventArgs e) {
 
-            popUpEmployee();
+            showPopUp(false);
         }
 
         // Botón sincronizar siguiente año

@@ -48,6 +48,13 @@ namespace Access.Track
             this.panelDetailEditor.Visible = !(editor is emtpyControl);
         }
 
+        private void barButtonItemHolidays_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            AddHolidays holidays = new AddHolidays(this._acTrackRef);
+            holidays.setFormMainReference(this);
+            this.setContainerInfoView(holidays);
+        }
+
         public void ShowWarningDialog(string text)
         {
             XtraMessageBox.Show(text, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using AccessLogic;
 using DevExpress.XtraEditors;
@@ -66,6 +67,27 @@ namespace Access.Track
             checkEditFixed.Checked = fixe;
             textEditName.Text = name;
             memoEditDescription.Text = desc;
+        }
+
+        // Guarda el festivo, nuevo o cambiado
+        private void simpleButtonSave_Click(object sender, EventArgs e)
+        {
+            DateTime d;
+            bool valid = DateTime.TryParseExact(this.textEditYear.Text + "-" + (this.comboBoxEditMonth.SelectedIndex + 1) + "-" + this.textEditDay.Text, "yyyy-M-d", null, 0, out d);
+            this.dxErrorProvider1.SetError(this.textEditDay, valid ? "" : "Data inválida");
+            if (!valid)
+                return;
+            if (this.idHoliday == null)
+                this.idHoliday = this.HoliPopUp.addHoly.addHoliday(d.Day, d.Month, d.Year, this.checkEditFixed.Checked, this.textEditName.Text, this.memoEditDescription.Text);
+            else
+                this.HoliPopUp.addHoly.updateHoliday(this.idHoliday, d.Day, d.Month, d.Year, this.checkEditFixed.Checked, this.textEditName.Text, this.memoEditDescription.Text);
+        }
+
+        // Borra el festivo y su ficha, tras la confirmación
+        private void simpleButtonDel_Click(object sender, EventArgs e)
+        {
+            if (this.HoliPopUp.addHoly.delHoliday(this.idHoliday, false, this.textEditName.Text) > 0)
+                this.HoliPopUp.delTabPage(this.tabPage);
         }
 
         protected override void Dispose(bool disposing)

@@ -36,5 +36,9 @@ namespace Access.Track.Properties
         [UserScopedSetting]
         [DefaultSettingValue("8.25")]
         public float FontSize { get { return (float)this["FontSize"]; } set { this["FontSize"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("2026")]
+        public int HolidayYearForList { get { return (int)this["HolidayYearForList"]; } }
     }
 }
