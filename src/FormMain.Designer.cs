@@ -15,6 +15,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemArticles;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDeviceTickets;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSuprema;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
 
         private void InitializeComponent()
         {
@@ -31,6 +32,7 @@ namespace Access.Track
             this.barButtonItemArticles = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDeviceTickets = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSuprema = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemHolidays = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -65,6 +67,10 @@ namespace Access.Track
             this.barButtonItemArticles.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemArticles_ItemClick);
             this.barButtonItemDeviceTickets.Caption = "Impressoras de bilhetes";
             this.barButtonItemDeviceTickets.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDeviceTickets_ItemClick);
+            this.barButtonItemHolidays.Caption = "Feriados";
+            this.barButtonItemHolidays.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemHolidays_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemHolidays);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemHolidays);
             // 
             // mainPanel
             // 

@@ -50,5 +50,9 @@ namespace Access.Track.Properties
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string HelpTopicsOn { get { return (string)this["HelpTopicsOn"]; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("2026")]
+        public int HolidayYearForList { get { return (int)this["HolidayYearForList"]; } }
     }
 }
