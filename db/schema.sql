@@ -11,3 +11,33 @@ CREATE TABLE IF NOT EXISTS Devices (
   Address VARCHAR(200) NOT NULL DEFAULT '',
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- Employees, their departments (a tree through ParentId), their groups and their cards (hexadecimal
+-- card numbers, each card of one employee).
+CREATE TABLE IF NOT EXISTS Departments (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  ParentId INT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS Groups (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS Employees (
+  Id VARCHAR(36) PRIMARY KEY,
+  Number INT NOT NULL UNIQUE,
+  Name VARCHAR(100) NOT NULL,
+  InternalNumber VARCHAR(50) NOT NULL DEFAULT '',
+  City VARCHAR(100) NOT NULL DEFAULT '',
+  DepartmentId INT NULL,
+  GroupId INT NULL,
+  Phone VARCHAR(50) NOT NULL DEFAULT '',
+  Email VARCHAR(100) NOT NULL DEFAULT '',
+  Photo LONGBLOB NULL,
+  Enabled TINYINT(1) NOT NULL DEFAULT 1,
+  PaymentDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS Cards (
+  CardNumber VARCHAR(20) PRIMARY KEY,
+  EmployeeId VARCHAR(36) NOT NULL
+);

@@ -12,6 +12,8 @@ namespace Access.Track
         private DevExpress.XtraEditors.PanelControl containerInfoView;
         private DevExpress.XtraEditors.PanelControl panelDetailEditor;
         public HelpMenu helpMenu;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
 
         private void InitializeComponent()
         {
@@ -25,6 +27,8 @@ namespace Access.Track
             this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
             this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
             this.helpMenu = new Access.Track.HelpMenu();
+            this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -47,6 +51,14 @@ namespace Access.Track
             this.ribbonPageGroupEmployees.Text = "Colaboradores";
             this.ribbonPageGroupVisitors.Text = "Visitantes e clientes";
             this.ribbonPageGroupDashboards.Text = "Painéis";
+            this.barButtonItemEmployees.Caption = "Colaboradores";
+            this.barButtonItemEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEmployees_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemEmployees);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemEmployees);
+            this.barButtonItemDashboardEmployees.Caption = "Painel de colaboradores";
+            this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
+            this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
             // 
             // mainPanel
             // 

@@ -306,6 +306,7 @@ namespace Access.Track
         private DataTable allEmployees;
         private DataTable showEmp;
         private FormMain main;
+        private AccessTrack acTrack;
         private ArrayList selectedDepartments;
         private string previousHelpMenu;
         private DataTable departments;
@@ -318,6 +319,7 @@ namespace Access.Track
         /// Changing its settings affects all rows at once.
         /// </summary>
         private RepositoryItemPictureEdit repositoryItemPictureEdit1;
+        private GridColumn gridColumnPhoto;
         private GridColumn gridColumnNumber;
         private GridColumn gridColumnName;
         private GridColumn gridColumnCity;
@@ -361,10 +363,16 @@ namespace Access.Track
 
         public ShowEmployees(AccessTrack acTrackRef)
         {
+            this.InitializeComponent();
+            this.acTrack = acTrackRef;
+            this.selectedDepartments = new ArrayList();
+            this.LoadDepartments();
+            this.LoadEmployees();
         }
 
         public void setFormMainReference(FormMain fm)
         {
+            this.main = fm;
         }
 
         /// <summary>
@@ -373,101 +381,166 @@ namespace Access.Track
         /// </summary>
         public override void Refresh()
         {
+            this.LoadEmployees();
         }
 
         private void LoadEmployees()
         {
+            this.allEmployees = this.acTrack.ReadEmployees();
+            this.allEmployees.Columns.Add("Picture", typeof(Bitmap));
+            foreach (DataRow row in this.allEmployees.Rows)
+                row["Picture"] = (object)this.ByteArrayToBitmap(row["Photo"] as byte[]) ?? DBNull.Value;
+            this.RefreshData();
         }
 
         public string getSelectedRowID()
         {
-            return null;
+            return this.gridView1.GetFocusedRowCellValue("Id") as string;
         }
 
         public int getSelectedRowEmployeeNumber()
         {
-            return 0;
+            return Convert.ToInt32(this.gridView1.GetFocusedRowCellValue("Number"));
         }
 
         public string getSelectedRowEmployeeName()
         {
-            return null;
+            return this.gridView1.GetFocusedRowCellValue("Name") as string;
         }
 
         public bool getCheckEditState()
         {
-            return true;
+            return this.checkEditShowInactive.Checked;
         }
 
+        /// <summary>
+        /// Shows the active employees (all with Show inactive) of the departments checked (all when none is).
+        /// </summary>
         public void RefreshData()
         {
+            string filter = this.checkEditShowInactive.Checked ? string.Empty : "Enabled = true";
+            if (this.selectedDepartments.Count > 0)
+                filter += (filter.Length > 0 ? " AND " : string.Empty) + "DepartmentId IN (" + string.Join(",", this.selectedDepartments.ToArray()) + ")";
+            this.ApplyDepartmentFilter(filter);
         }
 
         private Bitmap ByteArrayToBitmap(byte[] data)
         {
-            return null;
+            if (data == null || data.Length == 0)
+                return null;
+            return new Bitmap(new System.IO.MemoryStream(data));
         }
 
         private DataTable FilterEmployees(DataTable table, string filter)
         {
-            return null;
+            return new DataView(table, filter, "Number", DataViewRowState.CurrentRows).ToTable();
         }
 
         private void checkEditShowInactive_CheckedChanged(object sender, EventArgs e)
         {
+            this.RefreshData();
         }
 
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         private void LoadDepartments()
         {
+            this.departments = this.acTrack.ReadDepartments();
+            this.treeList1.ClearNodes();
+            this.treeList1.BeginUnboundLoad();
+            void AddChildren(object parentId, TreeListNode parent)
+            {
+                foreach (DataRow row in this.departments.Rows)
+                    if (Equals(row["ParentId"], parentId))
+                        AddChildren(row["Id"], this.treeList1.AppendNode(new object[] { row["Id"], "D", row["Name"], null }, parent));
+            }
+            AddChildren(DBNull.Value, null);
+            this.treeList1.EndUnboundLoad();
         }
 
         private bool IsDepartmentNode(object value)
         {
-            return true;
+            return Convert.ToString(value) == "D";
         }
 
         private void SetCheckedNode(TreeListNode node)
         {
+            bool check = node.CheckState != CheckState.Checked;
+            node.Checked = check;
+            this.SetCheckedChildNodes(node, check);
+            this.SetCheckedParentNodes(node, check);
         }
 
         private void SetCheckedChildNodes(TreeListNode node, bool check)
         {
+            foreach (TreeListNode child in node.Nodes)
+            {
+                child.Checked = check;
+                this.SetCheckedChildNodes(child, check);
+            }
         }
 
+        /// <summary>A parent is checked or unchecked when all its children are, else indeterminate.</summary>
         private void SetCheckedParentNodes(TreeListNode node, bool check)
         {
+            TreeListNode parent = node.ParentNode;
+            if (parent == null)
+                return;
+            CheckState state = check ? CheckState.Checked : CheckState.Unchecked;
+            foreach (TreeListNode child in parent.Nodes)
+                if (child.CheckState != state)
+                    state = CheckState.Indeterminate;
+            parent.CheckState = state;
+            this.SetCheckedParentNodes(parent, check);
         }
 
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
         {
+            e.NodeImageIndex = (int)e.Node.CheckState;
         }
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Space && this.treeList1.FocusedNode != null)
+                this.SetCheckedNode(this.treeList1.FocusedNode);
         }
 
         private void treeList1_MouseDown(object sender, MouseEventArgs e)
         {
+            TreeListHitInfo hit = this.treeList1.CalcHitInfo(new Point(e.X, e.Y));
+            if (hit.HitInfoType == HitInfoType.StateImage)
+                this.SetCheckedNode(hit.Node);
         }
 
         private void CollectCheckedDepartments(TreeListNode node)
         {
+            if (node.Checked && this.IsDepartmentNode(node.GetValue(this.treeListColumnType)))
+                this.selectedDepartments.Add(node.GetValue(this.treeListColumnId));
+            foreach (TreeListNode child in node.Nodes)
+                this.CollectCheckedDepartments(child);
         }
 
         private void ApplyDepartmentFilter(string filter)
         {
+            this.showEmp = this.FilterEmployees(this.allEmployees, filter);
+            this.gridControl1.DataSource = this.showEmp;
+            this.UpdateEmployeeCount();
         }
 
         private void popupContainerEdit1_Closed(object sender, ClosedEventArgs e)
         {
+            this.selectedDepartments.Clear();
+            foreach (TreeListNode node in this.treeList1.Nodes)
+                this.CollectCheckedDepartments(node);
+            this.RefreshData();
         }
 
         private void UpdateEmployeeCount()
         {
+            this.labelControlNumberOfEmployees.Text = "Número de colaboradores: " + this.showEmp.Rows.Count;
         }
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
@@ -476,14 +549,23 @@ namespace Access.Track
 
         private void DisableOrEnableEmployee()
         {
+            string id = this.getSelectedRowID();
+            if (id == null)
+                return;
+            this.acTrack.SetEmployeeEnabled(id, !Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("Enabled")));
+            this.LoadEmployees();
         }
 
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv", FileName = "Colaboradores.csv" })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    this.gridView1.ExportToCsv(dialog.FileName);
         }
 
         private void simpleButtonDisableEnable_Click(object sender, EventArgs e)
         {
+            this.DisableOrEnableEmployee();
         }
 
         /// <summary>
@@ -492,22 +574,30 @@ namespace Access.Track
         /// </summary>
         internal void SetCheckEditState(bool state)
         {
+            this.checkEditShowInactive.Checked = state;
         }
 
         private void simpleButtonNewEmployee_Click(object sender, EventArgs e)
         {
+            this.simpleButtonQuickAdd_Click(sender, e);
         }
 
         private void simpleButtonUpdate_Click(object sender, EventArgs e)
         {
+            this.Refresh();
         }
 
         private void gridView1_FocusedRowChanged(object sender, EventArgs e)
         {
+            object enabled = this.gridView1.GetFocusedRowCellValue("Enabled");
+            this.simpleButtonDisableEnable.Text = enabled != null && !Convert.ToBoolean(enabled) ? "Ativar" : "Desativar";
         }
 
         private void simpleButtonQuickAdd_Click(object sender, EventArgs e)
         {
+            AddQuickEmployee quickAdd = new AddQuickEmployee(this.acTrack);
+            quickAdd.setFormMainReference(this.main);
+            this.main.setDetailEditorServices(quickAdd);
         }
 
         /// <summary>
@@ -515,10 +605,183 @@ namespace Access.Track
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.gridControl1 = new GridControl();
+            this.gridView1 = new GridView();
+            this.gridColumnIdEmployee = new GridColumn();
+            this.gridColumnPhoto = new GridColumn();
+            this.gridColumnNumber = new GridColumn();
+            this.gridColumnName = new GridColumn();
+            this.gridColumnCity = new GridColumn();
+            this.gridColumnDepartment = new GridColumn();
+            this.gridColumnEnable = new GridColumn();
+            this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
+            this.repositoryItemRadioGroup1 = new RepositoryItemRadioGroup();
+            this.repositoryItemComboBox1 = new RepositoryItemComboBox();
+            this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
+            this.repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            this.popupContainerEdit1 = new PopupContainerEdit();
+            this.popupContainerControl1 = new PopupContainerControl();
+            this.treeList1 = new TreeList();
+            this.treeListColumnId = new TreeListColumn();
+            this.treeListColumnType = new TreeListColumn();
+            this.treeListColumnName = new TreeListColumn();
+            this.treeListColumnNumber = new TreeListColumn();
+            this.imageCollection1 = new ImageCollection(this.components);
+            this.checkEditShowInactive = new CheckEdit();
+            this.labelControlNumberOfEmployees = new LabelControl();
+            this.simpleButtonQuickAdd = new SimpleButton();
+            this.simpleButtonNewEmployee = new SimpleButton();
+            this.simpleButtonDisableEnable = new SimpleButton();
+            this.simpleButtonUpdate = new SimpleButton();
+            this.simpleButtonExport = new SimpleButton();
+            this.simpleButtonCancel = new SimpleButton();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem5 = new LayoutControlItem();
+            this.layoutControlItem6 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.layoutControlItem8 = new LayoutControlItem();
+            this.layoutControlItem9 = new LayoutControlItem();
+            this.layoutControlItem10 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.emptySpaceItem2 = new EmptySpaceItem();
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Colaboradores";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.RepositoryItems.AddRange(new RepositoryItem[] {
+            this.repositoryItemPictureEdit1,
+            this.repositoryItemRadioGroup1,
+            this.repositoryItemComboBox1,
+            this.repositoryItemTextEdit1,
+            this.repositoryItemImageComboBox1});
+            this.gridView1.Columns.AddRange(new GridColumn[] {
+            this.gridColumnIdEmployee,
+            this.gridColumnPhoto,
+            this.gridColumnNumber,
+            this.gridColumnName,
+            this.gridColumnCity,
+            this.gridColumnDepartment,
+            this.gridColumnEnable});
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gridColumnIdEmployee.FieldName = "Id";
+            this.gridColumnPhoto.Caption = "Fotografia";
+            this.gridColumnPhoto.ColumnEdit = this.repositoryItemPictureEdit1;
+            this.gridColumnPhoto.FieldName = "Picture";
+            this.gridColumnPhoto.VisibleIndex = 0;
+            this.gridColumnNumber.Caption = "Número";
+            this.gridColumnNumber.FieldName = "Number";
+            this.gridColumnNumber.VisibleIndex = 1;
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 2;
+            this.gridColumnCity.Caption = "Localidade";
+            this.gridColumnCity.FieldName = "City";
+            this.gridColumnCity.VisibleIndex = 3;
+            this.gridColumnDepartment.Caption = "Departamento";
+            this.gridColumnDepartment.FieldName = "Department";
+            this.gridColumnDepartment.VisibleIndex = 4;
+            this.gridColumnEnable.Caption = "Ativo";
+            this.gridColumnEnable.FieldName = "Enabled";
+            this.gridColumnEnable.VisibleIndex = 5;
+            this.repositoryItemPictureEdit1.SizeMode = PictureSizeMode.Zoom;
+            this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
+            this.popupContainerEdit1.Closed += new ClosedEventHandler(this.popupContainerEdit1_Closed);
+            this.popupContainerControl1.Controls.Add(this.treeList1);
+            this.popupContainerControl1.Size = new Size(300, 250);
+            this.treeList1.Columns.AddRange(new TreeListColumn[] {
+            this.treeListColumnId,
+            this.treeListColumnType,
+            this.treeListColumnName,
+            this.treeListColumnNumber});
+            this.treeList1.Dock = DockStyle.Fill;
+            this.treeList1.OptionsBehavior.Editable = false;
+            this.treeList1.OptionsView.ShowColumns = false;
+            this.treeList1.StateImageList = this.imageCollection1;
+            this.treeList1.GetStateImage += new GetStateImageEventHandler(this.treeList1_GetStateImage);
+            this.treeList1.KeyDown += new KeyEventHandler(this.treeList1_KeyDown);
+            this.treeList1.MouseDown += new MouseEventHandler(this.treeList1_MouseDown);
+            this.treeListColumnId.FieldName = "Id";
+            this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnName.Caption = "Departamento";
+            this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.VisibleIndex = 0;
+            this.treeListColumnNumber.FieldName = "Number";
+            this.checkEditShowInactive.Properties.Caption = "Mostrar inativos";
+            this.checkEditShowInactive.CheckedChanged += new EventHandler(this.checkEditShowInactive_CheckedChanged);
+            this.simpleButtonQuickAdd.Text = "Adição rápida";
+            this.simpleButtonQuickAdd.Click += new EventHandler(this.simpleButtonQuickAdd_Click);
+            this.simpleButtonNewEmployee.Text = "Novo";
+            this.simpleButtonNewEmployee.Click += new EventHandler(this.simpleButtonNewEmployee_Click);
+            this.simpleButtonDisableEnable.Text = "Desativar";
+            this.simpleButtonDisableEnable.Click += new EventHandler(this.simpleButtonDisableEnable_Click);
+            this.simpleButtonUpdate.Text = "Atualizar";
+            this.simpleButtonUpdate.Click += new EventHandler(this.simpleButtonUpdate_Click);
+            this.simpleButtonExport.Text = "Exportar";
+            this.simpleButtonExport.Click += new EventHandler(this.simpleButtonExport_Click);
+            this.simpleButtonCancel.Text = "Cancelar";
+            this.simpleButtonCancel.Click += new EventHandler(this.simpleButtonCancel_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem5,
+            this.layoutControlItem2,
+            this.emptySpaceItem1,
+            this.layoutControlItem1,
+            this.layoutControlItem3,
+            this.layoutControlItem10,
+            this.layoutControlItem9,
+            this.layoutControlItem7,
+            this.layoutControlItem8,
+            this.layoutControlItem6,
+            this.emptySpaceItem2,
+            this.layoutControlItem4});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem5.Control = this.popupContainerEdit1;
+            this.layoutControlItem5.Location = new Point(0, 0);
+            this.layoutControlItem5.Text = "Departamentos";
+            this.layoutControlItem2.Control = this.checkEditShowInactive;
+            this.layoutControlItem2.Location = new Point(300, 0);
+            this.layoutControlItem2.TextVisible = false;
+            this.emptySpaceItem1.Location = new Point(450, 0);
+            this.layoutControlItem1.Control = this.gridControl1;
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem3.Control = this.labelControlNumberOfEmployees;
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem10.Control = this.simpleButtonQuickAdd;
+            this.layoutControlItem10.Location = new Point(0, 0);
+            this.layoutControlItem10.TextVisible = false;
+            this.layoutControlItem9.Control = this.simpleButtonNewEmployee;
+            this.layoutControlItem9.Location = new Point(100, 0);
+            this.layoutControlItem9.TextVisible = false;
+            this.layoutControlItem7.Control = this.simpleButtonDisableEnable;
+            this.layoutControlItem7.Location = new Point(200, 0);
+            this.layoutControlItem7.TextVisible = false;
+            this.layoutControlItem8.Control = this.simpleButtonUpdate;
+            this.layoutControlItem8.Location = new Point(300, 0);
+            this.layoutControlItem8.TextVisible = false;
+            this.layoutControlItem6.Control = this.simpleButtonExport;
+            this.layoutControlItem6.Location = new Point(400, 0);
+            this.layoutControlItem6.TextVisible = false;
+            this.emptySpaceItem2.Location = new Point(500, 0);
+            this.layoutControlItem4.Control = this.simpleButtonCancel;
+            this.layoutControlItem4.Location = new Point(650, 0);
+            this.layoutControlItem4.TextVisible = false;
+            this.Controls.Add(this.groupControl1);
         }
 
         private void InitializeLanguageResource()

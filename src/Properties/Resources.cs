@@ -12,5 +12,9 @@ namespace Access.Track.Properties
         {
             return new Bitmap(width, height);
         }
+
+        internal static Bitmap defaultMen { get { return Blank(128, 128); } }
+
+        internal static Bitmap defaultWomen { get { return Blank(128, 128); } }
     }
 }

@@ -21,6 +21,11 @@ namespace Access.Track.Properties
         [DefaultSettingValue("http://127.0.0.1/licence/ActivationService.asmx")]
         public string LicenceServiceUrl { get { return (string)this["LicenceServiceUrl"]; } }
 
+        /// <summary>The file the card reader stand-in reads the card presented from.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("CardReader.txt")]
+        public string CardReaderFile { get { return (string)this["CardReaderFile"]; } }
+
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string LicenceKey { get { return (string)this["LicenceKey"]; } set { this["LicenceKey"] = value; } }

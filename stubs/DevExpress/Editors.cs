@@ -479,7 +479,7 @@ namespace DevExpress.XtraEditors
             content.Parent?.Controls.Remove(content);
             content.Visible = true;
             drop = new ToolStripDropDown();
-            drop.Items.Add(new ToolStripControlHost(content));
+            drop.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
             drop.Closed += (s, e) => Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
             Popup?.Invoke(this, EventArgs.Empty);
             drop.Show(this, new Point(0, Height));

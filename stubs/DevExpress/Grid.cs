@@ -187,6 +187,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void RefreshData() { Bind(); }
 
+        /// <summary>Writes the visible columns of the rows shown to a CSV file; pictures are left out.</summary>
+        public void ExportToCsv(string filePath)
+        {
+            GridColumn[] columns = Columns.Where(c => c.Visible && !(c.ColumnEdit is RepositoryItemPictureEdit)).OrderBy(c => c.VisibleIndex).ToArray();
+            Func<object, string> csv = value => "\"" + Convert.ToString(value).Replace("\"", "\"\"") + "\"";
+            List<string> lines = new List<string> { string.Join(";", columns.Select(c => csv(c.Caption))) };
+            for (int i = 0; i < RowCount; i++) lines.Add(string.Join(";", columns.Select(c => csv(GetRowCellValue(i, c)))));
+            System.IO.File.WriteAllLines(filePath, lines, System.Text.Encoding.UTF8);
+        }
+
         private GridControl wired;
 
         protected override void OnGridControlSet()
@@ -209,6 +219,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClick?.Invoke(this, EventArgs.Empty); };
             table.CellClick += (s, e) => Click?.Invoke(this, EventArgs.Empty);
             table.DataBindingComplete += (s, e) => FillUnbound();
+            table.CellFormatting += (s, e) => { if (e.Value is DBNull && table.Columns[e.ColumnIndex] is DataGridViewImageColumn) { e.Value = null; e.FormattingApplied = true; } };
             Bind();
         }
 
