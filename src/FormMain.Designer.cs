@@ -16,6 +16,8 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemDeviceTickets;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSuprema;
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
 
         private void InitializeComponent()
         {
@@ -33,6 +35,8 @@ namespace Access.Track
             this.barButtonItemDeviceTickets = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSuprema = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemHolidays = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -71,6 +75,14 @@ namespace Access.Track
             this.barButtonItemHolidays.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemHolidays_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemHolidays);
             this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemHolidays);
+            this.barButtonItemEmployees.Caption = "Colaboradores";
+            this.barButtonItemEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEmployees_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemEmployees);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemEmployees);
+            this.barButtonItemDashboardEmployees.Caption = "Painel de colaboradores";
+            this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
+            this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
             // 
             // mainPanel
             // 
