@@ -29,6 +29,7 @@ ALTER TABLE Devices ADD COLUMN IF NOT EXISTS SPEAccessor VARCHAR(200) NOT NULL D
   ADD COLUMN IF NOT EXISTS PrinterNameButton2 VARCHAR(100) NOT NULL DEFAULT '',
   ADD COLUMN IF NOT EXISTS PrinterNameButton3 VARCHAR(100) NOT NULL DEFAULT '',
   ADD COLUMN IF NOT EXISTS PrinterNameButton4 VARCHAR(100) NOT NULL DEFAULT '';
+
 -- The holidays (Id given by the program).
 CREATE TABLE IF NOT EXISTS ACT_SpecialDays (
   Id INT PRIMARY KEY,
@@ -38,6 +39,8 @@ CREATE TABLE IF NOT EXISTS ACT_SpecialDays (
   Fixed TINYINT(1) NOT NULL,
   Name VARCHAR(100) NOT NULL,
   Description VARCHAR(500) NOT NULL
+);
+
 -- Employees, their departments (a tree through ParentId), their groups and their cards (hexadecimal
 -- card numbers, each card of one employee).
 CREATE TABLE IF NOT EXISTS Departments (
