@@ -70,3 +70,21 @@ CREATE TABLE IF NOT EXISTS Cards (
   CardNumber VARCHAR(20) PRIMARY KEY,
   EmployeeId VARCHAR(36) NOT NULL
 );
+
+-- Locations and their sub-locations (ParentId), and the visitors of each (the sport classes' clients
+-- are visitors too). A job that needs more of a visitor adds its columns with
+-- ALTER TABLE Visitors ADD COLUMN IF NOT EXISTS.
+CREATE TABLE IF NOT EXISTS Locations (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  ParentId INT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS Visitors (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Number INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Company VARCHAR(100) NOT NULL DEFAULT '',
+  CardNumber VARCHAR(20) NOT NULL DEFAULT '',
+  LocationId INT NULL,
+  Enabled TINYINT(1) NOT NULL DEFAULT 1
+);
