@@ -438,7 +438,10 @@ namespace DevExpress.XtraEditors
 
         internal protected override void OnPropertiesChanged()
         {
-            if (pending != null && Properties.Items.Count > 0) Properties.Items.CheckValues(pending, Properties.EditValueDelimiter);
+            object value = pending;
+            pending = null;
+            if (value != null && Properties.Items.Count > 0) Properties.Items.CheckValues(value, Properties.EditValueDelimiter);
+            else pending = value;
             box.Text = Convert.ToString(EditValue);
         }
 

@@ -34,7 +34,11 @@ namespace DevExpress.XtraGrid
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public CollectionBase<RepositoryItem> RepositoryItems { get; } = new CollectionBase<RepositoryItem>();
 
-        public override void Refresh() { (mainView as GridView)?.Bind(); base.Refresh(); }
+        private bool enabling;
+
+        // Mono calls Refresh when the window is disabled under a modal dialog: that only repaints, keeping the focus.
+        public override void Refresh() { if (!enabling) (mainView as GridView)?.Bind(); base.Refresh(); }
+        protected override void OnEnabledChanged(EventArgs e) { enabling = true; try { base.OnEnabledChanged(e); } finally { enabling = false; } }
     }
 }
 
