@@ -11,3 +11,26 @@ CREATE TABLE IF NOT EXISTS Devices (
   Address VARCHAR(200) NOT NULL DEFAULT '',
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The scheduled services and their types.
+CREATE TABLE IF NOT EXISTS ServiceTypes (
+  Type_Id INT PRIMARY KEY,
+  Description VARCHAR(100),
+  Visible INT
+);
+-- Days: the weekdays, bit 0 Monday ... bit 6 Sunday.
+CREATE TABLE IF NOT EXISTS Services (
+  id INT PRIMARY KEY,
+  Name VARCHAR(100),
+  Type INT,
+  Days INT,
+  Enabled TINYINT(1),
+  ExecDate DATE,
+  ExecTime TIME,
+  Repeats TINYINT(1),
+  ProccessEmployeeData TINYINT(1),
+  RepeatTime TINYINT(1),
+  TimeToRepeat TIME,
+  RepeatDuration TIME,
+  NumberDaysBack INT
+);

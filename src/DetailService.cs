@@ -80,6 +80,9 @@ namespace Access.Track
         //Carga recursos de idioma y configura parámetros del componente
         private void DetailService_Load(object sender, EventArgs e)
         {
+            // Reads the service being edited (currentServiceId) into main.currentService; -1 gives a new one.
+            AddServiceDataToForm(main.currentServiceId.ToString());
+
             //Si estamos editando un servicio => cargar los datos asociados al mismo en la interfaz
             if (main.currentServiceId > 0)
             {
@@ -98,7 +101,7 @@ namespace Access.Track
             checkEditRepeat.EditValue = main.currentService.Repeat;
             checkEditProccessEmployeeData.EditValue = main.currentService.ProccessEmployeeData;
             checkEditRepeatTime.EditValue = main.currentService.RepeatTime;
-            timeEditTimeToRepeat.EditValue = main.currentService.ExecTime;
+            timeEditTimeToRepeat.EditValue = main.currentService.TimeToRepeat;
             timeEditDurationRepeat.EditValue = main.currentService.RepTimetimeSpan;
             spinEditNumberDays.EditValue = main.currentService.NumberDaysBack;
             

@@ -12,6 +12,7 @@ namespace Access.Track
         private DevExpress.XtraEditors.PanelControl containerInfoView;
         private DevExpress.XtraEditors.PanelControl panelDetailEditor;
         public HelpMenu helpMenu;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemServices;
 
         private void InitializeComponent()
         {
@@ -25,6 +26,7 @@ namespace Access.Track
             this.containerInfoView = new DevExpress.XtraEditors.PanelControl();
             this.panelDetailEditor = new DevExpress.XtraEditors.PanelControl();
             this.helpMenu = new Access.Track.HelpMenu();
+            this.barButtonItemServices = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -47,6 +49,10 @@ namespace Access.Track
             this.ribbonPageGroupEmployees.Text = "Colaboradores";
             this.ribbonPageGroupVisitors.Text = "Visitantes e clientes";
             this.ribbonPageGroupDashboards.Text = "Painéis";
+            this.barButtonItemServices.Caption = "Serviços";
+            this.barButtonItemServices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemServices_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemServices);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemServices);
             // 
             // mainPanel
             // 

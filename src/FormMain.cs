@@ -22,6 +22,7 @@ namespace Access.Track
             this._acTrackRef.FormMain = this;
             this.ribbonControl1.AccessTrack = acTrackRef;
             this.workspaceManager.AddModuleScreen("InfoView", this.containerInfoView);
+            this.serviceController = new ServiceController(acTrackRef);
         }
 
         public AccessTrack AccessTrack { get { return this._acTrackRef; } }
@@ -31,6 +32,7 @@ namespace Access.Track
         /// </summary>
         public void setContainerInfoView(Control view)
         {
+            (view as ShowService)?.setFormMainReference(this);
             this.containerInfoView.Controls.Clear();
             view.Dock = DockStyle.Fill;
             this.containerInfoView.Controls.Add(view);
@@ -42,6 +44,7 @@ namespace Access.Track
         /// </summary>
         public void setDetailEditorServices(Control editor)
         {
+            (editor as DetailService)?.setFormMainReference(this);
             this.panelDetailEditor.Controls.Clear();
             editor.Dock = DockStyle.Fill;
             this.panelDetailEditor.Controls.Add(editor);

@@ -71,6 +71,7 @@ namespace Access.Track
             InitializeComponent();
             
             this.atAccessTrack = acTrackRef;
+            updateDataSource();
         }
 
         //Idioma de los recursos
@@ -180,6 +181,7 @@ namespace Access.Track
                 // After deleting, no service is selected and the controller reloads its data.
                 main.SelectedServiceId = 0;
                 Main.serviceController.RefreshServicesData();
+                updateDataSource();
             }
         }
 

@@ -12,5 +12,18 @@ namespace Access.Track.Properties
         {
             return new Bitmap(width, height);
         }
+
+        internal static Bitmap folder1_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap welcome_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap users_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap report_task_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap database_online1_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap clock_start_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap cloud_into1_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap cloud_into2_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap cloud_into3_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap clock_chart_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap ico_library_16x161 { get { return Blank(16, 16); } }
+        internal static Bitmap cloud_into5_16x16 { get { return Blank(16, 16); } }
     }
 }
