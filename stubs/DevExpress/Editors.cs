@@ -410,7 +410,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckedComboBoxEdit(); }
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)PropertiesCore; } }
 
-        /// <summary>Index of the item whose check the user changed last; -1 before any.</summary>
+        /// <summary>Index of the item whose check the user changed last; -1 once the value is set from code.</summary>
         public int SelectedIndex { get; set; } = -1;
 
         public override object EditValue
@@ -418,6 +418,9 @@ namespace DevExpress.XtraEditors
             get { return Properties.Items.Count == 0 ? pending : Properties.Items.JoinChecked(Properties.EditValueDelimiter); }
             set
             {
+                // The box only shows the value: its text coming back from the box is ignored.
+                if (IsUpdating) return;
+                SelectedIndex = -1;
                 pending = value;
                 if (Properties.Items.Count > 0) Properties.Items.CheckValues(value, Properties.EditValueDelimiter);
                 box.Text = Convert.ToString(EditValue);
@@ -425,13 +428,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void CheckAll() { Properties.Items.SetAll(CheckState.Checked); ItemsChanged(-1); }
+        public void CheckAll() { SelectedIndex = -1; Properties.Items.SetAll(CheckState.Checked); ItemsChanged(); }
 
         public void SetEditValue(object value) { EditValue = value; }
 
-        internal void ItemsChanged(int index)
+        internal void ItemsChanged()
         {
-            if (index >= 0) SelectedIndex = index;
             box.Text = Convert.ToString(EditValue);
             base.EditValue = EditValue;
         }
@@ -449,7 +451,7 @@ namespace DevExpress.XtraEditors
         {
             CheckedListBox list = new CheckedListBox { CheckOnClick = true, Width = Math.Max(Width, 150), Height = 18 * Math.Min(Math.Max(Properties.Items.Count, 1), Properties.DropDownRows) + 4 };
             foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item, item.CheckState == CheckState.Checked);
-            list.ItemCheck += (s, e) => BeginInvoke(new Action(() => { Properties.Items[e.Index].CheckState = e.NewValue; ItemsChanged(e.Index); }));
+            list.ItemCheck += (s, e) => BeginInvoke(new Action(() => { SelectedIndex = e.Index; Properties.Items[e.Index].CheckState = e.NewValue; }));
             ToolStripDropDown drop = new ToolStripDropDown();
             drop.Items.Add(new ToolStripControlHost(list));
             drop.Show(this, new Point(0, Height));
@@ -830,7 +832,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemCheckedComboBoxEdit()
         {
             Items = new CheckedListBoxItemCollection(Changed);
-            Items.ItemChanged = item => (OwnerEdit as CheckedComboBoxEdit)?.ItemsChanged(Items.IndexOf(item));
+            Items.ItemChanged = item => (OwnerEdit as CheckedComboBoxEdit)?.ItemsChanged();
         }
 
         public CheckedListBoxItemCollection Items { get; }
