@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using AccessLogic;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using System.Web.Services;
@@ -72,9 +71,26 @@ namespace Access.Track
         }
         #endregion
 
+        #region NEW FORM
+        /// <summary>
+        /// Mostra as definições gravadas da base de dados do outro software
+        /// </summary>
+        private void newForm(AccessLogic.AccessTrack acTrackRef, FormMain main)
+        {
+            this.main = main;
+            this.refreshLayOut();
+            this.refreshBackColor(this, EventArgs.Empty);
+            this.textEditInstance.Text = Properties.Settings.Default.IntegrationInstance;
+            this.textEditDataBase.Text = Properties.Settings.Default.IntegrationDataBase;
+            this.textEditLogin.Text = Properties.Settings.Default.IntegrationLogin;
+            this.textEditPassword.Text = Properties.Settings.Default.IntegrationPassword;
+        }
+        #endregion
+
         #region SETFORMREFERENCES
         public void SetFormReference(ImportExport frm)
         {
+            this.form = frm;
         }
         #endregion
 
@@ -85,6 +101,9 @@ namespace Access.Track
         /// </summary>
         public override void Refresh()
         {
+            this.refreshLayOut();
+            this.refreshBackColor(this, EventArgs.Empty);
+            base.Refresh();
         }
         #endregion
 
@@ -94,6 +113,7 @@ namespace Access.Track
         /// </summary>
         private void refreshLayOut()
         {
+            this.RightToLeft = System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft ? RightToLeft.Yes : RightToLeft.No;
         }
         #endregion
 
@@ -103,6 +123,8 @@ namespace Access.Track
         /// </summary>
         private void refreshBackColor(object sender, System.EventArgs e)
         {
+            this.BackColor = Properties.Settings.Default.BackColor;
+            this.layoutControlMain.BackColor = Properties.Settings.Default.BackColor;
         }
         #endregion
 
@@ -112,6 +134,8 @@ namespace Access.Track
         /// </summary>
         private void refreshCombo(int type, string value)
         {
+            this.lookUpEditOperations.Properties.DataSource = this.operations;
+            this.lookUpEditOperations.EditValue = value;
         }
         #endregion
 
@@ -132,6 +156,14 @@ namespace Access.Track
         /// </summary>
         private void control_LostFocus(object sender, System.EventArgs e)
         {
+            Properties.Settings.Default.IntegrationInstance = this.textEditInstance.Text.Trim();
+            Properties.Settings.Default.IntegrationDataBase = this.textEditDataBase.Text.Trim();
+            Properties.Settings.Default.IntegrationLogin = this.textEditLogin.Text.Trim();
+            Properties.Settings.Default.IntegrationPassword = this.textEditPassword.Text;
+            Properties.Settings.Default.Save();
+            this.connect();
+            if (sender == this.simpleButtonTestDBConnection)
+                XtraMessageBox.Show(this.layoutControlGroupOperationTitle.Text, "Ligação", MessageBoxButtons.OK);
         }
         #endregion
         #endregion
@@ -140,9 +172,10 @@ namespace Access.Track
 
         public SoftwaresDalbeviaDataConnector SoftwaresDalbeviaData
         {
-            get { return null; }
+            get { return this.softwaresDalbeviaData; }
             set
             {
+                this.softwaresDalbeviaData = value;
             }
         }
         #endregion
@@ -159,8 +192,24 @@ namespace Access.Track
 
         #endregion DEFINE Control
 
+        /// <summary>
+        /// Liga à base de dados indicada e lista as operações que oferece; o título diz se conseguiu
+        /// </summary>
         private void connect()
         {
+            this.SoftwaresDalbeviaData = new SoftwaresDalbeviaDataConnector(this.textEditInstance.Text.Trim(), this.textEditDataBase.Text.Trim(),
+                                                                            this.textEditLogin.Text.Trim(), this.textEditPassword.Text);
+            try
+            {
+                this.operations = this.SoftwaresDalbeviaData.ReadOperations();
+                this.layoutControlGroupOperationTitle.Text = "Ligado à base de dados " + this.textEditDataBase.Text.Trim();
+            }
+            catch (Exception ex)
+            {
+                this.operations = null;
+                this.layoutControlGroupOperationTitle.Text = "Sem ligação: " + ex.Message;
+            }
+            this.refreshCombo(0, null);
         }
 
         #endregion LIGAR
@@ -173,12 +222,78 @@ namespace Access.Track
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
         #endregion
 
         #region INITIALISECOMPONENT - REQUIRED
         private void InitializeComponent()
         {
+            this.groupControlMain = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControlMain = new DevExpress.XtraLayout.LayoutControl();
+            this.textEditInstance = new DevExpress.XtraEditors.TextEdit();
+            this.textEditDataBase = new DevExpress.XtraEditors.TextEdit();
+            this.textEditLogin = new DevExpress.XtraEditors.TextEdit();
+            this.textEditPassword = new DevExpress.XtraEditors.TextEdit();
+            this.simpleButtonTestDBConnection = new DevExpress.XtraEditors.SimpleButton();
+            this.lookUpEditOperations = new DevExpress.XtraEditors.LookUpEdit();
+            this.panelControlMain = new DevExpress.XtraEditors.PanelControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlGroupOperationTitle = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItemOperations = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItemOperationTitl = new DevExpress.XtraLayout.LayoutControlItem();
+            this.groupControlMain.Controls.Add(this.layoutControlMain);
+            this.groupControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControlMain.Text = "Base de dados de outro software";
+            this.layoutControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControlMain.Root = this.layoutControlGroup1;
+            this.textEditInstance.Leave += new System.EventHandler(this.control_LostFocus);
+            this.textEditDataBase.Leave += new System.EventHandler(this.control_LostFocus);
+            this.textEditLogin.Leave += new System.EventHandler(this.control_LostFocus);
+            this.textEditPassword.Properties.PasswordChar = '*';
+            this.textEditPassword.Leave += new System.EventHandler(this.control_LostFocus);
+            this.simpleButtonTestDBConnection.Text = "Testar ligação";
+            this.simpleButtonTestDBConnection.Click += new System.EventHandler(this.control_LostFocus);
+            this.lookUpEditOperations.Properties.DisplayMember = "Name";
+            this.lookUpEditOperations.Properties.ValueMember = "Name";
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlGroup2,
+            this.layoutControlGroupOperationTitle});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem3,
+            this.layoutControlItem4,
+            this.layoutControlItem5});
+            this.layoutControlGroup2.Text = "Base de dados";
+            this.layoutControlItem1.Control = this.textEditInstance;
+            this.layoutControlItem1.Text = "Instância";
+            this.layoutControlItem2.Control = this.textEditDataBase;
+            this.layoutControlItem2.Text = "Base de dados";
+            this.layoutControlItem3.Control = this.textEditLogin;
+            this.layoutControlItem3.Text = "Utilizador";
+            this.layoutControlItem4.Control = this.textEditPassword;
+            this.layoutControlItem4.Text = "Palavra-passe";
+            this.layoutControlItem5.Control = this.simpleButtonTestDBConnection;
+            this.layoutControlItem5.TextVisible = false;
+            this.layoutControlGroupOperationTitle.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItemOperations,
+            this.layoutControlItemOperationTitl});
+            this.layoutControlGroupOperationTitle.Text = "Sem ligação";
+            this.layoutControlItemOperations.Control = this.lookUpEditOperations;
+            this.layoutControlItemOperations.Text = "Operações";
+            this.layoutControlItemOperationTitl.Control = this.panelControlMain;
+            this.layoutControlItemOperationTitl.TextVisible = false;
+            this.Controls.Add(this.groupControlMain);
         }
         #endregion
     }

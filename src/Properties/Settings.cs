@@ -59,5 +59,22 @@ namespace Access.Track.Properties
         [UserScopedSetting]
         [DefaultSettingValue("2026")]
         public int HolidayYearForList { get { return (int)this["HolidayYearForList"]; } }
+
+        /// <summary>The other software's database: its instance (the server), database, login and password.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string IntegrationInstance { get { return (string)this["IntegrationInstance"]; } set { this["IntegrationInstance"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string IntegrationDataBase { get { return (string)this["IntegrationDataBase"]; } set { this["IntegrationDataBase"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string IntegrationLogin { get { return (string)this["IntegrationLogin"]; } set { this["IntegrationLogin"] = value; } }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string IntegrationPassword { get { return (string)this["IntegrationPassword"]; } set { this["IntegrationPassword"] = value; } }
     }
 }
