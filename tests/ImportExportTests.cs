@@ -26,7 +26,8 @@ namespace Access.Track.Tests
             FormMain main = Ui.Main();
             try
             {
-                IntegrationMicrosoftExcel excel = (IntegrationMicrosoftExcel)Ui.Get<Control>(Ui.Open<ImportExport>(main, "barButtonItemImportExport"), "panelControlMain").Controls[0];
+                ImportExport screen = Ui.Open<ImportExport>(main, "barButtonItemImportExport");
+                IntegrationMicrosoftExcel excel = (IntegrationMicrosoftExcel)Ui.Get<Control>(screen, "panelControlMain").Controls[0];
                 TextEdit file = Ui.Get<TextEdit>(excel, "textEditExcelFile");
                 file.Text = "missing.xlsx";
                 Assert.Contains("Não foi possível ler", Click(excel, "simpleButtonOpen"));
@@ -40,6 +41,8 @@ namespace Access.Track.Tests
                 Assert.Contains("0 colaboradores importados, 2", Click(excel, "simpleButtonImpEmployees"));
                 Assert.Equal(2, Sql(main, "SELECT COUNT(*) FROM Employees WHERE Number IN (4090001, 4090002)"));
                 Assert.Equal("Rui Excel", Sql(main, "SELECT Name FROM Employees WHERE Number = 4090002"));
+                Ui.Click(screen, "simpleButtonClose");
+                Assert.IsType<EmptyViewInfo>(Ui.Shown<Control>(main));
             }
             finally { Sql(main, "DELETE FROM Employees WHERE Number IN (4090001, 4090002)"); main.Close(); }
         }
