@@ -19,6 +19,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemServices;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemImportExport;
 
         private void InitializeComponent()
         {
@@ -39,6 +40,7 @@ namespace Access.Track
             this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemServices = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemImportExport = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -89,6 +91,10 @@ namespace Access.Track
             this.barButtonItemServices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemServices_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemServices);
             this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemServices);
+            this.barButtonItemImportExport.Caption = "Importar / Exportar";
+            this.barButtonItemImportExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemImportExport_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemImportExport);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemImportExport);
             // 
             // mainPanel
             // 
