@@ -36,6 +36,11 @@ namespace Access.Track.Properties
         [DefaultSettingValue("CardReader.txt")]
         public string CardReaderFile { get { return (string)this["CardReaderFile"]; } }
 
+        /// <summary>The file the SMS gateway stand-in appends each message sent to.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("SmsOutbox.txt")]
+        public string SmsOutboxFile { get { return (string)this["SmsOutboxFile"]; } }
+
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string LicenceKey { get { return (string)this["LicenceKey"]; } set { this["LicenceKey"] = value; } }
