@@ -55,6 +55,13 @@ namespace Access.Track
             this.setContainerInfoView(holidays);
         }
 
+        private void barButtonItemSendSMS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            SendManualSMS sms = new SendManualSMS(this._acTrackRef);
+            sms.SetFormMainReference(this);
+            this.setContainerInfoView(sms);
+        }
+
         public void ShowWarningDialog(string text)
         {
             XtraMessageBox.Show(text, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);

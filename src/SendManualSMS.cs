@@ -15,6 +15,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Access.Track
@@ -27,6 +28,7 @@ namespace Access.Track
     public class SendManualSMS : XtraUserControl
     {
         private FormMain main;
+        private AccessTrack acTrack;
         private DataTable employees;
         private DataTable dtSelected;
 
@@ -164,50 +166,110 @@ namespace Access.Track
 
         public SendManualSMS(AccessTrack acTrackRef)
         {
+            this.InitializeComponent();
+            this.acTrack = acTrackRef;
+            this.selectedDepartments = new ArrayList();
+            this.LoadInitialData();
         }
 
         public void SetFormMainReference(FormMain fm)
         {
+            this.main = fm;
         }
 
         public void LoadInitialData()
         {
+            this.LoadDepartments();
+            this.employees = new DataView(this.acTrack.ReadEmployees(), "Phone <> ''", "Number", DataViewRowState.CurrentRows).ToTable();
+            this.dtSelected = this.employees.Clone();
+            this.gridSelected.DataSource = this.dtSelected;
+            this.UpdateDepartmentFilter();
         }
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
         {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
+            string message = this.textEditMessage.Text.Trim();
+            if (message.Length == 0)
+            {
+                XtraMessageBox.Show("Escreva a mensagem a enviar.");
+                return;
+            }
+            if (this.dtSelected.Rows.Count == 0)
+            {
+                XtraMessageBox.Show("Escolha os colaboradores a quem enviar a mensagem.");
+                return;
+            }
+            SmsGateway.SmsSender gateway = new SmsGateway.SmsSender();
+            foreach (DataRow row in this.dtSelected.Rows)
+                gateway.Send((string)row["Phone"], message);
+            XtraMessageBox.Show("Mensagens enviadas: " + this.dtSelected.Rows.Count);
+            this.ResetForm();
         }
 
         private void buttonAddAll_Click(object sender, EventArgs e)
         {
+            this.gridView1.SelectAll();
+            this.buttonAdd_Click(sender, e);
         }
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
+            this.MoveEmployees(this.employees, this.dtSelected, this.gridView1);
         }
 
         private void buttonRemove_Click(object sender, EventArgs e)
         {
+            this.MoveEmployees(this.dtSelected, this.employees, this.gridView2);
         }
 
         private void buttonRemoveAll_Click(object sender, EventArgs e)
         {
+            this.gridView2.SelectAll();
+            this.buttonRemove_Click(sender, e);
+        }
+
+        private void MoveEmployees(DataTable from, DataTable to, GridView view)
+        {
+            var ids = view.GetSelectedRows().Select(handle => view.GetRowCellValue(handle, "Id")).ToList();
+            foreach (DataRow row in from.Select())
+                if (ids.Contains(row["Id"]))
+                {
+                    to.ImportRow(row);
+                    from.Rows.Remove(row);
+                }
+            this.gridView2.RefreshData();
+            this.UpdateDepartmentFilter();
         }
 
         private void gridView2_DoubleClick(object sender, EventArgs e)
         {
+            this.buttonRemove_Click(sender, e);
         }
 
         private void ResetForm()
         {
+            this.textEditMessage.Text = string.Empty;
+            this.buttonRemoveAll_Click(this, EventArgs.Empty);
         }
 
         private void LoadDepartments()
         {
+            DataTable departments = this.acTrack.ReadDepartments();
+            this.treeList1.ClearNodes();
+            this.treeList1.BeginUnboundLoad();
+            void AddChildren(object parentId, TreeListNode parent)
+            {
+                foreach (DataRow row in departments.Rows)
+                    if (Equals(row["ParentId"], parentId))
+                        AddChildren(row["Id"], this.treeList1.AppendNode(new object[] { row["Id"], "D", row["Name"], null }, parent));
+            }
+            AddChildren(DBNull.Value, null);
+            this.treeList1.EndUnboundLoad();
         }
 
         /// <summary>
@@ -216,18 +278,30 @@ namespace Access.Track
         /// </summary>
         private void popupContainerEdit1_Closed(object sender, ClosedEventArgs e)
         {
+            this.selectedDepartments.Clear();
+            foreach (TreeListNode node in this.treeList1.Nodes)
+                this.CollectCheckedDepartments(node);
+            this.UpdateDepartmentFilter();
         }
 
         private void CollectCheckedDepartments(TreeListNode node)
         {
+            if (node.Checked && this.IsDepartmentNode(node.GetValue(this.treeListColumnType)))
+                this.selectedDepartments.Add(node.GetValue(this.treeListColumnId));
+            foreach (TreeListNode child in node.Nodes)
+                this.CollectCheckedDepartments(child);
         }
 
         private void UpdateDepartmentFilter()
         {
+            string filter = this.selectedDepartments.Count == 0 ? string.Empty : "DepartmentId IN (" + string.Join(",", this.selectedDepartments.ToArray()) + ")";
+            this.dtUsers = new DataView(this.employees, filter, "Number", DataViewRowState.CurrentRows).ToTable();
+            this.gridUserGroup.DataSource = this.dtUsers;
         }
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
+            this.buttonAdd_Click(sender, e);
         }
 
         /// <summary>
@@ -236,6 +310,7 @@ namespace Access.Track
         /// </summary>
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
         {
+            e.NodeImageIndex = (int)e.Node.CheckState;
         }
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
@@ -244,23 +319,44 @@ namespace Access.Track
 
         private void treeList1_MouseDown(object sender, MouseEventArgs e)
         {
+            TreeListHitInfo hit = this.treeList1.CalcHitInfo(new Point(e.X, e.Y));
+            if (hit.HitInfoType == HitInfoType.StateImage)
+                this.SetCheckedNode(hit.Node);
         }
 
         private bool IsDepartmentNode(object value)
         {
-            return true;
+            return Convert.ToString(value) == "D";
         }
 
         private void SetCheckedNode(TreeListNode node)
         {
+            bool check = node.CheckState != CheckState.Checked;
+            node.Checked = check;
+            this.SetCheckedChildNodes(node, check);
+            this.SetCheckedParentNodes(node, check);
         }
 
         private void SetCheckedChildNodes(TreeListNode node, bool check)
         {
+            foreach (TreeListNode child in node.Nodes)
+            {
+                child.Checked = check;
+                this.SetCheckedChildNodes(child, check);
+            }
         }
 
         private void SetCheckedParentNodes(TreeListNode node, bool check)
         {
+            TreeListNode parent = node.ParentNode;
+            if (parent == null)
+                return;
+            CheckState state = check ? CheckState.Checked : CheckState.Unchecked;
+            foreach (TreeListNode child in parent.Nodes)
+                if (child.CheckState != state)
+                    state = CheckState.Indeterminate;
+            parent.CheckState = state;
+            this.SetCheckedParentNodes(parent, check);
         }
 
         private void treeList2_MouseDown(object sender, MouseEventArgs e)
@@ -290,10 +386,181 @@ namespace Access.Track
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.groupControlMain = new GroupControl();
+            this.layoutControlMain = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.layoutControlGroup3 = new LayoutControlGroup();
+            this.popupContainerEdit1 = new PopupContainerEdit();
+            this.popupContainerControl1 = new PopupContainerControl();
+            this.treeList1 = new TreeList();
+            this.treeListColumnId = new TreeListColumn();
+            this.treeListColumnType = new TreeListColumn();
+            this.treeListColumnName = new TreeListColumn();
+            this.treeListColumnNumber = new TreeListColumn();
+            this.imageCollection1 = new ImageCollection(this.components);
+            this.gridUserGroup = new GridControl();
+            this.gridView1 = new GridView();
+            this.colIdEmployee = new GridColumn();
+            this.colNumber = new GridColumn();
+            this.colName = new GridColumn();
+            this.gridColumnIdDepartment = new GridColumn();
+            this.gridColumnPhone = new GridColumn();
+            this.gridSelected = new GridControl();
+            this.gridView2 = new GridView();
+            this.colId = new GridColumn();
+            this.colNum = new GridColumn();
+            this.colNameSelected = new GridColumn();
+            this.buttonAdd = new SimpleButton();
+            this.buttonAddAll = new SimpleButton();
+            this.buttonRemove = new SimpleButton();
+            this.buttonRemoveAll = new SimpleButton();
+            this.textEditMessage = new TextEdit();
+            this.simpleButtonSave = new SimpleButton();
+            this.simpleButtonClose = new SimpleButton();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem10 = new LayoutControlItem();
+            this.layoutControlItem11 = new LayoutControlItem();
+            this.layoutControlItem12 = new LayoutControlItem();
+            this.layoutControlItem13 = new LayoutControlItem();
+            this.layoutControlItem15 = new LayoutControlItem();
+            this.layoutControlItemMessage = new LayoutControlItem();
+            this.emptySpaceItem2 = new EmptySpaceItem();
+            this.emptySpaceItem3 = new EmptySpaceItem();
+            this.groupControlMain.Controls.Add(this.layoutControlMain);
+            this.groupControlMain.Dock = DockStyle.Fill;
+            this.groupControlMain.Text = "Enviar SMS";
+            this.layoutControlMain.Dock = DockStyle.Fill;
+            this.layoutControlMain.Root = this.layoutControlGroup1;
+            this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
+            this.popupContainerEdit1.Closed += new ClosedEventHandler(this.popupContainerEdit1_Closed);
+            this.popupContainerControl1.Controls.Add(this.treeList1);
+            this.popupContainerControl1.Size = new Size(300, 250);
+            this.treeList1.Columns.AddRange(new TreeListColumn[] {
+            this.treeListColumnId,
+            this.treeListColumnType,
+            this.treeListColumnName,
+            this.treeListColumnNumber});
+            this.treeList1.Dock = DockStyle.Fill;
+            this.treeList1.OptionsBehavior.Editable = false;
+            this.treeList1.OptionsView.ShowColumns = false;
+            this.treeList1.StateImageList = this.imageCollection1;
+            this.treeList1.GetStateImage += new GetStateImageEventHandler(this.treeList1_GetStateImage);
+            this.treeList1.MouseDown += new MouseEventHandler(this.treeList1_MouseDown);
+            this.treeListColumnId.FieldName = "Id";
+            this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnName.Caption = "Departamento";
+            this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.VisibleIndex = 0;
+            this.treeListColumnNumber.FieldName = "Number";
+            this.gridUserGroup.MainView = this.gridView1;
+            this.gridView1.Columns.AddRange(new GridColumn[] {
+            this.colIdEmployee,
+            this.colNumber,
+            this.colName,
+            this.gridColumnIdDepartment,
+            this.gridColumnPhone});
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridView1.DoubleClick += new EventHandler(this.gridView1_DoubleClick);
+            this.colIdEmployee.FieldName = "Id";
+            this.colNumber.Caption = "Número";
+            this.colNumber.FieldName = "Number";
+            this.colNumber.VisibleIndex = 0;
+            this.colName.Caption = "Nome";
+            this.colName.FieldName = "Name";
+            this.colName.VisibleIndex = 1;
+            this.gridColumnIdDepartment.Caption = "Departamento";
+            this.gridColumnIdDepartment.FieldName = "Department";
+            this.gridColumnIdDepartment.VisibleIndex = 2;
+            this.gridColumnPhone.Caption = "Telefone";
+            this.gridColumnPhone.FieldName = "Phone";
+            this.gridColumnPhone.VisibleIndex = 3;
+            this.gridSelected.MainView = this.gridView2;
+            this.gridView2.Columns.AddRange(new GridColumn[] {
+            this.colId,
+            this.colNum,
+            this.colNameSelected});
+            this.gridView2.OptionsBehavior.Editable = false;
+            this.gridView2.OptionsSelection.MultiSelect = true;
+            this.gridView2.DoubleClick += new EventHandler(this.gridView2_DoubleClick);
+            this.colId.FieldName = "Id";
+            this.colNum.Caption = "Número";
+            this.colNum.FieldName = "Number";
+            this.colNum.VisibleIndex = 0;
+            this.colNameSelected.Caption = "Nome";
+            this.colNameSelected.FieldName = "Name";
+            this.colNameSelected.VisibleIndex = 1;
+            this.buttonAdd.Text = "Adicionar";
+            this.buttonAdd.Click += new EventHandler(this.buttonAdd_Click);
+            this.buttonAddAll.Text = "Adicionar todos";
+            this.buttonAddAll.Click += new EventHandler(this.buttonAddAll_Click);
+            this.buttonRemove.Text = "Remover";
+            this.buttonRemove.Click += new EventHandler(this.buttonRemove_Click);
+            this.buttonRemoveAll.Text = "Remover todos";
+            this.buttonRemoveAll.Click += new EventHandler(this.buttonRemoveAll_Click);
+            this.simpleButtonSave.Text = "Enviar";
+            this.simpleButtonSave.Click += new EventHandler(this.simpleButtonSave_Click);
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem4,
+            this.layoutControlItem3,
+            this.layoutControlGroup3,
+            this.layoutControlItem10,
+            this.layoutControlItemMessage,
+            this.emptySpaceItem2,
+            this.layoutControlItem1,
+            this.layoutControlItem2});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem4.Control = this.popupContainerEdit1;
+            this.layoutControlItem4.Location = new Point(0, 0);
+            this.layoutControlItem4.Text = "Departamentos";
+            this.layoutControlItem3.Control = this.gridUserGroup;
+            this.layoutControlItem3.Location = new Point(0, 0);
+            this.layoutControlItem3.Size = new Size(425, 300);
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlGroup3.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem12,
+            this.layoutControlItem11,
+            this.emptySpaceItem3,
+            this.layoutControlItem13,
+            this.layoutControlItem15});
+            this.layoutControlGroup3.Location = new Point(425, 0);
+            this.layoutControlGroup3.Size = new Size(150, 300);
+            this.layoutControlGroup3.TextVisible = false;
+            this.layoutControlItem12.Control = this.buttonAdd;
+            this.layoutControlItem12.TextVisible = false;
+            this.layoutControlItem11.Control = this.buttonAddAll;
+            this.layoutControlItem11.TextVisible = false;
+            this.emptySpaceItem3.Size = new Size(150, 10);
+            this.layoutControlItem13.Control = this.buttonRemove;
+            this.layoutControlItem13.TextVisible = false;
+            this.layoutControlItem15.Control = this.buttonRemoveAll;
+            this.layoutControlItem15.TextVisible = false;
+            this.layoutControlItem10.Control = this.gridSelected;
+            this.layoutControlItem10.Location = new Point(575, 0);
+            this.layoutControlItem10.Size = new Size(425, 300);
+            this.layoutControlItem10.TextVisible = false;
+            this.layoutControlItemMessage.Control = this.textEditMessage;
+            this.layoutControlItemMessage.Text = "Mensagem";
+            this.layoutControlItem1.Control = this.simpleButtonSave;
+            this.layoutControlItem1.Location = new Point(400, 0);
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem2.Control = this.simpleButtonClose;
+            this.layoutControlItem2.Location = new Point(500, 0);
+            this.layoutControlItem2.TextVisible = false;
+            this.Controls.Add(this.groupControlMain);
         }
     }
 
