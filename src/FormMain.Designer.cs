@@ -20,6 +20,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemServices;
         private DevExpress.XtraBars.BarButtonItem barButtonItemImportExport;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSendSMS;
 
         private void InitializeComponent()
         {
@@ -41,6 +42,7 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemServices = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemImportExport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSendSMS = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -95,6 +97,10 @@ namespace Access.Track
             this.barButtonItemImportExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemImportExport_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemImportExport);
             this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemImportExport);
+            this.barButtonItemSendSMS.Caption = "Enviar SMS";
+            this.barButtonItemSendSMS.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSendSMS_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSendSMS);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemSendSMS);
             // 
             // mainPanel
             // 
