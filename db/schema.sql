@@ -88,3 +88,41 @@ CREATE TABLE IF NOT EXISTS Visitors (
   LocationId INT NULL,
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The alerts: when each fires (date, time, weekdays to repeat on, or a day once a month) and who
+-- receives it. Employees, Visitors and Devices list the recipients' ids, comma-separated; the
+-- employees and their superiors each have their subject and body. The templates an alert may name.
+CREATE TABLE IF NOT EXISTS Alerts (
+  Id VARCHAR(36) PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Type VARCHAR(50) NOT NULL,
+  AlertDate DATE NULL,
+  AlertTime TIME NULL,
+  RepeatAlert TINYINT(1) NOT NULL DEFAULT 0,
+  DaysToRepeat VARCHAR(200) NOT NULL DEFAULT '',
+  OneTimeMonth TINYINT(1) NOT NULL DEFAULT 0,
+  MonthDay INT NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  Employees TEXT NULL,
+  SendEmployees TINYINT(1) NOT NULL DEFAULT 0,
+  SendEmployeesSMS TINYINT(1) NOT NULL DEFAULT 0,
+  SubjectEmployee VARCHAR(200) NOT NULL DEFAULT '',
+  BodyEmployee TEXT NULL,
+  SendToSuperior TINYINT(1) NOT NULL DEFAULT 0,
+  SendSuperiorSMS TINYINT(1) NOT NULL DEFAULT 0,
+  SubjectSuperior VARCHAR(200) NOT NULL DEFAULT '',
+  BodySuperior TEXT NULL,
+  SpecificEmail VARCHAR(100) NOT NULL DEFAULT '',
+  SpecificSMS VARCHAR(50) NOT NULL DEFAULT '',
+  Visitors TEXT NULL,
+  Devices TEXT NULL,
+  TemplateId INT NULL,
+  Resend INT NOT NULL DEFAULT 0,
+  GroupAlert TINYINT(1) NOT NULL DEFAULT 0,
+  Properties VARCHAR(200) NOT NULL DEFAULT '',
+  PropertyValue INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS AlertTemplates (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);

@@ -18,6 +18,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAlerts;
 
         private void InitializeComponent()
         {
@@ -37,6 +38,7 @@ namespace Access.Track
             this.barButtonItemHolidays = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemAlerts = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -83,6 +85,10 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
             this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
+            this.barButtonItemAlerts.Caption = "Alertas";
+            this.barButtonItemAlerts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAlerts_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemAlerts);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemAlerts);
             // 
             // mainPanel
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using AccessTrackControlManager.Properties;
 using DevExpress.XtraGrid.Columns;
 using AccessLogic;
 using System.Data;
@@ -18,6 +17,7 @@ namespace Access.Track
     public class ShowAlerts : DevExpress.XtraEditors.XtraUserControl
     {
         private FormMain main;
+        private AccessTrack atAccessTrack;
         private DataTable _dtAllAlerts;
         private DataTable _dtShowAlerts;
         private string previousHelpMenu;
@@ -55,6 +55,7 @@ namespace Access.Track
         public ShowAlerts(AccessTrack acTrackRef)
         {
             InitializeComponent();
+            this.atAccessTrack = acTrackRef;
         }
 
         public void InitializeLanguageResource()
@@ -76,24 +77,42 @@ namespace Access.Track
 
         }
         
+        /// <summary>
+        /// Lists the alerts whose name holds the text typed (all of them when it is empty).
+        /// </summary>
         private void simpleButtonConsult_Click(object sender, EventArgs e)
         {
-
+            string name = this.textEditName.Text.Trim();
+            this._dtShowAlerts = this._dtAllAlerts.Clone();
+            foreach (DataRow row in this._dtAllAlerts.Rows)
+                if (row["Name"].ToString().IndexOf(name, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    this._dtShowAlerts.ImportRow(row);
+            this.gridControlAlerts.DataSource = this._dtShowAlerts;
         }
 
         public String getSelectedRowID()
         {
-            return null;
+            return this.gridViewAlerts.GetFocusedRowCellValue(this.gridColumnidAlerts) as string;
         }
 
+        /// <summary>
+        /// Reads the alerts again and lists them with the name typed.
+        /// </summary>
         public void RefreshData()
         {
+            this._dtAllAlerts = this.main.GetTableAlerts();
+            this.simpleButtonConsult_Click(null, null);
         }
 
         #region interface related methods
 
         private void simpleButtonEdit_Click(object sender, EventArgs e)
         {
+            string id = this.getSelectedRowID();
+            if (id == null)
+                return;
+            this.main.showUserControlInPanel(MainAccessPanelControl.ALERT_DETAIL);
+            this.main.detailAlerts.AddAlertsDataToForm(id);
         }
 
         private void simpleButtonInsert_Click(object sender, EventArgs e)
@@ -107,6 +126,17 @@ namespace Access.Track
 
         private void simpleButtonDelete_Click(object sender, EventArgs e)
         {
+            string id = this.getSelectedRowID();
+            if (id != null && Common.ConfirmationDialog.Execute(this.ParentForm, "Deseja eliminar o alerta?"))
+            {
+                this.atAccessTrack.DeleteAlert(id);
+                this.RefreshData();
+            }
+        }
+
+        private void simpleButtonCancel_Click(object sender, EventArgs e)
+        {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         /// <summary>
@@ -156,6 +186,60 @@ namespace Access.Track
             this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
             this.simpleButtonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.groupControlSearch.Controls.Add(this.layoutControl1);
+            this.groupControlSearch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControlSearch.Text = "Alertas";
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControlAlerts.MainView = this.gridViewAlerts;
+            this.gridControlAlerts.ViewCollection.Add(this.gridViewAlerts);
+            this.gridViewAlerts.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumnidAlerts,
+            this.gridColumnName,
+            this.gridColumnActive});
+            this.gridViewAlerts.OptionsBehavior.Editable = false;
+            this.gridColumnidAlerts.FieldName = "Id";
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 0;
+            this.gridColumnActive.Caption = "Ativo";
+            this.gridColumnActive.FieldName = "Active";
+            this.gridColumnActive.VisibleIndex = 1;
+            this.simpleButtonConsult.Text = "Consultar";
+            this.simpleButtonConsult.Click += new System.EventHandler(this.simpleButtonConsult_Click);
+            this.simpleButtonNew.Text = "Novo";
+            this.simpleButtonNew.Click += new System.EventHandler(this.simpleButtonInsert_Click);
+            this.simpleButtonUpdate.Text = "Editar";
+            this.simpleButtonUpdate.Click += new System.EventHandler(this.simpleButtonEdit_Click);
+            this.simpleButtonDelete.Text = "Eliminar";
+            this.simpleButtonDelete.Click += new System.EventHandler(this.simpleButtonDelete_Click);
+            this.simpleButtonCancel.Text = "Cancelar";
+            this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItemName,
+            this.layoutControlItem3,
+            this.layoutControlItem5,
+            this.layoutControlItem4,
+            this.layoutControlItem6,
+            this.layoutControlItem7,
+            this.emptySpaceItem1,
+            this.layoutControlItem1});
+            this.layoutControlItemName.Control = this.textEditName;
+            this.layoutControlItemName.Size = new System.Drawing.Size(400, 0);
+            this.layoutControlItemName.Text = "Nome";
+            this.layoutControlItem3.Control = this.simpleButtonConsult;
+            this.layoutControlItem3.Location = new System.Drawing.Point(400, 0);
+            this.layoutControlItem3.Size = new System.Drawing.Size(100, 0);
+            this.layoutControlItem5.Control = this.gridControlAlerts;
+            this.layoutControlItem4.Control = this.simpleButtonNew;
+            this.layoutControlItem6.Control = this.simpleButtonUpdate;
+            this.layoutControlItem6.Location = new System.Drawing.Point(100, 0);
+            this.layoutControlItem7.Control = this.simpleButtonDelete;
+            this.layoutControlItem7.Location = new System.Drawing.Point(200, 0);
+            this.emptySpaceItem1.Location = new System.Drawing.Point(300, 0);
+            this.layoutControlItem1.Control = this.simpleButtonCancel;
+            this.layoutControlItem1.Location = new System.Drawing.Point(600, 0);
+            this.Controls.Add(this.groupControlSearch);
         }
     }
 }

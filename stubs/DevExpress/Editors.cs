@@ -438,7 +438,8 @@ namespace DevExpress.XtraEditors
 
         internal protected override void OnPropertiesChanged()
         {
-            if (pending != null && Properties.Items.Count > 0) Properties.Items.CheckValues(pending, Properties.EditValueDelimiter);
+            object value = Properties.Items.Count > 0 ? pending : null;
+            if (value != null) { pending = null; Properties.Items.CheckValues(value, Properties.EditValueDelimiter); }
             box.Text = Convert.ToString(EditValue);
         }
 
