@@ -21,6 +21,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemServices;
         private DevExpress.XtraBars.BarButtonItem barButtonItemImportExport;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSendSMS;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAlerts;
 
         private void InitializeComponent()
         {
@@ -43,6 +44,7 @@ namespace Access.Track
             this.barButtonItemServices = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemImportExport = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSendSMS = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemAlerts = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -101,6 +103,10 @@ namespace Access.Track
             this.barButtonItemSendSMS.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSendSMS_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemSendSMS);
             this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemSendSMS);
+            this.barButtonItemAlerts.Caption = "Alertas";
+            this.barButtonItemAlerts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAlerts_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemAlerts);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemAlerts);
             // 
             // mainPanel
             // 
