@@ -88,3 +88,32 @@ CREATE TABLE IF NOT EXISTS Visitors (
   LocationId INT NULL,
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The program's users: the permission each has, the employee it may be linked to, the departments it
+-- may see and the devices it may use. Password holds a salted hash (salt:hash, in base 64).
+CREATE TABLE IF NOT EXISTS Permissions (
+  Id INT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO Permissions (Id, Name) VALUES (1, 'Administrador'), (2, 'Gestor'), (3, 'Consulta');
+CREATE TABLE IF NOT EXISTS Users (
+  Id VARCHAR(36) PRIMARY KEY,
+  Username VARCHAR(50) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Email VARCHAR(100) NOT NULL DEFAULT '',
+  Phone VARCHAR(50) NOT NULL DEFAULT '',
+  Password VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PermissionId INT NOT NULL,
+  EmployeeId VARCHAR(36) NULL
+);
+CREATE TABLE IF NOT EXISTS UserDepartments (
+  UserId VARCHAR(36) NOT NULL,
+  DepartmentId INT NOT NULL,
+  PRIMARY KEY (UserId, DepartmentId)
+);
+CREATE TABLE IF NOT EXISTS UserDevices (
+  UserId VARCHAR(36) NOT NULL,
+  DeviceId INT NOT NULL,
+  PRIMARY KEY (UserId, DeviceId)
+);

@@ -18,6 +18,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemUsers;
 
         private void InitializeComponent()
         {
@@ -37,6 +38,7 @@ namespace Access.Track
             this.barButtonItemHolidays = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemUsers = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -83,6 +85,10 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
             this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
+            this.barButtonItemUsers.Caption = "Utilizadores";
+            this.barButtonItemUsers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemUsers_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemUsers);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemUsers);
             // 
             // mainPanel
             // 

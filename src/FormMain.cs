@@ -71,5 +71,12 @@ namespace Access.Track
             else
                 this.setContainerInfoView(new setSuprema(this._acTrackRef, this, idDevice));
         }
+
+        private void barButtonItemUsers_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            UsersAdmin users = new UsersAdmin(this._acTrackRef);
+            users.setFormMainReference(this);
+            this.setContainerInfoView(users);
+        }
     }
 }

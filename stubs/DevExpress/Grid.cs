@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : ScrollableControl
+    public partial class GridControl : ScrollableControl
     {
         public const int InvalidRowHandle = int.MinValue;
         private object dataSource;
