@@ -22,6 +22,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemImportExport;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSendSMS;
         private DevExpress.XtraBars.BarButtonItem barButtonItemAlerts;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemUsers;
 
         private void InitializeComponent()
         {
@@ -45,6 +46,7 @@ namespace Access.Track
             this.barButtonItemImportExport = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSendSMS = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemAlerts = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemUsers = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -107,6 +109,10 @@ namespace Access.Track
             this.barButtonItemAlerts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAlerts_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemAlerts);
             this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemAlerts);
+            this.barButtonItemUsers.Caption = "Utilizadores";
+            this.barButtonItemUsers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemUsers_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemUsers);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemUsers);
             // 
             // mainPanel
             // 
