@@ -63,10 +63,15 @@ namespace DevExpress.XtraBars.Ribbon
         public List<RibbonPage> Pages { get; } = new List<RibbonPage>();
         public int MaxItemId { get; set; }
 
+        /// <summary>The groups wrap onto more rows when they don't fit; the ribbon grows to show them.</summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
             if (shownPages != Pages.Count) Build();
             base.OnLayout(e);
+            int height = 34;
+            foreach (TabPage tab in tabs.TabPages)
+                height = Math.Max(height, tab.Controls[0].GetPreferredSize(new Size(Math.Max(ClientSize.Width - 8, 1), 0)).Height + 34);
+            if (Height != height) Height = height;
         }
 
         private void Build()
@@ -76,11 +81,11 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (RibbonPage page in Pages)
             {
                 TabPage tab = new TabPage(page.Text);
-                FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+                FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill };
                 foreach (RibbonPageGroup group in page.Groups)
                 {
-                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, WrapContents = false };
+                    GroupBox box = new GroupBox { Text = group.Text, Height = 62 };
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, Location = new Point(4, 16), WrapContents = false };
                     foreach (DevExpress.XtraBars.BarItem item in group.ItemLinks.Where(i => i.Visibility == DevExpress.XtraBars.BarItemVisibility.Always))
                     {
                         Button button = new Button { Text = item.Caption, AutoSize = true, Enabled = item.Enabled, Name = item.Name };
@@ -89,6 +94,7 @@ namespace DevExpress.XtraBars.Ribbon
                         buttons.Controls.Add(button);
                     }
                     box.Controls.Add(buttons);
+                    box.Width = Math.Max(buttons.PreferredSize.Width, TextRenderer.MeasureText(group.Text, box.Font).Width) + 12;
                     groups.Controls.Add(box);
                 }
                 tab.Controls.Add(groups);
