@@ -34,7 +34,8 @@ namespace DevExpress.XtraGrid
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public CollectionBase<RepositoryItem> RepositoryItems { get; } = new CollectionBase<RepositoryItem>();
 
-        public override void Refresh() { (mainView as GridView)?.Bind(); base.Refresh(); }
+        /// <summary>Shows the data again, keeping the focused and selected rows (Mono calls it when a dialog disables the form).</summary>
+        public override void Refresh() { (mainView as GridView)?.Bind(true); base.Refresh(); }
     }
 }
 
@@ -187,6 +188,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void RefreshData() { Bind(); }
 
+        /// <summary>Opens the editor of the focused cell.</summary>
+        public void ShowEditor() { GridControl?.Table.BeginEdit(true); }
+
         /// <summary>Writes the visible columns of the rows shown to a CSV file; pictures are left out.</summary>
         public void ExportToCsv(string filePath)
         {
@@ -224,9 +228,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Shows the rows of the grid's data source, with a column for each visible column.</summary>
-        internal void Bind()
+        internal void Bind(bool keepFocus = false)
         {
             if (GridControl == null) return;
+            int[] kept = selected.ToArray();
             DataGridView table = GridControl.Table;
             syncing = true;
             try
@@ -254,8 +259,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             finally { syncing = false; }
             selected.Clear();
             int old = focused;
-            focused = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
-            if (Valid(focused)) selected.Add(focused);
+            focused = RowCount == 0 ? GridControl.InvalidRowHandle : keepFocus && Valid(old) ? old : 0;
+            if (keepFocus && OptionsSelection.MultiSelect) selected.UnionWith(kept.Where(Valid));
+            else if (Valid(focused)) selected.Add(focused);
             ShowFocus();
             if (old != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, focused));
         }
