@@ -88,3 +88,19 @@ CREATE TABLE IF NOT EXISTS Visitors (
   LocationId INT NULL,
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The authentication paths, by name, and the schedules of the employees (IdUser) or of the groups
+-- (IdGroup) on a device, from StartDate to EndDate.
+CREATE TABLE IF NOT EXISTS AuthenticationPaths (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS TimeZonesGroupsSchedules (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  IdUser VARCHAR(36) NULL,
+  IdGroup INT NULL,
+  IdDevice INT NOT NULL,
+  Schedule VARCHAR(100) NOT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NOT NULL
+);

@@ -18,6 +18,8 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAuthenticationPaths;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSchedules;
 
         private void InitializeComponent()
         {
@@ -37,6 +39,8 @@ namespace Access.Track
             this.barButtonItemHolidays = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemEmployees = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDashboardEmployees = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemAuthenticationPaths = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSchedules = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -83,6 +87,14 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
             this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
+            this.barButtonItemAuthenticationPaths.Caption = "Percursos de autenticação";
+            this.barButtonItemAuthenticationPaths.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAuthenticationPaths_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemAuthenticationPaths);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemAuthenticationPaths);
+            this.barButtonItemSchedules.Caption = "Horários";
+            this.barButtonItemSchedules.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSchedules_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSchedules);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemSchedules);
             // 
             // mainPanel
             // 

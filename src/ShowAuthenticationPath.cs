@@ -21,6 +21,7 @@ namespace Access.Track
     public class ShowAuthenticationPath : XtraUserControl
     {
         private DataTable dtAuthenticationPath;
+        private AccessTrack acTrack;
         private FormMain main;
         private string previousHelpMenu;
         private IContainer components;
@@ -50,11 +51,14 @@ namespace Access.Track
         {
             // The grid is loaded before setFormMainReference can be called, so LoadData must not
             // depend on main being set.
+            this.InitializeComponent();
+            this.acTrack = acTrackRef;
             this.LoadData();
         }
 
         public void setFormMainReference(FormMain fm)
         {
+            this.main = fm;
         }
 
         /// <summary>
@@ -68,6 +72,8 @@ namespace Access.Track
 
         private void LoadData()
         {
+            this.dtAuthenticationPath = this.acTrack.ReadAuthenticationPaths();
+            this.RefreshData();
         }
 
         /// <summary>
@@ -75,7 +81,7 @@ namespace Access.Track
         /// </summary>
         public string getSelectedRowID()
         {
-            return null;
+            return (this.gridView1.GetFocusedRowCellValue("Id") as int?)?.ToString();
         }
 
         /// <summary>
@@ -83,35 +89,63 @@ namespace Access.Track
         /// </summary>
         public string getSelectedRowName()
         {
-            return null;
+            return this.gridView1.GetFocusedRowCellValue("Name") as string;
         }
 
         public void RefreshData()
         {
+            this.gridControl1.DataSource = this.dtAuthenticationPath;
         }
 
+        /// <summary>
+        /// Adds an empty row at the end of the grid, whose name the user types; Update saves it.
+        /// </summary>
         private void simpleButtonNew_Click(object e, EventArgs s)
         {
+            this.dtAuthenticationPath.Rows.Add();
+            this.gridView1.FocusedRowHandle = this.gridView1.RowCount - 1;
+            this.gridView1.ShowEditor();
         }
 
         private void simpleButtonUpdate_Click(object e, EventArgs s)
         {
+            this.UpdateSelected();
         }
 
+        /// <summary>
+        /// Saves the name of the focused row: a row New added (without an Id) is inserted.
+        /// </summary>
         private void UpdateSelected()
         {
+            string id = this.getSelectedRowID();
+            string name = this.getSelectedRowName();
+            if (name == null)
+                return;
+            if (id == null)
+                this.acTrack.InsertAuthenticationPath(name);
+            else
+                this.acTrack.UpdateAuthenticationPath(id, name);
+            this.LoadData();
         }
 
         private void simpleButtonDelete_Click(object e, EventArgs s)
         {
+            string id = this.getSelectedRowID();
+            if (id != null && Common.ConfirmationDialog.Execute(this, GlobalAccessTrack.Actions.LANGUAGE_ALERT_DIALOG_DELETE))
+            {
+                this.acTrack.DeleteAuthenticationPath(id);
+                this.LoadData();
+            }
         }
 
         private void simpleButtonCancel_Click(object e, EventArgs s)
         {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         private void gridView1_DoubleClick(object e, EventArgs s)
         {
+            this.gridView1.ShowEditor();
         }
 
         protected override void Dispose(bool disposing)
@@ -125,6 +159,79 @@ namespace Access.Track
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.gridControl1 = new GridControl();
+            this.gridView1 = new GridView();
+            this.gridColumnIdAuthenticationPath = new GridColumn();
+            this.gridColumnName = new GridColumn();
+            this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
+            this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
+            this.repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.simpleButtonNew = new SimpleButton();
+            this.simpleButtonUpdate = new SimpleButton();
+            this.simpleButtonDelete = new SimpleButton();
+            this.simpleButtonCancel = new SimpleButton();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem5 = new LayoutControlItem();
+            this.emptySpaceItem2 = new EmptySpaceItem();
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Percursos de autenticação";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.RepositoryItems.AddRange(new RepositoryItem[] {
+            this.repositoryItemPictureEdit1,
+            this.repositoryItemTextEdit1,
+            this.repositoryItemImageComboBox1});
+            this.gridView1.Columns.AddRange(new GridColumn[] {
+            this.gridColumnIdAuthenticationPath,
+            this.gridColumnName});
+            this.gridView1.DoubleClick += new EventHandler(this.gridView1_DoubleClick);
+            this.gridColumnIdAuthenticationPath.FieldName = "Id";
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.ColumnEdit = this.repositoryItemTextEdit1;
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 0;
+            this.simpleButtonNew.Text = "Novo";
+            this.simpleButtonNew.Click += new EventHandler(this.simpleButtonNew_Click);
+            this.simpleButtonUpdate.Text = "Guardar";
+            this.simpleButtonUpdate.Click += new EventHandler(this.simpleButtonUpdate_Click);
+            this.simpleButtonDelete.Text = "Eliminar";
+            this.simpleButtonDelete.Click += new EventHandler(this.simpleButtonDelete_Click);
+            this.simpleButtonCancel.Text = "Fechar";
+            this.simpleButtonCancel.Click += new EventHandler(this.simpleButtonCancel_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem3,
+            this.layoutControlItem5,
+            this.emptySpaceItem2,
+            this.layoutControlItem4});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem1.Control = this.gridControl1;
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem2.Control = this.simpleButtonNew;
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem2.TextVisible = false;
+            this.layoutControlItem3.Control = this.simpleButtonUpdate;
+            this.layoutControlItem3.Location = new System.Drawing.Point(100, 0);
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem5.Control = this.simpleButtonDelete;
+            this.layoutControlItem5.Location = new System.Drawing.Point(200, 0);
+            this.layoutControlItem5.TextVisible = false;
+            this.emptySpaceItem2.Location = new System.Drawing.Point(300, 0);
+            this.layoutControlItem4.Control = this.simpleButtonCancel;
+            this.layoutControlItem4.Location = new System.Drawing.Point(500, 0);
+            this.layoutControlItem4.TextVisible = false;
+            this.Controls.Add(this.groupControl1);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using AccessTrackControlManager.Properties;
 using DevExpress.XtraGrid.Columns;
 using AccessLogic;
 using DataLayer;
@@ -16,6 +15,7 @@ namespace Access.Track
     [System.ComponentModel.ToolboxItem(false)]
     public class ShowSchedules : DevExpress.XtraEditors.XtraUserControl
     {
+        private AccessTrack acTrack;
         private FormMain main;
         private String previousHelpMenu;
         private System.ComponentModel.IContainer components;
@@ -53,6 +53,7 @@ namespace Access.Track
         public ShowSchedules(AccessTrack acTrackRef)
         {
             InitializeComponent();
+            this.acTrack = acTrackRef;
         }
 
         /// <summary>
@@ -81,6 +82,9 @@ namespace Access.Track
 
         private void deleteSchedules()
         {
+            foreach (int handle in this.gridView1.GetSelectedRows())
+                this.acTrack.DeleteSchedule(Convert.ToInt32(this.gridView1.GetRowCellValue(handle, "IdTimeZonesGroupsSchedules")));
+            showSchedules();
         }
 
         private void simpleButtonConsult_Click(object sender, EventArgs e)
@@ -90,8 +94,12 @@ namespace Access.Track
             this.Enabled = true;
         }
 
+        /// <summary>
+        /// Lists the schedules of the employees, or of the groups when the radio group says so.
+        /// </summary>
         private void showSchedules()
         {
+            this.gridUserGroup.DataSource = this.acTrack.ReadSchedules(Equals(this.rgUserOrGroup.EditValue, "G"));
         }
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
@@ -167,6 +175,96 @@ namespace Access.Track
             this.gridColumnStartDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnEndDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnIdTimeZonesGroupsSchedules = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.groupControlMain.Controls.Add(this.layoutControlMain);
+            this.groupControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControlMain.Text = "Horários";
+            this.layoutControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControlMain.Root = this.layoutControlGroup1;
+            this.rgUserOrGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("U", "Utilizadores"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("G", "Grupos")});
+            this.rgUserOrGroup.EditValue = "U";
+            this.gridUserGroup.MainView = this.gridView1;
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumnID,
+            this.colNumber,
+            this.colName,
+            this.gridColumnDepartment,
+            this.gridColumnDevice,
+            this.gridColumnSchedule,
+            this.gridColumnStartDate,
+            this.gridColumnEndDate,
+            this.gridColumnIdDevice,
+            this.gridColumnIdUser,
+            this.gridColumnIdTimeZonesGroupsSchedules});
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridColumnID.FieldName = "ID";
+            this.colNumber.Caption = "Número";
+            this.colNumber.FieldName = "Number";
+            this.colNumber.VisibleIndex = 0;
+            this.colName.Caption = "Nome";
+            this.colName.FieldName = "Name";
+            this.colName.VisibleIndex = 1;
+            this.gridColumnDepartment.Caption = "Departamento";
+            this.gridColumnDepartment.FieldName = "Department";
+            this.gridColumnDepartment.VisibleIndex = 2;
+            this.gridColumnDevice.Caption = "Dispositivo";
+            this.gridColumnDevice.FieldName = "Device";
+            this.gridColumnDevice.VisibleIndex = 3;
+            this.gridColumnSchedule.Caption = "Horário";
+            this.gridColumnSchedule.FieldName = "Schedule";
+            this.gridColumnSchedule.VisibleIndex = 4;
+            this.gridColumnStartDate.Caption = "Início";
+            this.gridColumnStartDate.FieldName = "StartDate";
+            this.gridColumnStartDate.VisibleIndex = 5;
+            this.gridColumnEndDate.Caption = "Fim";
+            this.gridColumnEndDate.FieldName = "EndDate";
+            this.gridColumnEndDate.VisibleIndex = 6;
+            this.gridColumnIdDevice.FieldName = "IdDevice";
+            this.gridColumnIdUser.FieldName = "IdUser";
+            this.gridColumnIdTimeZonesGroupsSchedules.FieldName = "IdTimeZonesGroupsSchedules";
+            this.simpleButtonConsult.Text = "Consultar";
+            this.simpleButtonConsult.Click += new System.EventHandler(this.simpleButtonConsult_Click);
+            this.simpleButtonDelete.Text = "Eliminar";
+            this.simpleButtonDelete.Click += new System.EventHandler(this.simpleButtonDelete_Click);
+            this.simpleButtonExport.Text = "Exportar";
+            this.simpleButtonExport.Click += new System.EventHandler(this.simpleButtonExport_Click);
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new System.EventHandler(this.simpleButtonClose_Click);
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem16,
+            this.layoutControlItem4,
+            this.layoutControlGroup3,
+            this.layoutControlItem5,
+            this.layoutControlItem1,
+            this.emptySpaceItem2,
+            this.layoutControlItem2});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem16.Control = this.rgUserOrGroup;
+            this.layoutControlItem16.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem16.Size = new System.Drawing.Size(400, 0);
+            this.layoutControlItem16.TextVisible = false;
+            this.layoutControlItem4.Control = this.simpleButtonConsult;
+            this.layoutControlItem4.Location = new System.Drawing.Point(400, 0);
+            this.layoutControlItem4.Size = new System.Drawing.Size(100, 0);
+            this.layoutControlItem4.TextVisible = false;
+            this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem3});
+            this.layoutControlGroup3.Text = "Horários";
+            this.layoutControlItem3.Control = this.gridUserGroup;
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem5.Control = this.simpleButtonDelete;
+            this.layoutControlItem5.Location = new System.Drawing.Point(0, 1);
+            this.layoutControlItem5.TextVisible = false;
+            this.layoutControlItem1.Control = this.simpleButtonExport;
+            this.layoutControlItem1.Location = new System.Drawing.Point(100, 1);
+            this.layoutControlItem1.TextVisible = false;
+            this.emptySpaceItem2.Location = new System.Drawing.Point(200, 1);
+            this.layoutControlItem2.Control = this.simpleButtonClose;
+            this.layoutControlItem2.Location = new System.Drawing.Point(500, 1);
+            this.layoutControlItem2.TextVisible = false;
+            this.Controls.Add(this.groupControlMain);
         }
     }
 }
