@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AccessLogic;
@@ -102,6 +103,24 @@ namespace Access.Track.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return shown;
+        }
+
+        /// <summary>Runs action, saving to path through the Save button of its file dialogs (Mono's only way).</summary>
+        public static void SaveAs(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in new ArrayList(Application.OpenForms))
+                    if (form.Modal && form.AcceptButton != null)
+                    {
+                        foreach (ComboBox box in form.Controls.OfType<ComboBox>()) if (box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = path;
+                        form.AcceptButton.PerformClick();
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
         }
 
         private static string Texts(Control control)
