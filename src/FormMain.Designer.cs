@@ -23,6 +23,8 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemSendSMS;
         private DevExpress.XtraBars.BarButtonItem barButtonItemAlerts;
         private DevExpress.XtraBars.BarButtonItem barButtonItemUsers;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAuthenticationPaths;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSchedules;
 
         private void InitializeComponent()
         {
@@ -47,6 +49,8 @@ namespace Access.Track
             this.barButtonItemSendSMS = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemAlerts = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemUsers = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemAuthenticationPaths = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSchedules = new DevExpress.XtraBars.BarButtonItem();
             this.SuspendLayout();
             // 
             // ribbonControl1
@@ -113,6 +117,14 @@ namespace Access.Track
             this.barButtonItemUsers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemUsers_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemUsers);
             this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemUsers);
+            this.barButtonItemAuthenticationPaths.Caption = "Percursos de autenticação";
+            this.barButtonItemAuthenticationPaths.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAuthenticationPaths_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemAuthenticationPaths);
+            this.ribbonPageGroupConfiguration.ItemLinks.Add(this.barButtonItemAuthenticationPaths);
+            this.barButtonItemSchedules.Caption = "Horários";
+            this.barButtonItemSchedules.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSchedules_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSchedules);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemSchedules);
             // 
             // mainPanel
             // 

@@ -34,11 +34,6 @@ namespace DevExpress.XtraGrid
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public CollectionBase<RepositoryItem> RepositoryItems { get; } = new CollectionBase<RepositoryItem>();
 
-        private bool enabling;
-
-        // Mono calls Refresh when the window is disabled under a modal dialog: that only repaints, keeping the focus.
-        public override void Refresh() { if (!enabling) (mainView as GridView)?.Bind(); base.Refresh(); }
-        protected override void OnEnabledChanged(EventArgs e) { enabling = true; try { base.OnEnabledChanged(e); } finally { enabling = false; } }
     }
 }
 
@@ -190,6 +185,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFitColumns() { if (GridControl != null && GridControl.Table.Columns.Count > 0) GridControl.Table.AutoResizeColumns(); }
 
         public void RefreshData() { Bind(); }
+
+        /// <summary>Opens the editor of the focused cell.</summary>
+        public void ShowEditor() { GridControl?.Table.BeginEdit(true); }
 
         /// <summary>Writes the visible columns of the rows shown to a CSV file; pictures are left out.</summary>
         public void ExportToCsv(string filePath)
