@@ -1,5 +1,5 @@
 // Stand-in for the smaller DevExpress controls and services: the error provider, tab control, date
-// navigator, the wait form and the charts.
+// navigator and the wait form (the charts are in Charts.cs).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
