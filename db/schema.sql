@@ -88,3 +88,25 @@ CREATE TABLE IF NOT EXISTS Visitors (
   LocationId INT NULL,
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The temperature readings of the employees (Temperature in thousandths of a degree: 36500 is 36.5),
+-- each taken by a device, with the photo of the reading; the people counters (devices whose counters
+-- are independent) and the entries and exits added to them by hand, for a group or an employee.
+CREATE TABLE IF NOT EXISTS TemperatureRecords (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  EmployeeId VARCHAR(36) NULL,
+  DeviceId INT NULL,
+  Date DATETIME NOT NULL,
+  Temperature INT NOT NULL,
+  Image LONGBLOB NULL
+);
+ALTER TABLE Devices ADD COLUMN IF NOT EXISTS IndependentCounters TINYINT(1) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS PeopleCounterValues (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  DeviceId INT NOT NULL,
+  GroupId INT NULL,
+  EmployeeId VARCHAR(36) NULL,
+  Entries INT NOT NULL,
+  Exits INT NOT NULL,
+  Date DATETIME NOT NULL
+);

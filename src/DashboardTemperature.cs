@@ -10,16 +10,18 @@ using DevExpress.XtraCharts;
 using Image = System.Drawing.Image;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraLayout;
 
 using System.Data.SqlClient;
-using Access.Generic;
-using Logicpulse.Identity.Web.SUASDK.Model;
 using AccessUtils;
-using System.Diagnostics.Eventing.Reader;
 
 namespace Access.Track {
     public partial class DashboardTemperature : DevExpress.XtraEditors.XtraUserControl {
         FormMain main;
+        AccessTrack acTrackRef;
         string previousHelpMenu;
         System.Windows.Forms.Timer _timer;
         DataTable dtTemperatureRecord = new DataTable();
@@ -50,6 +52,7 @@ namespace Access.Track {
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDevice;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDate;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTemperature;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnImage;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBoxPhotoAddPhoto;
@@ -61,6 +64,7 @@ namespace Access.Track {
 
         public DashboardTemperature(AccessTrack acTrackRef) {
             this.InitializeComponent();
+            this.acTrackRef = acTrackRef;
         }
 
         private void DashboardTemperature_Load(object sender, EventArgs e)
@@ -107,6 +111,9 @@ namespace Access.Track {
                 dtTemperatureRecord.Columns.Add("Date", typeof(string));
                 dtTemperatureRecord.Columns.Add("Image", typeof(byte[]));
                 dtTemperatureRecord.Columns.Add("Temperature", typeof(int));
+                foreach (DataRow row in this.acTrackRef.ReadTemperatureRecords(Convert.ToInt32(this.radioGroupFiltrer.EditValue)).Rows)
+                    dtTemperatureRecord.Rows.Add(row["IdTemperatureRecord"], null, row["Number"], row["Name"], row["Device"], Convert.ToString(row["Date"]),
+                                                 this.getImage(Convert.ToInt32(row["IdTemperatureRecord"])), row["Temperature"]);
             }
             catch (Exception ex)
             {
@@ -156,7 +163,7 @@ namespace Access.Track {
 
         private object getImage(int idTemperatureRecord)
         {
-            object img = null;
+            object img = this.acTrackRef.ReadTemperatureImage(idTemperatureRecord);
 
             return img;
         }
@@ -175,6 +182,149 @@ namespace Access.Track {
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             refreshData();
+        }
+
+        private void simpleButtonClose_Click(object sender, EventArgs e)
+        {
+            this.main.setContainerInfoView(new EmptyViewInfo());
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                this._timer?.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.chartControlNormalTemperature = new ChartControl();
+            this.chartControlElevatedTemperature = new ChartControl();
+            this.gridControlDashboardTemperature = new DevExpress.XtraGrid.GridControl();
+            this.gridViewDashboardTemperature = new GridView();
+            this.gridColumnIdTemperatureRecord = new GridColumn();
+            this.gridColumnNumber = new GridColumn();
+            this.gridColumnName = new GridColumn();
+            this.gridColumnDevice = new GridColumn();
+            this.gridColumnDate = new GridColumn();
+            this.gridColumnTemperature = new GridColumn();
+            this.gridColumnImage = new GridColumn();
+            this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
+            this.repositoryItemPictureEdit2 = new RepositoryItemPictureEdit();
+            this.repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.simpleButtonClose = new SimpleButton();
+            this.simpleButtonRefresh = new SimpleButton();
+            this.radioGroupFiltrer = new RadioGroup();
+            this.pictureBox1 = new PictureBox();
+            this.pictureBoxPhotoAddPhoto = new PictureBox();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem5 = new LayoutControlItem();
+            this.layoutControlItem6 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.layoutControlItem8 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.emptySpaceItem4 = new EmptySpaceItem();
+            this.emptySpaceItemTotalNormal = new EmptySpaceItem();
+            this.emptySpaceItemTotalElevated = new EmptySpaceItem();
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Painel de temperaturas";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.chartControlNormalTemperature.Text = "Temperaturas normais";
+            this.chartControlElevatedTemperature.Text = "Temperaturas elevadas";
+            this.gridControlDashboardTemperature.MainView = this.gridViewDashboardTemperature;
+            this.gridViewDashboardTemperature.Columns.AddRange(new GridColumn[] {
+            this.gridColumnIdTemperatureRecord,
+            this.gridColumnNumber,
+            this.gridColumnName,
+            this.gridColumnDevice,
+            this.gridColumnDate,
+            this.gridColumnTemperature,
+            this.gridColumnImage});
+            this.gridViewDashboardTemperature.OptionsBehavior.Editable = false;
+            this.gridColumnIdTemperatureRecord.FieldName = "IdTemperatureRecord";
+            this.gridColumnNumber.Caption = "Número";
+            this.gridColumnNumber.FieldName = "Number";
+            this.gridColumnNumber.VisibleIndex = 0;
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 1;
+            this.gridColumnDevice.Caption = "Dispositivo";
+            this.gridColumnDevice.FieldName = "Device";
+            this.gridColumnDevice.VisibleIndex = 2;
+            this.gridColumnDate.Caption = "Data";
+            this.gridColumnDate.FieldName = "Date";
+            this.gridColumnDate.VisibleIndex = 3;
+            this.gridColumnTemperature.Caption = "Temperatura";
+            this.gridColumnTemperature.FieldName = "Temperature";
+            this.gridColumnTemperature.VisibleIndex = 4;
+            this.gridColumnImage.Caption = "Foto";
+            this.gridColumnImage.ColumnEdit = this.repositoryItemPictureEdit1;
+            this.gridColumnImage.FieldName = "Image";
+            this.gridColumnImage.VisibleIndex = 5;
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.simpleButtonRefresh.Text = "Atualizar";
+            this.simpleButtonRefresh.Click += new EventHandler(this.simpleButtonRefresh_Click);
+            this.radioGroupFiltrer.Properties.Items.AddRange(new RadioGroupItem[] {
+            new RadioGroupItem(1, "Hoje"),
+            new RadioGroupItem(7, "Últimos 7 dias"),
+            new RadioGroupItem(30, "Últimos 30 dias"),
+            new RadioGroupItem(0, "Todas")});
+            this.radioGroupFiltrer.EditValue = 1;
+            this.radioGroupFiltrer.SelectedIndexChanged += new EventHandler(this.simpleButtonRefresh_Click);
+            this.pictureBox1.Click += new EventHandler(this.pictureBox1_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem8,
+            this.emptySpaceItemTotalNormal,
+            this.emptySpaceItemTotalElevated,
+            this.layoutControlItem6,
+            this.layoutControlItem2,
+            this.layoutControlItem7,
+            this.layoutControlItem5,
+            this.layoutControlItem1,
+            this.emptySpaceItem1,
+            this.layoutControlItem3,
+            this.layoutControlItem4});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem8.Control = this.radioGroupFiltrer;
+            this.emptySpaceItemTotalNormal.Location = new Point(0, 30);
+            this.emptySpaceItemTotalNormal.TextVisible = true;
+            this.emptySpaceItemTotalElevated.Location = new Point(400, 30);
+            this.emptySpaceItemTotalElevated.TextVisible = true;
+            this.layoutControlItem6.Control = this.pictureBox1;
+            this.layoutControlItem6.Location = new Point(0, 50);
+            this.layoutControlItem6.Size = new Size(40, 200);
+            this.layoutControlItem2.Control = this.chartControlNormalTemperature;
+            this.layoutControlItem2.Location = new Point(40, 50);
+            this.layoutControlItem2.Size = new Size(360, 200);
+            this.layoutControlItem7.Control = this.pictureBoxPhotoAddPhoto;
+            this.layoutControlItem7.Location = new Point(400, 50);
+            this.layoutControlItem7.Size = new Size(40, 200);
+            this.layoutControlItem5.Control = this.chartControlElevatedTemperature;
+            this.layoutControlItem5.Location = new Point(440, 50);
+            this.layoutControlItem5.Size = new Size(360, 200);
+            this.layoutControlItem1.Control = this.gridControlDashboardTemperature;
+            this.layoutControlItem1.Location = new Point(0, 250);
+            this.emptySpaceItem1.Location = new Point(0, 600);
+            this.emptySpaceItem1.Size = new Size(600, 26);
+            this.layoutControlItem3.Control = this.simpleButtonRefresh;
+            this.layoutControlItem3.Location = new Point(600, 600);
+            this.layoutControlItem3.Size = new Size(100, 26);
+            this.layoutControlItem4.Control = this.simpleButtonClose;
+            this.layoutControlItem4.Location = new Point(700, 600);
+            this.layoutControlItem4.Size = new Size(100, 26);
+            this.Controls.Add(this.groupControl1);
+            this.Load += new EventHandler(this.DashboardTemperature_Load);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace Access.Track
     public partial class FormDefault : XtraForm
     {
         public AccessTrack _acTrackRef;
+        public DevExpress.XtraBars.Docking.DockPanel dockPanelAddCountPeopleManualValues2;
 
         public FormDefault()
         {
@@ -46,11 +47,17 @@ namespace Access.Track
 
         private void InitializeComponent()
         {
+            this.dockPanelAddCountPeopleManualValues2 = new DevExpress.XtraBars.Docking.DockPanel();
             this.SuspendLayout();
+            this.dockPanelAddCountPeopleManualValues2.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockPanelAddCountPeopleManualValues2.Text = "Entradas e saídas manuais";
+            this.dockPanelAddCountPeopleManualValues2.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+            this.dockPanelAddCountPeopleManualValues2.Width = 340;
             // 
             // FormDefault
             // 
             this.ClientSize = new System.Drawing.Size(900, 640);
+            this.Controls.Add(this.dockPanelAddCountPeopleManualValues2);
             this.Name = "FormDefault";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Controlo de acessos e assiduidade";

@@ -18,6 +18,8 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardTemperature;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemPeopleCounter;
 
         private void InitializeComponent()
         {
@@ -83,6 +85,16 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
             this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
+            this.barButtonItemDashboardTemperature = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDashboardTemperature.Caption = "Painel de temperaturas";
+            this.barButtonItemDashboardTemperature.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardTemperature_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemDashboardTemperature);
+            this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardTemperature);
+            this.barButtonItemPeopleCounter = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemPeopleCounter.Caption = "Entradas e saídas manuais";
+            this.barButtonItemPeopleCounter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPeopleCounter_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemPeopleCounter);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemPeopleCounter);
             // 
             // mainPanel
             // 

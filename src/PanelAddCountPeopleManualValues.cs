@@ -1,11 +1,10 @@
 using AccessLogic;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting.Design;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
 using System;
 using System.Windows.Forms;
@@ -66,7 +65,7 @@ namespace Access.Track
             lookUpEditDevices.Properties.ShowHeader = true;
             lookUpEditDevices.Properties.ShowFooter = false;
 
-            lookUpEditDevices.Properties.DataSource = NotALC.getPanelAddCountPeopleManualValues().GetDevicesComputerUsingLookUpIndependentCounters(0, this.Name).DefaultView;
+            lookUpEditDevices.Properties.DataSource = NotALC.getPanelAddCountPeopleManualValues().GetDevicesComputerUsingLookUpIndependentCounters(0, Environment.MachineName).DefaultView;
 
             lookUpEditDevices.Properties.DisplayMember = "Name"; // This is what will be displayed
             lookUpEditDevices.Properties.ValueMember = "Id"; // This is the actual value
@@ -93,6 +92,11 @@ namespace Access.Track
         public void SetFormMainReference(FormMain fm)
         {
             main = fm;
+            foreach (System.Data.DataRow group in fm.AccessTrack.ReadGroups().Rows)
+                checkedListBoxControlGroups.Items.Add(group["Id"], Convert.ToString(group["Name"]));
+            foreach (System.Data.DataRow employee in fm.AccessTrack.ReadEmployees().Rows)
+                checkedListBoxControlEmployees.Items.Add(employee["Id"], Convert.ToString(employee["Name"]));
+            GetLookUpEditDevices();
         }
 
         /// <summary>
@@ -151,6 +155,73 @@ namespace Access.Track
         private void simpleButtonCancel_Click(object sender, System.EventArgs e)
         {
             _fDefault.dockPanelAddCountPeopleManualValues2.Hide();
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupControlMain = new GroupControl();
+            this.layoutControlMain = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.lookUpEditDevices = new LookUpEdit();
+            this.checkedListBoxControlGroups = new CheckedListBoxControl();
+            this.checkedListBoxControlEmployees = new CheckedListBoxControl();
+            this.spinEditnumberEntries = new SpinEdit();
+            this.spinEditnumberExits = new SpinEdit();
+            this.simpleButtonAdd = new SimpleButton();
+            this.simpleButtonCancel = new SimpleButton();
+            this.layoutControlItem10 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.layoutControlItem8 = new LayoutControlItem();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem9 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.emptySpaceItem2 = new EmptySpaceItem();
+            this.groupControlMain.Controls.Add(this.layoutControlMain);
+            this.groupControlMain.Dock = DockStyle.Fill;
+            this.groupControlMain.Text = "Entradas e saídas manuais";
+            this.layoutControlMain.Dock = DockStyle.Fill;
+            this.layoutControlMain.Root = this.layoutControlGroup1;
+            this.checkedListBoxControlGroups.SelectedIndexChanged += new EventHandler(this.CheckedListBoxControlGroups_SelectedIndexChanged);
+            this.spinEditnumberEntries.Properties.IsFloatValue = false;
+            this.spinEditnumberExits.Properties.IsFloatValue = false;
+            this.simpleButtonAdd.Text = "Adicionar";
+            this.simpleButtonAdd.Click += new EventHandler(this.simpleButtonAdd_Click);
+            this.simpleButtonCancel.Text = "Cancelar";
+            this.simpleButtonCancel.Click += new EventHandler(this.simpleButtonCancel_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem10,
+            this.layoutControlItem7,
+            this.layoutControlItem8,
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.emptySpaceItem1,
+            this.emptySpaceItem2,
+            this.layoutControlItem3,
+            this.layoutControlItem9});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem10.Control = this.lookUpEditDevices;
+            this.layoutControlItem10.Text = "Dispositivo";
+            this.layoutControlItem7.Control = this.checkedListBoxControlGroups;
+            this.layoutControlItem7.Text = "Grupo";
+            this.layoutControlItem8.Control = this.checkedListBoxControlEmployees;
+            this.layoutControlItem8.Text = "Colaboradores";
+            this.layoutControlItem1.Control = this.spinEditnumberEntries;
+            this.layoutControlItem1.Text = "Entradas";
+            this.layoutControlItem2.Control = this.spinEditnumberExits;
+            this.layoutControlItem2.Text = "Saídas";
+            this.emptySpaceItem1.Location = new System.Drawing.Point(0, 200);
+            this.emptySpaceItem2.Location = new System.Drawing.Point(0, 210);
+            this.emptySpaceItem2.Size = new System.Drawing.Size(100, 26);
+            this.layoutControlItem3.Control = this.simpleButtonAdd;
+            this.layoutControlItem3.Location = new System.Drawing.Point(100, 210);
+            this.layoutControlItem3.Size = new System.Drawing.Size(90, 26);
+            this.layoutControlItem9.Control = this.simpleButtonCancel;
+            this.layoutControlItem9.Location = new System.Drawing.Point(190, 210);
+            this.layoutControlItem9.Size = new System.Drawing.Size(90, 26);
+            this.Controls.Add(this.groupControlMain);
+            this.Size = new System.Drawing.Size(320, 480);
         }
 
         protected override void Dispose(bool disposing)
