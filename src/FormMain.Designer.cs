@@ -25,6 +25,8 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemUsers;
         private DevExpress.XtraBars.BarButtonItem barButtonItemAuthenticationPaths;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSchedules;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardTemperature;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemPeopleCounter;
 
         private void InitializeComponent()
         {
@@ -125,6 +127,16 @@ namespace Access.Track
             this.barButtonItemSchedules.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSchedules_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemSchedules);
             this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemSchedules);
+            this.barButtonItemDashboardTemperature = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDashboardTemperature.Caption = "Painel de temperaturas";
+            this.barButtonItemDashboardTemperature.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardTemperature_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemDashboardTemperature);
+            this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardTemperature);
+            this.barButtonItemPeopleCounter = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemPeopleCounter.Caption = "Entradas e saídas manuais";
+            this.barButtonItemPeopleCounter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPeopleCounter_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemPeopleCounter);
+            this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemPeopleCounter);
             // 
             // mainPanel
             // 
