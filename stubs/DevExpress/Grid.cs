@@ -27,7 +27,13 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = false
         };
 
-        public GridControl() { Controls.Add(Table); Size = new Size(400, 200); }
+        public GridControl()
+        {
+            Controls.Add(Table);
+            Size = new Size(400, 200);
+            // A cell whose value can't be shown (e.g. bytes that aren't a picture) stays empty, with no error dialog.
+            Table.DataError += (s, e) => e.ThrowException = false;
+        }
 
         public object DataSource { get { return dataSource; } set { dataSource = value; (mainView as GridView)?.Bind(); } }
         public BaseView MainView { get { return mainView; } set { mainView = value; if (value != null) value.GridControl = this; } }
