@@ -88,3 +88,31 @@ CREATE TABLE IF NOT EXISTS Visitors (
   LocationId INT NULL,
   Enabled TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- Visitors' balance: the entries a visitor bought (Entries) on RequisitionDate, valid until
+-- ExpiringDate, and Master for the holder of an account. Their movements at the devices (manual ones
+-- with a justification in Info), of a type of MovementTypes; the balance is the entries bought less
+-- the entry movements (type 1) from RequisitionDate to ExpiringDate. The reports the designer edits.
+ALTER TABLE Visitors ADD COLUMN IF NOT EXISTS RequisitionDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ExpiringDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Entries INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Master TINYINT(1) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS MovementTypes (
+  Id INT PRIMARY KEY,
+  Name VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO MovementTypes (Id, Name) VALUES (1, 'Entrada'), (2, 'Saída');
+CREATE TABLE IF NOT EXISTS VisitorMovements (
+  Id VARCHAR(36) PRIMARY KEY,
+  VisitorId INT NOT NULL,
+  DeviceId INT NOT NULL,
+  MovementDate DATETIME NOT NULL,
+  MovementType INT NOT NULL,
+  Info VARCHAR(200) NOT NULL DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Reports (
+  Name VARCHAR(100) PRIMARY KEY,
+  Layout LONGBLOB NOT NULL
+);
+INSERT IGNORE INTO Reports (Name, Layout) VALUES ('Saldo dos visitantes',
+  'Saldo dos visitantes\nCardNumber Number Name Company RequisitionDate Balance ExpiringDate');

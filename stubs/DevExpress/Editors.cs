@@ -688,7 +688,6 @@ namespace DevExpress.XtraEditors.Controls
             string[] parts = string.IsNullOrEmpty(delimiter) ? new[] { text } : text.Split(new[] { delimiter }, StringSplitOptions.None);
             foreach (CheckedListBoxItem item in this)
                 item.SetState(Array.Exists(parts, p => p.Trim() == Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked);
-            changed();
         }
 
         protected override void OnClearComplete() { changed(); }
