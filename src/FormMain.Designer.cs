@@ -18,6 +18,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemHolidays;
         private DevExpress.XtraBars.BarButtonItem barButtonItemEmployees;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardEmployees;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemVisitorsBalance;
 
         private void InitializeComponent()
         {
@@ -83,6 +84,11 @@ namespace Access.Track
             this.barButtonItemDashboardEmployees.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDashboardEmployees_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemDashboardEmployees);
             this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemDashboardEmployees);
+            this.barButtonItemVisitorsBalance = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemVisitorsBalance.Caption = "Saldo dos visitantes";
+            this.barButtonItemVisitorsBalance.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemVisitorsBalance_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemVisitorsBalance);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemVisitorsBalance);
             // 
             // mainPanel
             // 

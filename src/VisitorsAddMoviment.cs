@@ -41,9 +41,15 @@ namespace Access.Track {
         private LookUpEdit lookUpEditMovType;
         private LayoutControlItem layoutControlItem1;
         private LayoutControlItem layoutControlItem3;
+        private AccessTrack acTrack;
         
         public VisitorsAddMoviment(AccessTrack acTrackRef) {
-            
+            this.InitializeComponent();
+            this.acTrack = acTrackRef;
+            this.dateEditDate.EditValue = DateTime.Today;
+            this.timeEdit.EditValue = DateTime.Now;
+            this.loadParkingMovementTypes();
+            this.loadDevices();
         }
 
         /// <summary>
@@ -51,6 +57,13 @@ namespace Access.Track {
         /// </summary>
         public void setFormMainReference(FormMain fm) {
             main = fm;
+        }
+
+        /// <summary>
+        /// The visitors the movement is added to (a table with their Id, as the Visitors table gives it).
+        /// </summary>
+        public void setVisitors(DataTable visitors) {
+            this._dtVisitors = visitors;
         }
 
         /// <summary>
@@ -63,11 +76,13 @@ namespace Access.Track {
         }
 
         private void loadParkingMovementTypes() {
-
+            this.lookUpEditMovType.Properties.DataSource = this.acTrack.ReadMovementTypes();
+            this.lookUpEditMovType.EditValue = AccessTrack.EntryMovementType;
         }
 
         private void loadDevices() {
-
+            foreach (DataRow row in this.acTrack.ReadDevices().Rows)
+                this.checkedComboBoxEditDevices.Properties.Items.Add(row["Id"], Convert.ToString(row["Name"]));
         }
 
         private void dateEditDate_EditValueChanged(object sender, EventArgs e) {
@@ -75,7 +90,8 @@ namespace Access.Track {
         }
 
         private void setMovimentDevices(bool b) {
-            
+            // Red while no device is checked.
+            checkedComboBoxEditDevices.Properties.Appearance.ForeColor = b ? Color.Black : Color.Red;
         }
 
         private void checkedComboBoxEditDevices_EditValueChanged(object sender, EventArgs e) {
@@ -85,7 +101,18 @@ namespace Access.Track {
         }
 
         private void addMoviment() {
-            
+            System.Collections.ArrayList devices = new System.Collections.ArrayList();
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.checkedComboBoxEditDevices.Properties.Items)
+                if (item.CheckState == CheckState.Checked)
+                    devices.Add(item.Value);
+            this.setMovimentDevices(devices.Count > 0);
+            if (devices.Count == 0)
+                return;
+            DateTime date = this.dateEditDate.DateTime.Date + this.timeEdit.Time;
+            foreach (DataRow visitor in this._dtVisitors.Rows)
+                foreach (object device in devices)
+                    this.acTrack.InsertVisitorMovement(Convert.ToInt32(visitor["Id"]), Convert.ToInt32(device), date, Convert.ToInt32(this.lookUpEditMovType.EditValue), this.textBoxJust.Text);
+            XtraMessageBox.Show("Movimento registado para " + this._dtVisitors.Rows.Count + " visitante(s).");
         }
 
         /// <summary>
@@ -99,8 +126,77 @@ namespace Access.Track {
             base.Dispose(disposing);
         }
 
+        private void simpleButtonAddMoviment_Click(object sender, EventArgs e) {
+            this.addMoviment();
+        }
+
+        private void simpleButtonClose_Click(object sender, EventArgs e) {
+            this.main.setDetailEditorServices(new emtpyControl());
+        }
+
         private void InitializeComponent() {
-            
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.dateEditDate = new DateEdit();
+            this.timeEdit = new TimeEdit();
+            this.lookUpEditMovType = new LookUpEdit();
+            this.checkedComboBoxEditDevices = new CheckedComboBoxEdit();
+            this.textBoxJust = new TextEdit();
+            this.simpleButtonAddMoviment = new SimpleButton();
+            this.simpleButtonClose = new SimpleButton();
+            this.imageCollection1 = new ImageCollection(this.components);
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem6 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.layoutControlItem8 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.emptySpaceItem4 = new EmptySpaceItem();
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Movimento manual";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.dateEditDate.EditValueChanged += new EventHandler(this.dateEditDate_EditValueChanged);
+            this.lookUpEditMovType.Properties.DisplayMember = "Name";
+            this.lookUpEditMovType.Properties.ValueMember = "Id";
+            this.checkedComboBoxEditDevices.EditValueChanged += new EventHandler(this.checkedComboBoxEditDevices_EditValueChanged);
+            this.simpleButtonAddMoviment.Text = "Adicionar";
+            this.simpleButtonAddMoviment.Click += new EventHandler(this.simpleButtonAddMoviment_Click);
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem4,
+            this.layoutControlItem8,
+            this.layoutControlItem1,
+            this.layoutControlItem7,
+            this.layoutControlItem3,
+            this.emptySpaceItem4,
+            this.layoutControlItem6,
+            this.emptySpaceItem1,
+            this.layoutControlItem2});
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem4.Control = this.dateEditDate;
+            this.layoutControlItem4.Text = "Data";
+            this.layoutControlItem8.Control = this.timeEdit;
+            this.layoutControlItem8.Text = "Hora";
+            this.layoutControlItem1.Control = this.lookUpEditMovType;
+            this.layoutControlItem1.Text = "Tipo de movimento";
+            this.layoutControlItem7.Control = this.checkedComboBoxEditDevices;
+            this.layoutControlItem7.Text = "Dispositivos";
+            this.layoutControlItem3.Control = this.textBoxJust;
+            this.layoutControlItem3.Text = "Justificação";
+            this.layoutControlItem6.Control = this.simpleButtonAddMoviment;
+            this.layoutControlItem6.TextVisible = false;
+            this.emptySpaceItem1.Location = new Point(100, 0);
+            this.layoutControlItem2.Control = this.simpleButtonClose;
+            this.layoutControlItem2.Location = new Point(200, 0);
+            this.layoutControlItem2.TextVisible = false;
+            this.Controls.Add(this.groupControl1);
         }
 
         private string previousHelpMenu;
