@@ -27,6 +27,7 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemSchedules;
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardTemperature;
         private DevExpress.XtraBars.BarButtonItem barButtonItemPeopleCounter;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemVisitorsBalance;
 
         private void InitializeComponent()
         {
@@ -137,6 +138,11 @@ namespace Access.Track
             this.barButtonItemPeopleCounter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPeopleCounter_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemPeopleCounter);
             this.ribbonPageGroupEmployees.ItemLinks.Add(this.barButtonItemPeopleCounter);
+            this.barButtonItemVisitorsBalance = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemVisitorsBalance.Caption = "Saldo dos visitantes";
+            this.barButtonItemVisitorsBalance.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemVisitorsBalance_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemVisitorsBalance);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemVisitorsBalance);
             // 
             // mainPanel
             // 
