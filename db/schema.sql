@@ -244,3 +244,15 @@ CREATE TABLE IF NOT EXISTS Reports (
 );
 INSERT IGNORE INTO Reports (Name, Layout) VALUES ('Saldo dos visitantes',
   'Saldo dos visitantes\nCardNumber Number Name Company RequisitionDate Balance ExpiringDate');
+
+-- Sport: the clients are visitors; the classes, the time lines (TolerancePeriod in minutes), the time
+-- lines of a class per weekday (Day: Monday...), the clients enrolled in a class until EndDate.
+ALTER TABLE Visitors ADD COLUMN IF NOT EXISTS Observations VARCHAR(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Document VARCHAR(30) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS BirthDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Profession VARCHAR(100) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS Address VARCHAR(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS TaxNumber VARCHAR(20) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS Cellphone VARCHAR(20) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Email VARCHAR(100) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS Photo LONGBLOB NULL;
+CREATE TABLE IF NOT EXISTS SportClasses (BD_ID INT AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(100) NOT NULL, Active TINYINT(1) NOT NULL DEFAULT 1, MaxUsers INT NOT NULL DEFAULT 0);
+CREATE TABLE IF NOT EXISTS SportTimeLines (BD_ID INT AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(100) NOT NULL, BeginTime TIME NOT NULL, EndTime TIME NOT NULL, TolerancePeriod INT NOT NULL DEFAULT 0);
+CREATE TABLE IF NOT EXISTS SportClassSchedules (ClassId INT NOT NULL, Day VARCHAR(10) NOT NULL, TimeLineId INT NOT NULL, PRIMARY KEY (ClassId, Day, TimeLineId));
+CREATE TABLE IF NOT EXISTS SportClassClients (ClassId INT NOT NULL, VisitorId INT NOT NULL, EndDate DATETIME NULL, PRIMARY KEY (ClassId, VisitorId));

@@ -28,6 +28,10 @@ namespace Access.Track
         private DevExpress.XtraBars.BarButtonItem barButtonItemDashboardTemperature;
         private DevExpress.XtraBars.BarButtonItem barButtonItemPeopleCounter;
         private DevExpress.XtraBars.BarButtonItem barButtonItemVisitorsBalance;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSportDashboard;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSportClients;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSportClassesClients;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSportClasses;
 
         private void InitializeComponent()
         {
@@ -143,6 +147,26 @@ namespace Access.Track
             this.barButtonItemVisitorsBalance.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemVisitorsBalance_ItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItemVisitorsBalance);
             this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemVisitorsBalance);
+            this.barButtonItemSportDashboard = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSportDashboard.Caption = "Painel do desporto";
+            this.barButtonItemSportDashboard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSportDashboard_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSportDashboard);
+            this.ribbonPageGroupDashboards.ItemLinks.Add(this.barButtonItemSportDashboard);
+            this.barButtonItemSportClients = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSportClients.Caption = "Clientes";
+            this.barButtonItemSportClients.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSportClients_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSportClients);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemSportClients);
+            this.barButtonItemSportClassesClients = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSportClassesClients.Caption = "Clientes das aulas";
+            this.barButtonItemSportClassesClients.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSportClassesClients_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSportClassesClients);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemSportClassesClients);
+            this.barButtonItemSportClasses = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSportClasses.Caption = "Aulas e horários";
+            this.barButtonItemSportClasses.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSportClasses_ItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemSportClasses);
+            this.ribbonPageGroupVisitors.ItemLinks.Add(this.barButtonItemSportClasses);
             // 
             // mainPanel
             // 

@@ -5,6 +5,7 @@ namespace Access.Track
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout;
@@ -96,6 +97,8 @@ namespace Access.Track
                 this._type = type;
                 this.InitializeComponent();
                 this.Images.Add("background", Properties.Resources.shadow2);
+                this.defaultMen = Properties.Resources.defaultMen;
+                this.dateEditStartDate.DateTime = this.dateEditEndDate.DateTime = DateTime.Today;
             }
             catch (Exception exception)
             {
@@ -105,14 +108,21 @@ namespace Access.Track
 
         public void startChangePhotoTimer()
         {
+            this.defaultImage = (Image)this.Images["background"];
+            this.animationImage = this.defaultMen;
+            this._changePictureTimer.Start();
         }
 
+        /// <summary>Reads the classes and the movements again.</summary>
         private void sportTimer_Tick(object sender, EventArgs e)
         {
+            this.main.div.Visit.fillSportVisitors();
+            this.refreshData();
         }
 
         private void changePictureTimer_Tick(object sender, EventArgs e)
         {
+            this.pictureEditAnimation.Image = this.pictureEditAnimation.Image == this.animationImage ? this.defaultImage : this.animationImage;
         }
 
         public void setFormMainReference(FormMain fm)
@@ -120,6 +130,8 @@ namespace Access.Track
             try
             {
                 this.main = fm;
+                this.loadDevices();
+                this._sportTimer.Start();
             }
             catch (Exception exception)
             {
@@ -129,14 +141,21 @@ namespace Access.Track
 
         private void loadDevices()
         {
+            this.allDevices = this.main._acTrackRef.ReadDevices();
+            this.lookUpEditDevices.Properties.DataSource = this.allDevices;
         }
 
         private void gridViewSportList_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
+            if (e.Column == this.gridColumnPhoto)
+                e.Value = this.getBitmapFromBytes(((DataRowView)e.Row)["Photo"] as byte[]);
         }
 
+        /// <summary>The device picked becomes the main window's, which refreshData shows.</summary>
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
+            this.main.idDeviceSport = Convert.ToInt32(this.lookUpEditDevices.EditValue);
+            this.sportTimer_Tick(sender, e);
         }
 
         /// <summary>
@@ -154,11 +173,6 @@ namespace Access.Track
                 this.gridViewClasses.BestFitColumns();
 
                 this.lookUpEditDevices.EditValue = this.main.idDeviceSport;
-
-                // Both dates are reset to the current moment on every refresh, so a range the user
-                // picked is overwritten before the movements are loaded.
-                this.dateEditStartDate.EditValue = DateTime.Now.ToLocalTime();
-                this.dateEditEndDate.EditValue = DateTime.Now.ToLocalTime();
 
                 // Convert.ToInt32 turns a null filter value into 0, so an unset radio group still
                 // passes a value to the query.
@@ -228,14 +242,21 @@ namespace Access.Track
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
         {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
+            new AccessUtils.ExportAccess().exportToExcel(this.gridViewSportList);
         }
 
+        /// <summary>Opens the manual movement for the visitors listed.</summary>
         private void simpleButtonAddMovement_Click(object sender, EventArgs e)
         {
+            VisitorsAddMoviment movement = new VisitorsAddMoviment(this.main._acTrackRef);
+            movement.setFormMainReference(this.main);
+            movement.setVisitors(this.dtMoviments.DefaultView.ToTable(true, "Id"));
+            this.main.setDetailEditorServices(movement);
         }
 
         /// <summary>
@@ -260,6 +281,163 @@ namespace Access.Track
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
+            this.gridControlSportList = new GridControl();
+            this.gridViewSportList = new GridView();
+            this.gridColumnPhoto = new GridColumn();
+            this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
+            this.gridColumnNumber = new GridColumn();
+            this.gridColumnName = new GridColumn();
+            this.gridColumnDate = new GridColumn();
+            this.gridColumnType = new GridColumn();
+            this.gridColumnInfo = new GridColumn();
+            this.repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            this.imageCollection1 = new ImageCollection(this.components);
+            this.repositoryItemPictureEdit2 = new RepositoryItemPictureEdit();
+            this.simpleButtonClose = new SimpleButton();
+            this.simpleButtonRefresh = new SimpleButton();
+            this.pictureEditAnimation = new PictureEdit();
+            this.gridControlClasses = new GridControl();
+            this.gridViewClasses = new GridView();
+            this.gridColumnClassName = new GridColumn();
+            this.gridColumnClassTime = new GridColumn();
+            this.gridColumnClassEntries = new GridColumn();
+            this.gridColumnClassTotal = new GridColumn();
+            this.repositoryItemPictureEdit3 = new RepositoryItemPictureEdit();
+            this.repositoryItemImageComboBox2 = new RepositoryItemImageComboBox();
+            this.repositoryItemPictureEdit4 = new RepositoryItemPictureEdit();
+            this.lookUpEditDevices = new LookUpEdit();
+            this.radioGroupFiltrer = new RadioGroup();
+            this.simpleButtonExport = new SimpleButton();
+            this.simpleButtonAddMovement = new SimpleButton();
+            this.dateEditStartDate = new DateEdit();
+            this.dateEditEndDate = new DateEdit();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem5 = new LayoutControlItem();
+            this.layoutControlItem6 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.layoutControlItem8 = new LayoutControlItem();
+            this.layoutControlItem9 = new LayoutControlItem();
+            this.layoutControlItem10 = new LayoutControlItem();
+            this.layoutControlItem11 = new LayoutControlItem();
+            this.layoutControlItem12 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.components.Add(this._sportTimer);
+            this.components.Add(this._changePictureTimer);
+            this._sportTimer.Interval = 30000;
+            this._sportTimer.Tick += new EventHandler(this.sportTimer_Tick);
+            this._changePictureTimer.Interval = 1000;
+            this._changePictureTimer.Tick += new EventHandler(this.changePictureTimer_Tick);
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Painel do desporto";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControlSportList.MainView = this.gridViewSportList;
+            this.gridViewSportList.Columns.AddRange(new GridColumn[] {
+            this.gridColumnPhoto,
+            this.gridColumnNumber,
+            this.gridColumnName,
+            this.gridColumnDate,
+            this.gridColumnType,
+            this.gridColumnInfo});
+            this.gridViewSportList.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridViewSportList_CustomUnboundColumnData);
+            this.gridColumnPhoto.Caption = "Foto";
+            this.gridColumnPhoto.ColumnEdit = this.repositoryItemPictureEdit1;
+            this.gridColumnPhoto.FieldName = "PhotoImage";
+            this.gridColumnPhoto.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            this.gridColumnPhoto.VisibleIndex = 0;
+            this.gridColumnNumber.Caption = "Número";
+            this.gridColumnNumber.FieldName = "Number";
+            this.gridColumnNumber.VisibleIndex = 1;
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 2;
+            this.gridColumnDate.Caption = "Data";
+            this.gridColumnDate.FieldName = "MovementDate";
+            this.gridColumnDate.VisibleIndex = 3;
+            this.gridColumnType.Caption = "Tipo";
+            this.gridColumnType.FieldName = "Type";
+            this.gridColumnType.VisibleIndex = 4;
+            this.gridColumnInfo.Caption = "Informação";
+            this.gridColumnInfo.FieldName = "Info";
+            this.gridColumnInfo.VisibleIndex = 5;
+            this.gridControlClasses.MainView = this.gridViewClasses;
+            this.gridViewClasses.Columns.AddRange(new GridColumn[] {
+            this.gridColumnClassName,
+            this.gridColumnClassTime,
+            this.gridColumnClassEntries,
+            this.gridColumnClassTotal});
+            this.gridColumnClassName.Caption = "Aula";
+            this.gridColumnClassName.FieldName = "Name";
+            this.gridColumnClassName.VisibleIndex = 0;
+            this.gridColumnClassTime.Caption = "Hora";
+            this.gridColumnClassTime.FieldName = "ClassTime";
+            this.gridColumnClassTime.VisibleIndex = 1;
+            this.gridColumnClassEntries.Caption = "Entradas";
+            this.gridColumnClassEntries.FieldName = "Entries";
+            this.gridColumnClassEntries.VisibleIndex = 2;
+            this.gridColumnClassTotal.Caption = "Total";
+            this.gridColumnClassTotal.FieldName = "MaxUsers";
+            this.gridColumnClassTotal.VisibleIndex = 3;
+            this.lookUpEditDevices.Properties.DisplayMember = "Name";
+            this.lookUpEditDevices.Properties.ValueMember = "Id";
+            this.radioGroupFiltrer.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Todos"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Entradas"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Saídas")});
+            this.radioGroupFiltrer.EditValue = 0;
+            this.simpleButtonRefresh.Text = "Atualizar";
+            this.simpleButtonRefresh.Click += new EventHandler(this.simpleButtonRefresh_Click);
+            this.simpleButtonExport.Text = "Exportar";
+            this.simpleButtonExport.Click += new EventHandler(this.simpleButtonExport_Click);
+            this.simpleButtonAddMovement.Text = "Adicionar movimento";
+            this.simpleButtonAddMovement.Click += new EventHandler(this.simpleButtonAddMovement_Click);
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem7,
+            this.layoutControlItem8,
+            this.layoutControlItem11,
+            this.layoutControlItem12,
+            this.layoutControlItem1,
+            this.layoutControlItem6,
+            this.layoutControlItem3,
+            this.layoutControlItem4,
+            this.layoutControlItem9,
+            this.layoutControlItem10,
+            this.layoutControlItem5});
+            this.layoutControlItem7.Control = this.lookUpEditDevices;
+            this.layoutControlItem7.Text = "Equipamento";
+            this.layoutControlItem8.Control = this.radioGroupFiltrer;
+            this.layoutControlItem8.Location = new Point(300, 0);
+            this.layoutControlItem11.Control = this.dateEditStartDate;
+            this.layoutControlItem11.Location = new Point(600, 0);
+            this.layoutControlItem11.Text = "De";
+            this.layoutControlItem12.Control = this.dateEditEndDate;
+            this.layoutControlItem12.Location = new Point(800, 0);
+            this.layoutControlItem12.Text = "Até";
+            this.layoutControlItem1.Control = this.gridControlSportList;
+            this.layoutControlItem6.Control = this.gridControlClasses;
+            this.layoutControlItem6.Size = new Size(400, 100);
+            this.layoutControlItem3.Control = this.pictureEditAnimation;
+            this.layoutControlItem3.Location = new Point(400, 0);
+            this.layoutControlItem3.Size = new Size(100, 100);
+            this.layoutControlItem4.Control = this.simpleButtonRefresh;
+            this.layoutControlItem9.Control = this.simpleButtonExport;
+            this.layoutControlItem9.Location = new Point(100, 0);
+            this.layoutControlItem10.Control = this.simpleButtonAddMovement;
+            this.layoutControlItem10.Location = new Point(200, 0);
+            this.layoutControlItem5.Control = this.simpleButtonClose;
+            this.layoutControlItem5.Location = new Point(500, 0);
+            this.Controls.Add(this.groupControl1);
         }
     }
 }

@@ -5,6 +5,7 @@ namespace Access.Track
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout;
@@ -77,6 +78,8 @@ namespace Access.Track
             {
                 this.InitializeComponent();
                 this.Images.Add("background", Properties.Resources.shadow2);
+                this.defaultMen = Properties.Resources.defaultMen;
+                this.dateEdit.DateTime = DateTime.Today;
             }
             catch (Exception exception)
             {
@@ -89,6 +92,7 @@ namespace Access.Track
             try
             {
                 this.main = fm;
+                this.loadClasses();
             }
             catch (Exception exception)
             {
@@ -96,16 +100,24 @@ namespace Access.Track
             }
         }
 
+        /// <summary>Reads the classes and their clients again through the main window.</summary>
         private void loadClasses()
         {
+            this.main.div.Visit.fillSportVisitors();
+            this.dtClasses = this.main.dtSportClasses;
+            this.refreshData();
         }
 
         private void gridViewSportList_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
+            if (e.Column == this.gridColumnPhoto)
+                e.Value = this.getBitmapFromBytes(((DataRowView)e.Row)["Photo"] as byte[]);
         }
 
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
+            this.loadClasses();
+            this.lookUpEditClasses_EditValueChanged(sender, e);
         }
 
         /// <summary>
@@ -152,18 +164,26 @@ namespace Access.Track
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
         {
+            this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
+            new AccessUtils.ExportAccess().exportToExcel(this.gridViewSportList);
         }
 
         private void simpleButtonGenerateReport_Click(object sender, EventArgs e)
         {
+            this.gridControlSportList.ShowPrintPreview();
         }
 
+        /// <summary>Lists the clients of the class picked still enrolled on the date (no end date, or not before it).</summary>
         private void lookUpEditClasses_EditValueChanged(object sender, EventArgs e)
         {
+            this.dtVisitorsInClasses = new DataView(this.main.dtSportUserList, string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                "ClassId = {0} AND (EndDate IS NULL OR EndDate >= #{1:MM/dd/yyyy}#)", Convert.ToInt32(this.lookUpEditClasses.EditValue), this.dateEdit.DateTime), "", DataViewRowState.CurrentRows).ToTable();
+            this.gridControlSportList.DataSource = this.dtVisitorsInClasses;
+            this.gridViewSportList.BestFitColumns();
         }
 
         /// <summary>
@@ -210,6 +230,127 @@ namespace Access.Track
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.groupControl1 = new GroupControl();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.gridControlSportList = new GridControl();
+            this.gridViewSportList = new GridView();
+            this.gridColumnPhoto = new GridColumn();
+            this.gridColumnNumber = new GridColumn();
+            this.gridColumnName = new GridColumn();
+            this.gridColumnClass = new GridColumn();
+            this.gridColumnBirthdate = new GridColumn();
+            this.gridColumnFiscalNumber = new GridColumn();
+            this.gridColumnCellphone = new GridColumn();
+            this.gridColumnClassMaxNumber = new GridColumn();
+            this.gridColumnClassUsers = new GridColumn();
+            this.gridColumnIdVisitors = new GridColumn();
+            this.gridColumnEndDate = new GridColumn();
+            this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
+            this.repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            this.imageCollection1 = new ImageCollection(this.components);
+            this.repositoryItemPictureEdit2 = new RepositoryItemPictureEdit();
+            this.lookUpEditClasses = new LookUpEdit();
+            this.dateEdit = new DateEdit();
+            this.simpleButtonRefresh = new SimpleButton();
+            this.simpleButtonGenerateReport = new SimpleButton();
+            this.simpleButtonExport = new SimpleButton();
+            this.simpleButtonClose = new SimpleButton();
+            this.layoutControlItem1 = new LayoutControlItem();
+            this.layoutControlItem2 = new LayoutControlItem();
+            this.layoutControlItem3 = new LayoutControlItem();
+            this.layoutControlItem4 = new LayoutControlItem();
+            this.layoutControlItem5 = new LayoutControlItem();
+            this.layoutControlItem6 = new LayoutControlItem();
+            this.layoutControlItem7 = new LayoutControlItem();
+            this.emptySpaceItem1 = new EmptySpaceItem();
+            this.emptySpaceItem2 = new EmptySpaceItem();
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Text = "Clientes das aulas";
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControlSportList.MainView = this.gridViewSportList;
+            this.gridViewSportList.Columns.AddRange(new GridColumn[] {
+            this.gridColumnPhoto,
+            this.gridColumnNumber,
+            this.gridColumnName,
+            this.gridColumnClass,
+            this.gridColumnBirthdate,
+            this.gridColumnFiscalNumber,
+            this.gridColumnCellphone,
+            this.gridColumnClassMaxNumber,
+            this.gridColumnClassUsers,
+            this.gridColumnIdVisitors,
+            this.gridColumnEndDate});
+            this.gridViewSportList.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridViewSportList_CustomUnboundColumnData);
+            this.gridColumnPhoto.ColumnEdit = this.repositoryItemPictureEdit1;
+            this.gridColumnPhoto.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            this.gridColumnPhoto.Caption = "Foto";
+            this.gridColumnPhoto.FieldName = "PhotoImage";
+            this.gridColumnPhoto.VisibleIndex = 0;
+            this.gridColumnNumber.Caption = "Número";
+            this.gridColumnNumber.FieldName = "Number";
+            this.gridColumnNumber.VisibleIndex = 1;
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.VisibleIndex = 2;
+            this.gridColumnClass.Caption = "Aula";
+            this.gridColumnClass.FieldName = "ClassName";
+            this.gridColumnClass.VisibleIndex = 3;
+            this.gridColumnBirthdate.Caption = "Data de nascimento";
+            this.gridColumnBirthdate.FieldName = "BirthDate";
+            this.gridColumnBirthdate.VisibleIndex = 4;
+            this.gridColumnFiscalNumber.Caption = "NIF";
+            this.gridColumnFiscalNumber.FieldName = "TaxNumber";
+            this.gridColumnFiscalNumber.VisibleIndex = 5;
+            this.gridColumnCellphone.Caption = "Telemóvel";
+            this.gridColumnCellphone.FieldName = "Cellphone";
+            this.gridColumnCellphone.VisibleIndex = 6;
+            this.gridColumnClassMaxNumber.Caption = "Máximo";
+            this.gridColumnClassMaxNumber.FieldName = "MaxUsers";
+            this.gridColumnClassMaxNumber.VisibleIndex = 7;
+            this.gridColumnClassUsers.Caption = "Utentes";
+            this.gridColumnClassUsers.FieldName = "Users";
+            this.gridColumnClassUsers.VisibleIndex = 8;
+            this.gridColumnIdVisitors.FieldName = "IdVisitors";
+            this.gridColumnEndDate.Caption = "Data de fim";
+            this.gridColumnEndDate.FieldName = "EndDate";
+            this.gridColumnEndDate.VisibleIndex = 9;
+            this.lookUpEditClasses.Properties.DisplayMember = "Name";
+            this.lookUpEditClasses.Properties.ValueMember = "BD_ID";
+            this.lookUpEditClasses.EditValueChanged += new EventHandler(this.lookUpEditClasses_EditValueChanged);
+            this.simpleButtonRefresh.Text = "Atualizar";
+            this.simpleButtonRefresh.Click += new EventHandler(this.simpleButtonRefresh_Click);
+            this.simpleButtonGenerateReport.Text = "Gerar relatório";
+            this.simpleButtonGenerateReport.Click += new EventHandler(this.simpleButtonGenerateReport_Click);
+            this.simpleButtonExport.Text = "Exportar";
+            this.simpleButtonExport.Click += new EventHandler(this.simpleButtonExport_Click);
+            this.simpleButtonClose.Text = "Fechar";
+            this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
+            this.layoutControlItem7,
+            this.layoutControlItem5,
+            this.layoutControlItem3,
+            this.layoutControlItem1,
+            this.layoutControlItem6,
+            this.layoutControlItem2,
+            this.layoutControlItem4});
+            this.layoutControlItem7.Control = this.lookUpEditClasses;
+            this.layoutControlItem7.Text = "Aula";
+            this.layoutControlItem5.Control = this.dateEdit;
+            this.layoutControlItem5.Location = new Point(300, 0);
+            this.layoutControlItem5.Text = "Data";
+            this.layoutControlItem3.Control = this.simpleButtonRefresh;
+            this.layoutControlItem3.Location = new Point(600, 0);
+            this.layoutControlItem1.Control = this.gridControlSportList;
+            this.layoutControlItem6.Control = this.simpleButtonGenerateReport;
+            this.layoutControlItem2.Control = this.simpleButtonExport;
+            this.layoutControlItem2.Location = new Point(100, 0);
+            this.layoutControlItem4.Control = this.simpleButtonClose;
+            this.layoutControlItem4.Location = new Point(400, 0);
+            this.Controls.Add(this.groupControl1);
         }
     }
 }

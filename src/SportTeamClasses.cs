@@ -9,18 +9,11 @@ using System.Drawing.Imaging;
 using Microsoft.ApplicationBlocks.Data;
 using AccessLogic;
 using AccessLogic.AccessEntities;
-using Access.Generic;
-using Logicpulse.Identity.Web.SUASDK.Model;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Access.Generic.Hr;
-using DevExpress.Utils.Layout;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
-using Access.Track.Configurations;
 using DevExpress.XtraTreeList.Nodes;
-using Access.Authenticate;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraCharts;
@@ -122,9 +115,27 @@ namespace Access.Track
         private DevExpress.XtraEditors.SeparatorControl separatorControl1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
 
+        private AccessTrack acTrack;
+        private bool scheduleUpdated;
+
         public SportTeamClasses(AccessTrack acTrackRef)
         {
             InitializeComponent();
+            this.acTrack = acTrackRef;
+            this.getAllTimeLine();
+            this.checkEditShowInactiveTZs_CheckedChanged(this, EventArgs.Empty);
+            this.radioGroupAction.SelectedIndex = 0;
+        }
+
+        /// <summary>The time lines of each day, in the order of DayOfWeek.</summary>
+        private TreeList[] dayTrees
+        {
+            get { return new TreeList[] { treeListSun, treeListMon, treeListTue, treeListWed, treeListThu, treeListFri, treeListSat }; }
+        }
+
+        private DayOfWeek dayOf(object popupContainerEdit)
+        {
+            return (DayOfWeek)Array.IndexOf(this.dayTrees, ((PopupContainerEdit)popupContainerEdit).Properties.PopupControl.Controls[0]);
         }
 
         /// <summary>
@@ -220,14 +231,31 @@ namespace Access.Track
             return schedules;
         }
 
+        /// <summary>Adds to apbc the time lines ticked in the day lists, on their weekday this week, and clears the ticks.</summary>
         private void loadSchedulesFromTreelist(DevExpress.XtraScheduler.AppointmentBaseCollection apbc)
         {
+            foreach (TreeList tl in this.dayTrees)
+                foreach (TreeListNode node in getTreeListNodes(tl))
+                    if (node.Checked)
+                    {
+                        TimeOfDayInterval tod = (TimeOfDayInterval)node.GetValue("TimeOfDay");
+                        DateTime date = DateTime.Today.AddDays(Array.IndexOf(this.dayTrees, tl) - (int)DateTime.Today.DayOfWeek);
+                        Appointment appointment = new Appointment(date + tod.Start, date + tod.End, Convert.ToString(node.GetValue("Name")));
+                        appointment.CustomFields["IdSchedule"] = node.GetValue("IdSchedule");
+                        apbc.Add(appointment);
+                        node.Checked = false;
+                    }
         }
 
+        /// <summary>The appointments of the scheduler on that weekday.</summary>
         private DevExpress.XtraScheduler.AppointmentBaseCollection
             GetAppointmentsCollection(DayOfWeek dow)
         {
-            return null;
+            AppointmentBaseCollection apbc = new AppointmentBaseCollection();
+            foreach (Appointment appointment in this.schedulerControl1.Storage.Appointments)
+                if (appointment.Start.DayOfWeek == dow)
+                    apbc.Add(appointment);
+            return apbc;
         }
         
         
@@ -245,15 +273,35 @@ namespace Access.Track
             return al;
         }
 
+        /// <summary>Whether a day's time lines were picked since the class was read, or the class is new.</summary>
         private bool HasScheduleUpdated()
         {
-            return true;
+            return this.scheduleUpdated || this.radioGroupAction.SelectedIndex == 0;
         }
         
         #endregion
 
+        /// <summary>Lists every time line in the list of each day.</summary>
         private void getAllTimeLine()
         {
+            this.clearTreeLists();
+            foreach (DataRow row in this.acTrack.ReadSportTimeLines().Rows)
+                foreach (TreeList tl in this.dayTrees)
+                    tl.AppendNode(new object[] { row["BD_ID"], new TimeOfDayInterval((TimeSpan)row["BeginTime"], (TimeSpan)row["EndTime"]), row["Name"], row["TolerancePeriod"] }, null);
+        }
+
+        /// <summary>Before the day's ticks are cleared, the time lines ticked become that day's appointments.</summary>
+        private void popupContainerEditDay_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+            foreach (Appointment appointment in this.GetAppointmentsCollection(this.dayOf(sender)))
+                this.schedulerControl1.Storage.Appointments.Remove(appointment);
+            this.loadSchedulesFromTreelist(this.schedulerControl1.Storage.Appointments);
+            this.scheduleUpdated = true;
+        }
+
+        private void popupContainerEditDay_Popup(object sender, EventArgs e)
+        {
+            setTreeListToLastSelected(this.dayOf(sender).ToString());
         }
 
         /// <summary>
@@ -383,6 +431,7 @@ namespace Access.Track
 
         private void checkEditShowInactiveTZs_CheckedChanged(object sender, EventArgs e)
         {
+            this.lookUpEditSportTeamClasses.Properties.DataSource = this.acTrack.ReadSportClasses(this.checkEditShowInactiveTZs.Checked, DateTime.Today);
             // The lookup displays Name and returns BD_ID as its value.
             this.lookUpEditSportTeamClasses.Properties.ValueMember = "BD_ID";
             this.lookUpEditSportTeamClasses.Properties.DisplayMember = "Name";
@@ -421,8 +470,58 @@ namespace Access.Track
             setTreeListToLastSelected("Monday");
         }
 
+        /// <summary>Ticks, in the day's list, the time lines the scheduler holds on that day.</summary>
         private void setTreeListToLastSelected(string weekDay)
         {
+            DayOfWeek day = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), weekDay);
+            foreach (Appointment appointment in this.GetAppointmentsCollection(day))
+                foreach (TreeListNode node in this.dayTrees[(int)day].Nodes)
+                    if (Equals(node.GetValue("IdSchedule"), appointment.CustomFields["IdSchedule"]))
+                        node.Checked = true;
+        }
+
+        /// <summary>Shows the class picked: its name, Active and its time lines in the scheduler.</summary>
+        private void lookUpEditSportTeamClasses_EditValueChanged(object sender, EventArgs e)
+        {
+            DataRowView row = this.lookUpEditSportTeamClasses.GetSelectedDataRow() as DataRowView;
+            this.clearSchedulerControllers();
+            if (row == null)
+                return;
+            this.textEditName.Text = Convert.ToString(row["Name"]);
+            this.checkEditActive.Checked = Convert.ToBoolean(row["Active"]);
+            foreach (DataRow schedule in this.acTrack.ReadSportClassSchedules(Convert.ToInt32(row["BD_ID"])).Rows)
+                foreach (TreeListNode node in this.dayTrees[(int)Enum.Parse(typeof(DayOfWeek), (string)schedule["Day"])].Nodes)
+                    if (Equals(node.GetValue("IdSchedule"), schedule["TimeLineId"]))
+                        node.Checked = true;
+            this.loadSchedulesFromTreelist(this.schedulerControl1.Storage.Appointments);
+            this.scheduleUpdated = false;
+        }
+
+        /// <summary>Stores the class, and its time lines if updated: active where the scheduler holds them; then reads it back.</summary>
+        private void simpleButtonSave_Click(object sender, EventArgs e)
+        {
+            bool isNew = this.radioGroupAction.SelectedIndex == 0;
+            this.dxErrorProvider1.SetError(this.textEditName, this.textEditName.Text.Trim().Length == 0 ? "Indique o nome da aula." : "");
+            if (this.dxErrorProvider1.HasErrors)
+                return;
+            bool updated = this.HasScheduleUpdated();
+            int id = this.acTrack.SaveSportClass(isNew ? 0 : Convert.ToInt32(this.lookUpEditSportTeamClasses.EditValue), this.textEditName.Text.Trim(), this.checkEditActive.Checked);
+            if (updated)
+            {
+                SchedulesCollection schedules = new SchedulesCollection();
+                foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
+                    foreach (Schedules sch in this.GetSchedulesCollection(this.dayTrees[(int)day], day))
+                    {
+                        foreach (Appointment appointment in this.GetAppointmentsCollection(day))
+                            sch.Actived |= Equals(appointment.CustomFields["IdSchedule"], sch.BD_ID);
+                        schedules.Add(sch);
+                    }
+                this.acTrack.SaveSportClassSchedules(id, schedules);
+            }
+            XtraMessageBox.Show("Aula guardada.");
+            this.checkEditShowInactiveTZs_CheckedChanged(sender, e);
+            this.radioGroupAction.SelectedIndex = 1;
+            this.lookUpEditSportTeamClasses.EditValue = id;
         }
     }
 }

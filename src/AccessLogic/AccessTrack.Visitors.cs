@@ -21,7 +21,7 @@ namespace AccessLogic
 
         public DataTable ReadVisitors()
         {
-            return this.QueryEmployees("SELECT Id, Number, Name, Company, CardNumber, LocationId, Master FROM Visitors WHERE Enabled = 1 ORDER BY Name");
+            return this.QueryEmployees("SELECT Id, Number, Name, Company, CardNumber, LocationId, Master, Observations, Document, BirthDate, Profession, Address, TaxNumber, Cellphone, Email FROM Visitors WHERE Enabled = 1 ORDER BY Name");
         }
 
         /// <summary>The visitor's row shown in the balance, with Balance: Entries less the entry movements from RequisitionDate to ExpiringDate.</summary>

@@ -28,5 +28,6 @@ namespace Access.Track.Properties
         internal static Bitmap clock_chart_16x16 { get { return Blank(16, 16); } }
         internal static Bitmap ico_library_16x161 { get { return Blank(16, 16); } }
         internal static Bitmap cloud_into5_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap shadow2 { get { return Blank(128, 128); } }
     }
 }
