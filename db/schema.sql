@@ -245,8 +245,7 @@ CREATE TABLE IF NOT EXISTS Reports (
 INSERT IGNORE INTO Reports (Name, Layout) VALUES ('Saldo dos visitantes',
   'Saldo dos visitantes\nCardNumber Number Name Company RequisitionDate Balance ExpiringDate');
 
--- Sport: the clients are visitors; the classes, the time lines (TolerancePeriod in minutes), the time
--- lines of a class per weekday (Day: Monday...), the clients enrolled in a class until EndDate.
+-- Sport: clients (visitors), classes, time lines, a class's time lines per weekday and its clients.
 ALTER TABLE Visitors ADD COLUMN IF NOT EXISTS Observations VARCHAR(200) NOT NULL DEFAULT '',
   ADD COLUMN IF NOT EXISTS Document VARCHAR(30) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS BirthDate DATETIME NULL,
   ADD COLUMN IF NOT EXISTS Profession VARCHAR(100) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS Address VARCHAR(200) NOT NULL DEFAULT '',

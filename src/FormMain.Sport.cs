@@ -3,19 +3,13 @@ using System.Data;
 
 namespace Access.Track
 {
-    /// <summary>
-    /// The sport screens' ribbon buttons, and what they read: the clients enrolled in the classes and the
-    /// classes with today's entries, filled by div.Visit.fillSportVisitors(); the dashboard's device (0: all).
-    /// </summary>
+    /// <summary>The sport screens, and what they read: the clients in classes, the classes, the dashboard's device (0: all).</summary>
     public partial class FormMain
     {
         public DataTable dtSportUserList, dtSportClasses;
         public int idDeviceSport;
-        private Divisions _div;
+        public Divisions div { get { return new Divisions { Visit = new SportVisits { main = this } }; } }
 
-        public Divisions div { get { return this._div ?? (this._div = new Divisions { Visit = new SportVisits { main = this } }); } }
-
-        /// <summary>The main window's data by division; Visit: the visitors who are sport clients.</summary>
         public class Divisions { public SportVisits Visit; }
 
         public class SportVisits

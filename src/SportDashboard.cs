@@ -3,6 +3,7 @@ namespace Access.Track
     using AccessLogic;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
@@ -113,7 +114,6 @@ namespace Access.Track
             this._changePictureTimer.Start();
         }
 
-        /// <summary>Reads the classes and the movements again.</summary>
         private void sportTimer_Tick(object sender, EventArgs e)
         {
             this.main.div.Visit.fillSportVisitors();
@@ -151,7 +151,6 @@ namespace Access.Track
                 e.Value = this.getBitmapFromBytes(((DataRowView)e.Row)["Photo"] as byte[]);
         }
 
-        /// <summary>The device picked becomes the main window's, which refreshData shows.</summary>
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
             this.main.idDeviceSport = Convert.ToInt32(this.lookUpEditDevices.EditValue);
@@ -250,7 +249,6 @@ namespace Access.Track
             new AccessUtils.ExportAccess().exportToExcel(this.gridViewSportList);
         }
 
-        /// <summary>Opens the manual movement for the visitors listed.</summary>
         private void simpleButtonAddMovement_Click(object sender, EventArgs e)
         {
             VisitorsAddMoviment movement = new VisitorsAddMoviment(this.main._acTrackRef);
@@ -329,8 +327,6 @@ namespace Access.Track
             this.layoutControlItem11 = new LayoutControlItem();
             this.layoutControlItem12 = new LayoutControlItem();
             this.emptySpaceItem1 = new EmptySpaceItem();
-            this.components.Add(this._sportTimer);
-            this.components.Add(this._changePictureTimer);
             this._sportTimer.Interval = 30000;
             this._sportTimer.Tick += new EventHandler(this.sportTimer_Tick);
             this._changePictureTimer.Interval = 1000;
@@ -372,27 +368,23 @@ namespace Access.Track
             this.gridControlClasses.MainView = this.gridViewClasses;
             this.gridViewClasses.Columns.AddRange(new GridColumn[] {
             this.gridColumnClassName,
-            this.gridColumnClassTime,
             this.gridColumnClassEntries,
             this.gridColumnClassTotal});
             this.gridColumnClassName.Caption = "Aula";
             this.gridColumnClassName.FieldName = "Name";
             this.gridColumnClassName.VisibleIndex = 0;
-            this.gridColumnClassTime.Caption = "Hora";
-            this.gridColumnClassTime.FieldName = "ClassTime";
-            this.gridColumnClassTime.VisibleIndex = 1;
             this.gridColumnClassEntries.Caption = "Entradas";
             this.gridColumnClassEntries.FieldName = "Entries";
-            this.gridColumnClassEntries.VisibleIndex = 2;
+            this.gridColumnClassEntries.VisibleIndex = 1;
             this.gridColumnClassTotal.Caption = "Total";
             this.gridColumnClassTotal.FieldName = "MaxUsers";
-            this.gridColumnClassTotal.VisibleIndex = 3;
+            this.gridColumnClassTotal.VisibleIndex = 2;
             this.lookUpEditDevices.Properties.DisplayMember = "Name";
             this.lookUpEditDevices.Properties.ValueMember = "Id";
-            this.radioGroupFiltrer.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Todos"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Entradas"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Saídas")});
+            this.radioGroupFiltrer.Properties.Items.AddRange(new RadioGroupItem[] {
+            new RadioGroupItem(0, "Todos"),
+            new RadioGroupItem(1, "Entradas"),
+            new RadioGroupItem(2, "Saídas")});
             this.radioGroupFiltrer.EditValue = 0;
             this.simpleButtonRefresh.Text = "Atualizar";
             this.simpleButtonRefresh.Click += new EventHandler(this.simpleButtonRefresh_Click);

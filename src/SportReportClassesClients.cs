@@ -100,7 +100,6 @@ namespace Access.Track
             }
         }
 
-        /// <summary>Reads the classes and their clients again through the main window.</summary>
         private void loadClasses()
         {
             this.main.div.Visit.fillSportVisitors();
@@ -177,13 +176,12 @@ namespace Access.Track
             this.gridControlSportList.ShowPrintPreview();
         }
 
-        /// <summary>Lists the clients of the class picked still enrolled on the date (no end date, or not before it).</summary>
+        /// <summary>The clients of the class still enrolled on the date.</summary>
         private void lookUpEditClasses_EditValueChanged(object sender, EventArgs e)
         {
             this.dtVisitorsInClasses = new DataView(this.main.dtSportUserList, string.Format(System.Globalization.CultureInfo.InvariantCulture,
                 "ClassId = {0} AND (EndDate IS NULL OR EndDate >= #{1:MM/dd/yyyy}#)", Convert.ToInt32(this.lookUpEditClasses.EditValue), this.dateEdit.DateTime), "", DataViewRowState.CurrentRows).ToTable();
             this.gridControlSportList.DataSource = this.dtVisitorsInClasses;
-            this.gridViewSportList.BestFitColumns();
         }
 
         /// <summary>
@@ -276,13 +274,11 @@ namespace Access.Track
             this.gridColumnPhoto,
             this.gridColumnNumber,
             this.gridColumnName,
-            this.gridColumnClass,
             this.gridColumnBirthdate,
             this.gridColumnFiscalNumber,
             this.gridColumnCellphone,
             this.gridColumnClassMaxNumber,
             this.gridColumnClassUsers,
-            this.gridColumnIdVisitors,
             this.gridColumnEndDate});
             this.gridViewSportList.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridViewSportList_CustomUnboundColumnData);
             this.gridColumnPhoto.ColumnEdit = this.repositoryItemPictureEdit1;
@@ -296,9 +292,6 @@ namespace Access.Track
             this.gridColumnName.Caption = "Nome";
             this.gridColumnName.FieldName = "Name";
             this.gridColumnName.VisibleIndex = 2;
-            this.gridColumnClass.Caption = "Aula";
-            this.gridColumnClass.FieldName = "ClassName";
-            this.gridColumnClass.VisibleIndex = 3;
             this.gridColumnBirthdate.Caption = "Data de nascimento";
             this.gridColumnBirthdate.FieldName = "BirthDate";
             this.gridColumnBirthdate.VisibleIndex = 4;
@@ -314,7 +307,6 @@ namespace Access.Track
             this.gridColumnClassUsers.Caption = "Utentes";
             this.gridColumnClassUsers.FieldName = "Users";
             this.gridColumnClassUsers.VisibleIndex = 8;
-            this.gridColumnIdVisitors.FieldName = "IdVisitors";
             this.gridColumnEndDate.Caption = "Data de fim";
             this.gridColumnEndDate.FieldName = "EndDate";
             this.gridColumnEndDate.VisibleIndex = 9;

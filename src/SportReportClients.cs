@@ -97,12 +97,10 @@ namespace Access.Track
                 this.checkedComboBoxEditClients.Properties.Items.Add(row["Id"], Convert.ToString(row["Name"]));
         }
 
-        /// <summary>Lists the clients checked.</summary>
         private void simpleButtonConsult_Click(object sender, EventArgs e)
         {
             string ids = Convert.ToString(this.checkedComboBoxEditClients.EditValue);
             this.gridUserGroup.DataSource = new DataView(this._dtVisitors, "Id IN (0" + (ids.Length > 0 ? ", " + ids : "") + ")", "", DataViewRowState.CurrentRows);
-            this.gridView1.BestFitColumns();
         }
 
         private void exportClients()
@@ -194,7 +192,6 @@ namespace Access.Track
             this.layoutControlMain.Root = this.layoutControlGroup1;
             this.gridUserGroup.MainView = this.gridView1;
             this.gridView1.Columns.AddRange(new GridColumn[] {
-            this.gridColumnID,
             this.colNumber,
             this.colName,
             this.gridColumnCompany,
@@ -206,7 +203,6 @@ namespace Access.Track
             this.gridColumnNIF,
             this.gridColumnCellphone,
             this.gridColumnEmail});
-            this.gridColumnID.FieldName = "Id";
             this.colNumber.Caption = "Número";
             this.colNumber.FieldName = "Number";
             this.colNumber.VisibleIndex = 0;

@@ -246,7 +246,6 @@ partial class SportTeamClasses
         this.layoutControlItem1,
         this.layoutControlItem2,
         this.layoutControlItem9});
-        this.layoutControlGroup2.Text = "Edit Time Line";
         this.layoutControlGroup3.Items.AddRange(new BaseLayoutItem[] {
         this.layoutControlItem7,
         this.layoutControlItem5,

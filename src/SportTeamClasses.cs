@@ -127,7 +127,6 @@ namespace Access.Track
             this.radioGroupAction.SelectedIndex = 0;
         }
 
-        /// <summary>The time lines of each day, in the order of DayOfWeek.</summary>
         private TreeList[] dayTrees
         {
             get { return new TreeList[] { treeListSun, treeListMon, treeListTue, treeListWed, treeListThu, treeListFri, treeListSat }; }
@@ -231,7 +230,7 @@ namespace Access.Track
             return schedules;
         }
 
-        /// <summary>Adds to apbc the time lines ticked in the day lists, on their weekday this week, and clears the ticks.</summary>
+        /// <summary>Adds to apbc the time lines ticked in the day lists, and clears the ticks.</summary>
         private void loadSchedulesFromTreelist(DevExpress.XtraScheduler.AppointmentBaseCollection apbc)
         {
             foreach (TreeList tl in this.dayTrees)
@@ -247,7 +246,6 @@ namespace Access.Track
                     }
         }
 
-        /// <summary>The appointments of the scheduler on that weekday.</summary>
         private DevExpress.XtraScheduler.AppointmentBaseCollection
             GetAppointmentsCollection(DayOfWeek dow)
         {
@@ -273,7 +271,7 @@ namespace Access.Track
             return al;
         }
 
-        /// <summary>Whether a day's time lines were picked since the class was read, or the class is new.</summary>
+        /// <summary>Whether time lines were picked since the class was read, or it is new.</summary>
         private bool HasScheduleUpdated()
         {
             return this.scheduleUpdated || this.radioGroupAction.SelectedIndex == 0;
@@ -281,7 +279,6 @@ namespace Access.Track
         
         #endregion
 
-        /// <summary>Lists every time line in the list of each day.</summary>
         private void getAllTimeLine()
         {
             this.clearTreeLists();
@@ -290,7 +287,7 @@ namespace Access.Track
                     tl.AppendNode(new object[] { row["BD_ID"], new TimeOfDayInterval((TimeSpan)row["BeginTime"], (TimeSpan)row["EndTime"]), row["Name"], row["TolerancePeriod"] }, null);
         }
 
-        /// <summary>Before the day's ticks are cleared, the time lines ticked become that day's appointments.</summary>
+        /// <summary>Before the given handler clears the ticks, they become the day's appointments.</summary>
         private void popupContainerEditDay_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             foreach (Appointment appointment in this.GetAppointmentsCollection(this.dayOf(sender)))
@@ -470,7 +467,6 @@ namespace Access.Track
             setTreeListToLastSelected("Monday");
         }
 
-        /// <summary>Ticks, in the day's list, the time lines the scheduler holds on that day.</summary>
         private void setTreeListToLastSelected(string weekDay)
         {
             DayOfWeek day = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), weekDay);
@@ -480,7 +476,6 @@ namespace Access.Track
                         node.Checked = true;
         }
 
-        /// <summary>Shows the class picked: its name, Active and its time lines in the scheduler.</summary>
         private void lookUpEditSportTeamClasses_EditValueChanged(object sender, EventArgs e)
         {
             DataRowView row = this.lookUpEditSportTeamClasses.GetSelectedDataRow() as DataRowView;
@@ -497,15 +492,10 @@ namespace Access.Track
             this.scheduleUpdated = false;
         }
 
-        /// <summary>Stores the class, and its time lines if updated: active where the scheduler holds them; then reads it back.</summary>
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            bool isNew = this.radioGroupAction.SelectedIndex == 0;
-            this.dxErrorProvider1.SetError(this.textEditName, this.textEditName.Text.Trim().Length == 0 ? "Indique o nome da aula." : "");
-            if (this.dxErrorProvider1.HasErrors)
-                return;
             bool updated = this.HasScheduleUpdated();
-            int id = this.acTrack.SaveSportClass(isNew ? 0 : Convert.ToInt32(this.lookUpEditSportTeamClasses.EditValue), this.textEditName.Text.Trim(), this.checkEditActive.Checked);
+            int id = this.acTrack.SaveSportClass(this.radioGroupAction.SelectedIndex == 0 ? 0 : Convert.ToInt32(this.lookUpEditSportTeamClasses.EditValue), this.textEditName.Text.Trim(), this.checkEditActive.Checked);
             if (updated)
             {
                 SchedulesCollection schedules = new SchedulesCollection();

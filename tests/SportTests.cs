@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Microsoft.ApplicationBlocks.Data;
 using Xunit;
 
@@ -17,16 +19,20 @@ namespace Access.Track.Tests
         {
             return Convert.ToInt32(SqlHelper.ExecuteScalar(main.AccessTrack.ConnectionString, CommandType.Text, sql + "; SELECT LAST_INSERT_ID()", values.Select((v, i) => new SqlParameter("@p" + i, v)).ToArray()));
         }
-        private static string Column(GridView view, string field)
+        private static string Column(object screen, string view, string field)
         {
-            return string.Join(" ", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, field)));
+            var grid = Ui.Get<GridView>(screen, view);
+            return string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, field)));
+        }
+        private TreeListNode Monday(object classes)
+        {
+            return Ui.Get<TreeList>(classes, "treeListMon").Nodes.Single(n => Equals(n.GetValue("Name"), tag));
         }
         private void Clean(FormMain main)
         {
-            Sql(main, "DELETE FROM VisitorMovements WHERE Info LIKE @p0; DELETE FROM SportClassClients WHERE ClassId IN (SELECT BD_ID FROM SportClasses WHERE Name LIKE @p0);"
-                + "DELETE FROM SportClassSchedules WHERE ClassId IN (SELECT BD_ID FROM SportClasses WHERE Name LIKE @p0)", tag + "%");
-            foreach (string table in new[] { "Visitors", "Devices", "SportClasses", "SportTimeLines" })
-                Sql(main, "DELETE FROM " + table + " WHERE Name LIKE @p0", tag + "%");
+            Sql(main, "DELETE FROM VisitorMovements WHERE Info LIKE @p0; DELETE u, s FROM SportClasses c LEFT JOIN SportClassClients u ON u.ClassId = c.BD_ID LEFT JOIN SportClassSchedules s"
+                + " ON s.ClassId = c.BD_ID WHERE c.Name LIKE @p0; DELETE FROM Visitors WHERE Name LIKE @p0; DELETE FROM Devices WHERE Name LIKE @p0;"
+                + " DELETE FROM SportClasses WHERE Name LIKE @p0; DELETE FROM SportTimeLines WHERE Name LIKE @p0", tag + "%");
             main.Close();
         }
 
@@ -37,14 +43,14 @@ namespace Access.Track.Tests
             try
             {
                 int device = Sql(main, "INSERT INTO Devices (Name) VALUES (@p0)", tag), visitor = Sql(main, "INSERT INTO Visitors (Number, Name) VALUES (1, @p0)", tag);
-                foreach (string move in new[] { "2024-03-01 in", "2024-03-05 in", "2024-02-29 before", "2024-03-06 after", "2024-03-02 other" })
-                    main.AccessTrack.InsertVisitorMovement(visitor, move.EndsWith("other") ? 0 : device, DateTime.Parse(move.Substring(0, 10)).AddHours(12), 1, tag + move.Substring(11));
+                foreach (string move in new[] { "03-01 in", "03-05 in", "02-29 before", "03-06 after", "03-02 device" })
+                    main.AccessTrack.InsertVisitorMovement(visitor, move.EndsWith("device") ? 0 : device, DateTime.Parse("2024-" + move.Substring(0, 5) + " 12:00"), 1, tag + move.Substring(6));
                 var dashboard = Ui.Open<SportDashboard>(main, "barButtonItemSportDashboard");
                 Ui.Get<LookUpEdit>(dashboard, "lookUpEditDevices").EditValue = device;
                 Ui.Get<DateEdit>(dashboard, "dateEditStartDate").DateTime = new DateTime(2024, 3, 1);
                 Ui.Get<DateEdit>(dashboard, "dateEditEndDate").DateTime = new DateTime(2024, 3, 5);
                 Ui.Click(dashboard, "simpleButtonRefresh");
-                Assert.Equal($"{tag}in {tag}in", Column(Ui.Get<GridView>(dashboard, "gridViewSportList"), "Info"));
+                Assert.Equal($"{tag}in {tag}in", Column(dashboard, "gridViewSportList", "Info"));
             }
             finally { Clean(main); }
         }
@@ -58,18 +64,16 @@ namespace Access.Track.Tests
                 int line = Sql(main, "INSERT INTO SportTimeLines (Name, BeginTime, EndTime) VALUES (@p0, '09:00', '10:00')", tag);
                 var classes = Ui.Open<SportTeamClasses>(main, "barButtonItemSportClasses");
                 Ui.Get<TextEdit>(classes, "textEditName").Text = tag;
-                var monday = Ui.Get<DevExpress.XtraTreeList.TreeList>(classes, "treeListMon").Nodes.Single(n => Equals(n.GetValue("Name"), tag));
-                monday.Checked = true;
+                Monday(classes).Checked = true;
                 Ui.Get<PopupContainerEdit>(classes, "popupContainerEditMon").ClosePopup();
                 Ui.Answer(DialogResult.OK, () => Ui.Click(classes, "simpleButtonSave"));
                 Assert.Equal(1, Sql(main, "SELECT COUNT(*) FROM SportClassSchedules s JOIN SportClasses c ON c.BD_ID = s.ClassId WHERE c.Name = @p0 AND s.Day = 'Monday' AND s.TimeLineId = @p1", tag, line));
-
                 classes = Ui.Open<SportTeamClasses>(main, "barButtonItemSportClasses");
                 Ui.Get<RadioGroup>(classes, "radioGroupAction").SelectedIndex = 1;
                 Ui.Get<LookUpEdit>(classes, "lookUpEditSportTeamClasses").Text = tag;
                 Assert.EndsWith(" 09:00 - 10:00  " + tag, (string)Ui.Get<ListBox>(classes, "schedulerControl1").Items.Cast<object>().Single());
                 Ui.Call(classes, "popupContainerEditMon_Popup", null, EventArgs.Empty);
-                Assert.True(Ui.Get<DevExpress.XtraTreeList.TreeList>(classes, "treeListMon").Nodes.Single(n => Equals(n.GetValue("Name"), tag)).Checked);
+                Assert.True(Monday(classes).Checked);
             }
             finally { Clean(main); }
         }
@@ -85,11 +89,10 @@ namespace Access.Track.Tests
                 Sql(main, "INSERT INTO SportClassClients (ClassId, VisitorId, EndDate) VALUES (@p0, @p1, NULL), (@p0, @p2, '2024-01-31')", course, ana, rui);
                 var screen = Ui.Open<SportReportClassesClients>(main, "barButtonItemSportClassesClients");
                 Ui.Get<LookUpEdit>(screen, "lookUpEditClasses").EditValue = course;
-                var view = Ui.Get<GridView>(screen, "gridViewSportList");
-                Assert.Equal($"{tag}Ana 9 2", Column(view, "Name") + " " + Column(view, "MaxUsers") + " " + Column(view, "Users"));
+                Assert.Equal($"{tag}Ana 9 2", string.Join(" ", new[] { "Name", "MaxUsers", "Users" }.Select(f => Column(screen, "gridViewSportList", f))));
                 Ui.Get<DateEdit>(screen, "dateEdit").DateTime = new DateTime(2024, 1, 1);
                 Ui.Click(screen, "simpleButtonRefresh");
-                Assert.Equal($"{tag}Ana {tag}Rui", Column(view, "Name"));
+                Assert.Equal($"{tag}Ana {tag}Rui", Column(screen, "gridViewSportList", "Name"));
             }
             finally { Clean(main); }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using AccessLogic.AccessEntities;
@@ -7,25 +6,18 @@ using Microsoft.ApplicationBlocks.Data;
 
 namespace AccessLogic
 {
-    /// <summary>Sport: the clients' movements, the classes, their time lines per weekday and their clients.</summary>
     public partial class AccessTrack
     {
-        /// <summary>The movements of the type filter (0: all) at the devices given (none: all) from startDate's day to endDate's.</summary>
+        /// <summary>Of the type filter (0: all), at the device given (none: all), from startDate's day to endDate's.</summary>
         public DataTable LoadSportMoviments(object devices, int filter, DateTime startDate, DateTime endDate)
         {
-            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@start", startDate.Date), new SqlParameter("@end", endDate.Date.AddDays(1)), new SqlParameter("@type", filter) };
-            string inDevices = "";
-            foreach (object device in (object[])devices)
-            {
-                inDevices += (inDevices.Length == 0 ? " AND m.DeviceId IN (@d" : ", @d") + parameters.Count;
-                parameters.Add(new SqlParameter("@d" + parameters.Count, device));
-            }
+            object[] ids = (object[])devices;
             return this.QueryEmployees("SELECT v.Id, v.Photo, v.Number, v.Name, m.MovementDate, t.Name AS Type, m.Info FROM VisitorMovements m INNER JOIN Visitors v ON v.Id = m.VisitorId INNER JOIN MovementTypes t"
-                + " ON t.Id = m.MovementType WHERE m.MovementDate >= @start AND m.MovementDate < @end AND (@type = 0 OR m.MovementType = @type)" + (inDevices.Length > 0 ? inDevices + ")" : "")
-                + " ORDER BY m.MovementDate DESC", parameters.ToArray());
+                + " ON t.Id = m.MovementType WHERE m.MovementDate >= @start AND m.MovementDate < @end AND (@type = 0 OR m.MovementType = @type)" + (ids.Length > 0 ? " AND m.DeviceId = @device" : "")
+                + " ORDER BY m.MovementDate DESC", new SqlParameter("@start", startDate.Date), new SqlParameter("@end", endDate.Date.AddDays(1)), new SqlParameter("@type", filter),
+                new SqlParameter("@device", ids.Length > 0 ? ids[0] : 0));
         }
 
-        /// <summary>A row per class and client enrolled; Users: the class's clients.</summary>
         public DataTable ReadSportClassesClients()
         {
             return this.QueryEmployees("SELECT u.ClassId, c.Name AS ClassName, c.MaxUsers, (SELECT COUNT(*) FROM SportClassClients n WHERE n.ClassId = u.ClassId) AS Users, v.Id AS IdVisitors,"
@@ -33,13 +25,12 @@ namespace AccessLogic
                 + " INNER JOIN Visitors v ON v.Id = u.VisitorId ORDER BY v.Name");
         }
 
-        /// <summary>The classes (inactive too if asked), with their clients' entries on day and their first hour that weekday.</summary>
+        /// <summary>The classes (inactive too if asked), with the entries of their clients on day.</summary>
         public DataTable ReadSportClasses(bool inactive, DateTime day)
         {
             return this.QueryEmployees("SELECT c.BD_ID, c.Name, c.Active, c.MaxUsers, (SELECT COUNT(*) FROM VisitorMovements m INNER JOIN SportClassClients u ON u.VisitorId = m.VisitorId"
-                + " WHERE u.ClassId = c.BD_ID AND m.MovementType = @entry AND m.MovementDate >= @day AND m.MovementDate < @next) AS Entries, (SELECT MIN(t.BeginTime) FROM SportClassSchedules s"
-                + " INNER JOIN SportTimeLines t ON t.BD_ID = s.TimeLineId WHERE s.ClassId = c.BD_ID AND s.Day = @weekday) AS ClassTime FROM SportClasses c WHERE c.Active = 1 OR @inactive = 1 ORDER BY c.Name",
-                new SqlParameter("@entry", EntryMovementType), new SqlParameter("@day", day.Date), new SqlParameter("@next", day.Date.AddDays(1)), new SqlParameter("@weekday", day.DayOfWeek.ToString()), new SqlParameter("@inactive", inactive));
+                + " WHERE u.ClassId = c.BD_ID AND m.MovementType = @entry AND m.MovementDate >= @day AND m.MovementDate < @next) AS Entries FROM SportClasses c WHERE c.Active = 1 OR @inactive = 1 ORDER BY c.Name",
+                new SqlParameter("@entry", EntryMovementType), new SqlParameter("@day", day.Date), new SqlParameter("@next", day.Date.AddDays(1)), new SqlParameter("@inactive", inactive));
         }
 
         public DataTable ReadSportTimeLines()
@@ -52,7 +43,6 @@ namespace AccessLogic
             return this.QueryEmployees("SELECT Day, TimeLineId FROM SportClassSchedules WHERE ClassId = @id", new SqlParameter("@id", classId));
         }
 
-        /// <summary>Stores the class (a new one when id is 0) and returns its id.</summary>
         public int SaveSportClass(int id, string name, bool active)
         {
             return Convert.ToInt32(SqlHelper.ExecuteScalar(this.ConnectionString, CommandType.Text, id != 0 ? "UPDATE SportClasses SET Name = @name, Active = @active WHERE BD_ID = @id; SELECT @id"

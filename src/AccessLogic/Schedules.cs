@@ -2,7 +2,6 @@ using System;
 
 namespace AccessLogic.AccessEntities
 {
-    /// <summary>A time line on a weekday (Day, the DayOfWeek name): its id (BD_ID), hours and tolerance in minutes (GraceTime).</summary>
     public class Schedules
     {
         public int BD_ID { get; set; }

@@ -50,15 +50,14 @@ namespace DevExpress.XtraScheduler
 
         public DayView DayView { get; } = new DayView();
         public SchedulerStorage Storage { get { return storage; } set { storage = value; storage.Appointments.Changed = Show; Show(); } }
-
         public new void BeginUpdate() { updates++; }
-        public new void EndUpdate() { if (--updates == 0) Show(); }
+        public new void EndUpdate() { updates--; Show(); }
 
         private new void Show()
         {
             if (updates > 0) return;
             Items.Clear();
-            foreach (Appointment a in storage.Appointments.OrderBy(a => a.Start.DayOfWeek).ThenBy(a => a.Start.TimeOfDay))
+            foreach (Appointment a in storage.Appointments.OrderBy(a => a.Start.DayOfWeek).ThenBy(a => a.Start))
                 Items.Add(a.Start.ToString("dddd HH:mm") + " - " + a.End.ToString("HH:mm") + "  " + a.Subject);
         }
     }
