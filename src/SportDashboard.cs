@@ -327,6 +327,8 @@ namespace Access.Track
             this.layoutControlItem11 = new LayoutControlItem();
             this.layoutControlItem12 = new LayoutControlItem();
             this.emptySpaceItem1 = new EmptySpaceItem();
+            this.components.Add(this._sportTimer);
+            this.components.Add(this._changePictureTimer);
             this._sportTimer.Interval = 30000;
             this._sportTimer.Tick += new EventHandler(this.sportTimer_Tick);
             this._changePictureTimer.Interval = 1000;

@@ -287,7 +287,7 @@ namespace Access.Track
                     tl.AppendNode(new object[] { row["BD_ID"], new TimeOfDayInterval((TimeSpan)row["BeginTime"], (TimeSpan)row["EndTime"]), row["Name"], row["TolerancePeriod"] }, null);
         }
 
-        /// <summary>Before the given handler clears the ticks, they become the day's appointments.</summary>
+        /// <summary>Before the day's own Closed handler clears the ticks, they become the day's appointments.</summary>
         private void popupContainerEditDay_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             foreach (Appointment appointment in this.GetAppointmentsCollection(this.dayOf(sender)))
