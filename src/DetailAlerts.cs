@@ -328,25 +328,13 @@ namespace Access.Track
 
         private void _checkChildNodes(TreeListNode node, bool checkState)
         {
-            foreach (TreeListNode child in node.Nodes)
-            {
-                child.Checked = checkState;
-                this._checkChildNodes(child, checkState);
-            }
+            DepartmentTree.CheckChildren(node, checkState);
         }
 
         /// <summary>A parent is checked or unchecked when all its children are, else indeterminate.</summary>
         private void _checkParentNodes(TreeListNode node, bool checkState)
         {
-            TreeListNode parent = node.ParentNode;
-            if (parent == null)
-                return;
-            CheckState state = checkState ? CheckState.Checked : CheckState.Unchecked;
-            foreach (TreeListNode child in parent.Nodes)
-                if (child.CheckState != state)
-                    state = CheckState.Indeterminate;
-            parent.CheckState = state;
-            this._checkParentNodes(parent, checkState);
+            DepartmentTree.CheckParents(node, checkState);
         }
 
         /// <summary>A node checked or unchecked takes its children and parents with it; the employees checked are the recipients.</summary>

@@ -259,17 +259,7 @@ namespace Access.Track
 
         private void LoadDepartments()
         {
-            DataTable departments = this.acTrack.ReadDepartments();
-            this.treeList1.ClearNodes();
-            this.treeList1.BeginUnboundLoad();
-            void AddChildren(object parentId, TreeListNode parent)
-            {
-                foreach (DataRow row in departments.Rows)
-                    if (Equals(row["ParentId"], parentId))
-                        AddChildren(row["Id"], this.treeList1.AppendNode(new object[] { row["Id"], "D", row["Name"], null }, parent));
-            }
-            AddChildren(DBNull.Value, null);
-            this.treeList1.EndUnboundLoad();
+            DepartmentTree.Load(this.treeList1, this.acTrack.ReadDepartments());
         }
 
         /// <summary>
@@ -339,24 +329,12 @@ namespace Access.Track
 
         private void SetCheckedChildNodes(TreeListNode node, bool check)
         {
-            foreach (TreeListNode child in node.Nodes)
-            {
-                child.Checked = check;
-                this.SetCheckedChildNodes(child, check);
-            }
+            DepartmentTree.CheckChildren(node, check);
         }
 
         private void SetCheckedParentNodes(TreeListNode node, bool check)
         {
-            TreeListNode parent = node.ParentNode;
-            if (parent == null)
-                return;
-            CheckState state = check ? CheckState.Checked : CheckState.Unchecked;
-            foreach (TreeListNode child in parent.Nodes)
-                if (child.CheckState != state)
-                    state = CheckState.Indeterminate;
-            parent.CheckState = state;
-            this.SetCheckedParentNodes(parent, check);
+            DepartmentTree.CheckParents(node, check);
         }
 
         private void treeList2_MouseDown(object sender, MouseEventArgs e)
@@ -716,16 +694,7 @@ namespace Access.Track
         private void LoadDepartments()
         {
             this.departments = this.acTrack.ReadDepartments();
-            this.treeList1.ClearNodes();
-            this.treeList1.BeginUnboundLoad();
-            void AddChildren(object parentId, TreeListNode parent)
-            {
-                foreach (DataRow row in this.departments.Rows)
-                    if (Equals(row["ParentId"], parentId))
-                        AddChildren(row["Id"], this.treeList1.AppendNode(new object[] { row["Id"], "D", row["Name"], null }, parent));
-            }
-            AddChildren(DBNull.Value, null);
-            this.treeList1.EndUnboundLoad();
+            DepartmentTree.Load(this.treeList1, this.departments);
         }
 
         private bool IsDepartmentNode(object value)
@@ -743,25 +712,13 @@ namespace Access.Track
 
         private void SetCheckedChildNodes(TreeListNode node, bool check)
         {
-            foreach (TreeListNode child in node.Nodes)
-            {
-                child.Checked = check;
-                this.SetCheckedChildNodes(child, check);
-            }
+            DepartmentTree.CheckChildren(node, check);
         }
 
         /// <summary>A parent is checked or unchecked when all its children are, else indeterminate.</summary>
         private void SetCheckedParentNodes(TreeListNode node, bool check)
         {
-            TreeListNode parent = node.ParentNode;
-            if (parent == null)
-                return;
-            CheckState state = check ? CheckState.Checked : CheckState.Unchecked;
-            foreach (TreeListNode child in parent.Nodes)
-                if (child.CheckState != state)
-                    state = CheckState.Indeterminate;
-            parent.CheckState = state;
-            this.SetCheckedParentNodes(parent, check);
+            DepartmentTree.CheckParents(node, check);
         }
 
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)

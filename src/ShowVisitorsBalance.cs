@@ -187,10 +187,7 @@ namespace Access.Track {
         }
 
         private void setChildrenCheck(TreeListNode root, bool check) {
-            foreach (TreeListNode child in root.Nodes) {
-                child.Checked = check;
-                this.setChildrenCheck(child, check);
-            }
+            DepartmentTree.CheckChildren(root, check);
         }
 
         private void setChildrenCheckedUnchecked(TreeListNode root, bool check) {
@@ -215,15 +212,7 @@ namespace Access.Track {
         }
 
         private void setParentCheck(TreeListNode node) {
-            TreeListNode parent = node.ParentNode;
-            if (parent == null)
-                return;
-            CheckState state = node.CheckState;
-            foreach (TreeListNode child in parent.Nodes)
-                if (child.CheckState != state)
-                    state = CheckState.Indeterminate;
-            parent.CheckState = state;
-            this.setParentCheck(parent);
+            DepartmentTree.CheckParents(node, node.Checked);
         }
 
         private void popupContainerEdit_Select() {

@@ -275,17 +275,7 @@ namespace Access.Track
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadDepartments()
 		{
-			DataTable departments = this.acTrack.ReadDepartments();
-			this.treeList1.ClearNodes();
-			this.treeList1.BeginUnboundLoad();
-			void AddChildren(object parentId, TreeListNode parent)
-			{
-				foreach (DataRow row in departments.Rows)
-					if (Equals(row["ParentId"], parentId))
-						AddChildren(row["Id"], this.treeList1.AppendNode(new object[] { row["Id"], "D", row["Name"], null }, parent));
-			}
-			AddChildren(DBNull.Value, null);
-			this.treeList1.EndUnboundLoad();
+			DepartmentTree.Load(this.treeList1, this.acTrack.ReadDepartments());
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -298,25 +288,13 @@ namespace Access.Track
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetCheckedChildNodes(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool check)
 		{
-			foreach (TreeListNode child in node.Nodes)
-			{
-				child.Checked = check;
-				this.SetCheckedChildNodes(child, check);
-			}
+			DepartmentTree.CheckChildren(node, check);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetCheckedParentNodes(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool check)
 		{
-			TreeListNode parent = node.ParentNode;
-			if (parent == null)
-				return;
-			CheckState state = check ? CheckState.Checked : CheckState.Unchecked;
-			foreach (TreeListNode child in parent.Nodes)
-				if (child.CheckState != state)
-					state = CheckState.Indeterminate;
-			parent.CheckState = state;
-			this.SetCheckedParentNodes(parent, check);
+			DepartmentTree.CheckParents(node, check);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
