@@ -95,6 +95,7 @@ CREATE TABLE IF NOT EXISTS ServiceTypes (
   Description VARCHAR(100),
   Visible INT
 );
+INSERT IGNORE INTO ServiceTypes (Type_Id, Description, Visible) VALUES (1, 'Importar colaboradores do Excel', 1), (2, 'Base de dados de outro software', 1);
 -- Days: the weekdays, bit 0 Monday ... bit 6 Sunday.
 CREATE TABLE IF NOT EXISTS Services (
   id INT PRIMARY KEY,

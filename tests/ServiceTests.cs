@@ -61,6 +61,7 @@ namespace Access.Track.Tests
                 LookUpEdit type = Ui.Get<LookUpEdit>(editor, "lookUpEditType");
                 var types = (List<ServiceType>)type.Properties.DataSource;
                 Assert.Contains(types, t => t.Type_Id == Type);
+                Assert.Contains(types, t => t.Description == "Importar colaboradores do Excel");
                 Assert.DoesNotContain(types, t => t.Type_Id == Type + 1);
 
                 TextEdit name = Ui.Get<TextEdit>(editor, "textEditName");
@@ -71,7 +72,9 @@ namespace Access.Track.Tests
 
                 name.Text = "Serv " + Type;
                 type.EditValue = Type;
-                Ui.Get<CheckedComboBoxEdit>(editor, "checkedComboBoxEdit").EditValue = "Terça-Feira,Sexta-Feira";
+                // A new service starts with the seven days; the user unchecks all but Tuesday and Friday.
+                CheckedComboBoxEdit days = Ui.Get<CheckedComboBoxEdit>(editor, "checkedComboBoxEdit");
+                foreach (int day in new[] { 0, 2, 3, 5, 6 }) days.Properties.Items[day].CheckState = CheckState.Unchecked;
                 Ui.Get<CheckEdit>(editor, "checkEditRepeat").Checked = true;
                 Ui.Click(editor, "simpleButtonSave");
 

@@ -410,7 +410,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckedComboBoxEdit(); }
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)PropertiesCore; } }
 
-        /// <summary>Index of the item whose check the user changed last; -1 once the value is set from code.</summary>
+        /// <summary>-1 unless code sets it: a checked list has no single selected item.</summary>
         public int SelectedIndex { get; set; } = -1;
 
         public override object EditValue
@@ -420,7 +420,6 @@ namespace DevExpress.XtraEditors
             {
                 // The box only shows the value: its text coming back from the box is ignored.
                 if (IsUpdating) return;
-                SelectedIndex = -1;
                 pending = value;
                 if (Properties.Items.Count > 0) Properties.Items.CheckValues(value, Properties.EditValueDelimiter);
                 box.Text = Convert.ToString(EditValue);
@@ -428,7 +427,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void CheckAll() { SelectedIndex = -1; Properties.Items.SetAll(CheckState.Checked); ItemsChanged(); }
+        public void CheckAll() { Properties.Items.SetAll(CheckState.Checked); ItemsChanged(); }
 
         public void SetEditValue(object value) { EditValue = value; }
 
@@ -451,7 +450,7 @@ namespace DevExpress.XtraEditors
         {
             CheckedListBox list = new CheckedListBox { CheckOnClick = true, Width = Math.Max(Width, 150), Height = 18 * Math.Min(Math.Max(Properties.Items.Count, 1), Properties.DropDownRows) + 4 };
             foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item, item.CheckState == CheckState.Checked);
-            list.ItemCheck += (s, e) => BeginInvoke(new Action(() => { SelectedIndex = e.Index; Properties.Items[e.Index].CheckState = e.NewValue; }));
+            list.ItemCheck += (s, e) => BeginInvoke(new Action(() => Properties.Items[e.Index].CheckState = e.NewValue));
             ToolStripDropDown drop = new ToolStripDropDown();
             drop.Items.Add(new ToolStripControlHost(list));
             drop.Show(this, new Point(0, Height));
