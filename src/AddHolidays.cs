@@ -308,9 +308,13 @@ namespace Access.Track
                 }
                text = this.atAccessTrack.RM.GetString("sconfirm003g", this.atAccessTrack.CurrentCulture);
                myAlert.setInfoLabelText(text);
+                // Under Mono the open dialog refreshes this screen, which reloads the list and
+                // focuses its first row; the row the user focused is focused again.
+                int focusedRow = gridView1.FocusedRowHandle;
 
                 if (myAlert.ShowDialog() == DialogResult.OK)
                 {
+                    gridView1.FocusedRowHandle = focusedRow;
                     string _idHolidayGrid = this.gridView1.GetFocusedRowCellValue("id").ToString();
                     deleted = this.main.AccessTrack.DeleteHoliday(_idHolidayGrid);
                     // Removes the row locally, so the grid matches without reading again.

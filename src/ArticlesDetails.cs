@@ -501,6 +501,9 @@ namespace Access.Track {
 						byte[] photoByteArray = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
 						mem.Write(photoByteArray, 0, photoByteArray.Length);
 						photo = new System.Drawing.Bitmap(mem);
+						// Mono builds a Bitmap of data that is not a picture and refuses it only when it
+						// is read: its size is read before the box shows it.
+						_ = photo.Size;
 
 						this.pictureBoxPhotoAddPhoto.Image = photo;
 					} catch (System.ArgumentException) {

@@ -212,6 +212,7 @@ namespace Access.Track {
 			}
 
 			SplashScreenManager.CloseForm(false);
+			this.labelControlNumberOfArticles.Text = "Número de artigos: " + this.gridView1.RowCount;
 		}
 
 		// Add a new Article

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -53,10 +54,21 @@ namespace Access.Track.Tests
                 PictureBox photo = Ui.Get<PictureBox>(main.articlesDetails, "pictureBoxPhotoAddPhoto");
                 photo.Image = null;
                 Ui.Click(main.articlesDetails, "simpleButtonCleanPhoto");
-                Assert.NotNull(photo.Image);
+                Image person = photo.Image;
+                Assert.NotNull(person);
+                string text = Path.Combine(Path.GetTempPath(), tag + ".png");
+                File.WriteAllText(text, "not a picture");
+                Ui.SaveAs(text, () => Ui.Click(main.articlesDetails, "simpleButtonAddPhoto"));
+                Assert.Same(person, photo.Image);
+                File.Delete(text);
+                Ui.SaveAs(Path.GetFullPath(Path.Combine("..", "..", "Resources", "todosNovo", "person.png")), () => Ui.Click(main.articlesDetails, "simpleButtonAddPhoto"));
+                Assert.Equal(person.Size, photo.Image.Size);
+                Assert.NotSame(person, photo.Image);
+
                 Assert.Contains("gravado com sucesso", Save(main, tag, tag, 2.5m));
                 Assert.Same(Ui.Get<Control>(main, "containerInfoView"), main.mainPanel.Controls[0]);
                 GridView grid = Ui.Get<GridView>(list, "gridView1");
+                Assert.Equal("Número de artigos: " + grid.RowCount, Ui.Get<Control>(list, "labelControlNumberOfArticles").Text);
                 int row = 0;
                 while (!tag.Equals(grid.GetRowCellValue(row, "ArtName"))) row++;
 

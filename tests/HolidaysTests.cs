@@ -100,14 +100,17 @@ namespace Access.Track.Tests
                 main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, false, name + " A", "");
                 main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, false, name + " B", "");
                 AddHolidays list = Open(main, date.Year);
-                Focus(list, " A");
+                // B, listed after A, is focused: the dialog reloading the list must not move the focus to the first row.
+                Focus(list, " B");
+                Assert.NotEqual(0, Ui.Get<GridView>(list, "gridView1").FocusedRowHandle);
                 Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonDel"));
                 Assert.Equal(1, Count(main, date.Year));
-                Assert.Empty(Listed(list, "name = '" + name + " A'"));
+                Assert.Empty(Listed(list, "name = '" + name + " B'"));
 
+                Focus(list, " A");
                 Ui.Call(list, "gridView1_DoubleClick", null, EventArgs.Empty);
                 HolidayPopUpData tab = (HolidayPopUpData)Tabs(main)[0].Controls[0];
-                Assert.Equal(name + " B", Ui.Get<TextEdit>(tab, "textEditName").Text);
+                Assert.Equal(name + " A", Ui.Get<TextEdit>(tab, "textEditName").Text);
                 Ui.Answer(DialogResult.Cancel, () => Ui.Click(tab, "simpleButtonDel"));
                 Assert.Equal(1, Count(main, date.Year));
 
