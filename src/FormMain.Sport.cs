@@ -27,6 +27,7 @@ namespace Access.Track
         {
             SportDashboard dashboard = new SportDashboard(this._acTrackRef, 0);
             dashboard.setFormMainReference(this);
+            this.div.Visit.fillSportVisitors();
             dashboard.refreshData();
             dashboard.startChangePhotoTimer();
             this.setContainerInfoView(dashboard);

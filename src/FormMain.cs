@@ -33,9 +33,7 @@ namespace Access.Track
         public void setContainerInfoView(Control view)
         {
             (view as ShowService)?.setFormMainReference(this);
-            this.containerInfoView.Controls.Clear();
-            view.Dock = DockStyle.Fill;
-            this.containerInfoView.Controls.Add(view);
+            this.ReplaceScreen(this.containerInfoView, view);
             this.workspaceManager.PresentModuleScreen("InfoView", this.mainPanel);
         }
 
@@ -45,10 +43,23 @@ namespace Access.Track
         public void setDetailEditorServices(Control editor)
         {
             (editor as DetailService)?.setFormMainReference(this);
-            this.panelDetailEditor.Controls.Clear();
-            editor.Dock = DockStyle.Fill;
-            this.panelDetailEditor.Controls.Add(editor);
+            this.ReplaceScreen(this.panelDetailEditor, editor);
             this.panelDetailEditor.Visible = !(editor is emtpyControl);
+        }
+
+        /// <summary>
+        /// Puts the screen alone in the panel. The screens it replaces are disposed once the event
+        /// that replaced them (often their own Close) is over, letting go of what they hold (reader, timers).
+        /// </summary>
+        private void ReplaceScreen(Control panel, Control screen)
+        {
+            Control[] replaced = new Control[panel.Controls.Count];
+            panel.Controls.CopyTo(replaced, 0);
+            panel.Controls.Clear();
+            screen.Dock = DockStyle.Fill;
+            panel.Controls.Add(screen);
+            foreach (Control closed in replaced)
+                if (closed != screen) this.BeginInvoke(new Action(closed.Dispose));
         }
 
         private void barButtonItemHolidays_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

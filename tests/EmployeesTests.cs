@@ -120,7 +120,7 @@ namespace Access.Track.Tests
         }
 
         [Fact]
-        public void The_dashboard_shows_the_employee_of_the_card_presented_or_typed_and_clears_after_a_while()
+        public void The_dashboard_opened_again_shows_the_employee_of_the_card_presented_or_typed_and_clears_after_a_while()
         {
             FormMain main = Ui.Main();
             string reader = Reader(main), card = Card();
@@ -129,6 +129,8 @@ namespace Access.Track.Tests
             {
                 main.AccessTrack.InsertEmployee(number, "Eva Dash", "", null, card);
                 Present("");
+                // A dashboard closed before lets go of the reader: the one opened again gets the card.
+                Ui.Click(Ui.Open<DashboardEmployees>(main, "barButtonItemDashboardEmployees"), "simpleButtonClose");
                 DashboardEmployees dashboard = Ui.Open<DashboardEmployees>(main, "barButtonItemDashboardEmployees");
                 TextEdit name = Edit(dashboard, "textEditName");
                 Present(card);

@@ -46,6 +46,7 @@ namespace Access.Track.Tests
                 foreach (string move in new[] { "03-01 in", "03-05 in", "02-29 before", "03-06 after", "03-02 device" })
                     main.AccessTrack.InsertVisitorMovement(visitor, move.EndsWith("device") ? 0 : device, DateTime.Parse("2024-" + move.Substring(0, 5) + " 12:00"), 1, tag + move.Substring(6));
                 var dashboard = Ui.Open<SportDashboard>(main, "barButtonItemSportDashboard");
+                Assert.NotNull(Ui.Get<DevExpress.XtraGrid.GridControl>(dashboard, "gridControlClasses").DataSource);
                 Ui.Get<LookUpEdit>(dashboard, "lookUpEditDevices").EditValue = device;
                 Ui.Get<DateEdit>(dashboard, "dateEditStartDate").DateTime = new DateTime(2024, 3, 1);
                 Ui.Get<DateEdit>(dashboard, "dateEditEndDate").DateTime = new DateTime(2024, 3, 5);
