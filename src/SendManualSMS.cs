@@ -305,6 +305,8 @@ namespace Access.Track
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Space && this.treeList1.FocusedNode != null)
+                this.SetCheckedNode(this.treeList1.FocusedNode);
         }
 
         private void treeList1_MouseDown(object sender, MouseEventArgs e)
@@ -434,6 +436,7 @@ namespace Access.Track
             this.treeList1.OptionsView.ShowColumns = false;
             this.treeList1.StateImageList = this.imageCollection1;
             this.treeList1.GetStateImage += new GetStateImageEventHandler(this.treeList1_GetStateImage);
+            this.treeList1.KeyDown += new KeyEventHandler(this.treeList1_KeyDown);
             this.treeList1.MouseDown += new MouseEventHandler(this.treeList1_MouseDown);
             this.treeListColumnId.FieldName = "Id";
             this.treeListColumnType.FieldName = "Type";

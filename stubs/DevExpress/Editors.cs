@@ -422,10 +422,14 @@ namespace DevExpress.XtraEditors
                 if (IsUpdating) return;
                 pending = value;
                 if (Properties.Items.Count > 0) Properties.Items.CheckValues(value, Properties.EditValueDelimiter);
-                box.Text = Convert.ToString(EditValue);
+                box.Text = Shown;
                 base.EditValue = EditValue;
             }
         }
+
+        /// <summary>The box shows the display texts of the checked items; the value not yet matched to items, as it is.</summary>
+        private string Shown { get { return Properties.Items.Count == 0 ? Convert.ToString(pending) : Properties.Items.JoinChecked(Properties.EditValueDelimiter, true); } }
+        protected override void ShowValue(object value) { box.Text = Shown; }
 
         public void CheckAll() { Properties.Items.SetAll(CheckState.Checked); ItemsChanged(); }
 
@@ -433,7 +437,7 @@ namespace DevExpress.XtraEditors
 
         internal void ItemsChanged()
         {
-            box.Text = Convert.ToString(EditValue);
+            box.Text = Shown;
             base.EditValue = EditValue;
         }
 
@@ -443,7 +447,7 @@ namespace DevExpress.XtraEditors
             pending = null;
             if (value != null && Properties.Items.Count > 0) Properties.Items.CheckValues(value, Properties.EditValueDelimiter);
             else pending = value;
-            box.Text = Convert.ToString(EditValue);
+            box.Text = Shown;
         }
 
         public void ShowPopup()
@@ -679,10 +683,11 @@ namespace DevExpress.XtraEditors.Controls
 
         internal void SetAll(CheckState state) { foreach (CheckedListBoxItem item in this) item.SetState(state); changed(); }
 
-        internal string JoinChecked(string delimiter)
+        /// <summary>The checked items' values joined by the delimiter; their display texts when texts is set.</summary>
+        internal string JoinChecked(string delimiter, bool texts = false)
         {
             ArrayList values = new ArrayList();
-            foreach (CheckedListBoxItem item in this) if (item.CheckState == CheckState.Checked) values.Add(Convert.ToString(item.Value));
+            foreach (CheckedListBoxItem item in this) if (item.CheckState == CheckState.Checked) values.Add(texts ? item.ToString() : Convert.ToString(item.Value));
             return string.Join(delimiter + " ", (string[])values.ToArray(typeof(string)));
         }
 

@@ -92,6 +92,11 @@ namespace DevExpress.XtraLayout
         private readonly List<KeyValuePair<string, Rectangle>> frames = new List<KeyValuePair<string, Rectangle>>();
         private readonly HashSet<Control> hidden = new HashSet<Control>();
 
+        /// <summary>Items that don't fit scroll.</summary>
+        public LayoutControl() { AutoScroll = true; }
+
+        protected override void OnScroll(ScrollEventArgs se) { base.OnScroll(se); PerformLayout(); }
+
         public LayoutControlGroup Root
         {
             get { return root; }
@@ -104,7 +109,9 @@ namespace DevExpress.XtraLayout
             if (root == null) return;
             frames.Clear();
             foreach (Label label in captions.Values) label.Visible = false;
-            Arrange(root, new Rectangle(Gap, Gap, Math.Max(0, ClientSize.Width - 2 * Gap), Math.Max(0, ClientSize.Height - 2 * Gap)));
+            // Mono's ClientSize keeps the width of the vertical scroll bar shown when the items don't fit.
+            int width = ClientSize.Width - 2 * Gap - (PreferredHeight(root) > ClientSize.Height - 2 * Gap ? SystemInformation.VerticalScrollBarWidth : 0);
+            Arrange(root, new Rectangle(Gap + AutoScrollPosition.X, Gap + AutoScrollPosition.Y, Math.Max(0, width), Math.Max(0, ClientSize.Height - 2 * Gap)));
             Invalidate();
         }
 
