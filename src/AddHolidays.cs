@@ -131,6 +131,7 @@ namespace Access.Track
             catch (Exception e)
             {
                 atAccessTrack.writeDebugLog(e.ToString());
+                allHolidays = null;
                 FormAlert formAlert1 = new FormAlert(this.atAccessTrack, atAccessTrack.FormMain, AccessLogic.FormAlert.ALERT_INCORRECTINFO_ID);
                 formAlert1.setInfoLabelText(atAccessTrack.RM.GetString("sexception014", atAccessTrack.CurrentCulture));
                 formAlert1.ShowDialog();
@@ -239,7 +240,8 @@ namespace Access.Track
                 {
                     // Reads the holidays again and keeps those on the navigator's date; each match
                     // becomes one tab in the pop-up.
-                    DataRow[] selectedHolidays = getHolidays().Select("day =" + dateNavigator1.SelectionStart.Day + "and month = " + dateNavigator1.SelectionStart.Month + "and year = "+ dateNavigator1.SelectionStart.Year);
+                    // The columns hold strings, so the date is compared as quoted text.
+                    DataRow[] selectedHolidays = getHolidays().Select("day = '" + dateNavigator1.SelectionStart.Day + "' and month = '" + dateNavigator1.SelectionStart.Month + "' and year = '" + dateNavigator1.SelectionStart.Year + "'");
                                         
                     pop.AddDataToForm(selectedHolidays, dateNavigator1.SelectionStart.Day, dateNavigator1.SelectionStart.Month, dateNavigator1.SelectionStart.Year, this);
                     day = dateNavigator1.SelectionStart.Day+"";
@@ -324,13 +326,12 @@ namespace Access.Track
             else {
                 text = name;
                 myAlert.setInfoLabelText(text);
-                
-                // year here is the field, the year currently listed.
-                showYearHolidays(year);
 
                 if (myAlert.ShowDialog() == DialogResult.OK)
                 {
                     deleted = this.main.AccessTrack.DeleteHoliday(id);
+                    // year here is the field, the year currently listed.
+                    showYearHolidays(year);
                     // This disables the list's own delete button.
                     simpleButtonDel.Enabled = false;     
                 }
@@ -366,12 +367,16 @@ namespace Access.Track
         private void simpleButtonSync_Click(object sender, EventArgs e)
         {
             int result;
+            if (this.gridView1.FocusedRowHandle < 0)
+                return;
+            // The focused holiday's day and month, in the year listed.
+            int day = Convert.ToInt32(this.gridView1.GetFocusedRowCellValue("day")), month = Convert.ToInt32(this.gridView1.GetFocusedRowCellValue("month"));
             // Parameterized count of rows with that day, month, next year and name; any match
             // means the holiday is already there.
             string query = "SELECT COUNT(Id) FROM ACT_SpecialDays WHERE DAY = @Day AND MONTH = @Month AND YEAR = @Year AND Name = @Name";
             result = (int)SqlHelper.ExecuteScalar(this.main.AccessTrack.ConnectionString, CommandType.Text, query,
-                                                   new SqlParameter("@Day", dateNavigator1.SelectionStart.Day),
-                                                   new SqlParameter("@Month", dateNavigator1.SelectionStart.Month),
+                                                   new SqlParameter("@Day", day),
+                                                   new SqlParameter("@Month", month),
                                                    new SqlParameter("@Year", dateNavigator1.SelectionStart.Year + 1),
                                                    new SqlParameter("@Name", this.gridView1.GetFocusedRowCellValue("name").ToString()));
             //Si ya está añadido no hace nada
@@ -381,12 +386,12 @@ namespace Access.Track
                 // fixe is compared as text because the grid columns hold strings.
                 if (this.gridView1.GetFocusedRowCellValue("fixe").ToString() == "False")
                 {
-                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(dateNavigator1.SelectionStart.Day, dateNavigator1.SelectionStart.Month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
+                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
                 }
                 else
                 {
-                    // A fixed holiday is inserted with the navigator's own year, not the next one.
-                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(dateNavigator1.SelectionStart.Day, dateNavigator1.SelectionStart.Month, dateNavigator1.SelectionStart.Year, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
+                    // A fixed holiday goes into the next year too.
+                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
                 }
                 
                 // The insert result is converted to a number; only a non-zero result shows the

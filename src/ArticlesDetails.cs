@@ -275,8 +275,7 @@ namespace Access.Track {
 		private void simpleButtonSave_Click(object sender, EventArgs e) {
 			// Check required fields
 			dxErrorProvider1.ClearErrors();
-			// The check uses the untrimmed Text, so a value of only spaces passes here and is then
-			// trimmed to "" below.
+			// A value of only spaces counts as empty, as it is trimmed to "" below.
 			this.validateTextEdit_EmptyInput(this.textEditAddName);
 			this.validateTextEdit_EmptyInput(this.textEditNumber);
 			if (dxErrorProvider1.HasErrors)
@@ -298,6 +297,13 @@ namespace Access.Track {
 			// even value, so 2.5 becomes 2 and 3.5 becomes 4.
 			int entry_number = Convert.ToInt32(spinEditEntryNumber.Value);
 			//End Client
+			// The photo is stored as PNG; the 1x1 bitmap of a cleared photo stores none.
+			byte[] photoBytes = null;
+			if (photo != null && photo.Width > 1) {
+				MemoryStream photoStream = new MemoryStream();
+				photo.Save(photoStream, System.Drawing.Imaging.ImageFormat.Png);
+				photoBytes = photoStream.ToArray();
+			}
  
 
 			// Save
@@ -340,6 +346,7 @@ namespace Access.Track {
 				newArticle.SetArticleType(type);
 				newArticle.SetEntryNumber(entry_number);
 				//End Client
+				newArticle.SetPhoto(photoBytes);
 
 				// Send request
 				try {
@@ -414,6 +421,7 @@ namespace Access.Track {
 				articleDetail.SetArticleType(type);
 				articleDetail.SetEntryNumber(entry_number);
 				//End Client
+				articleDetail.SetPhoto(photoBytes);
 
 				// Send request
 				rc = articleDetail.EditRequest(out receivedData);
@@ -433,11 +441,10 @@ namespace Access.Track {
 		}
 
 		/// <summary>
-		/// Marks the editor with a critical error when its text is null or empty. Whitespace counts
-		/// as filled.
+		/// Marks the editor with a critical error when its text is null, empty or only whitespace.
 		/// </summary>
 		private void validateTextEdit_EmptyInput(DevExpress.XtraEditors.BaseEdit e) {
-			if (string.IsNullOrEmpty(e.Text)) {
+			if (string.IsNullOrWhiteSpace(e.Text)) {
 				dxErrorProvider1.SetError(e, UserUtils.RequiredResource, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 			}
 		}
@@ -537,9 +544,11 @@ namespace Access.Track {
 
 		// Clean Article details data und flush empty Article details data
 		private void flushEditText(String type) {
-			// Resets the fields to their defaults: number "2", price 0, entries 1, and a blank
-			// type.
+			// Resets the fields to their defaults: no photo, number "2", price 0, entries 1, and a
+			// blank type.
 			this.pictureBoxPhotoAddPhoto.Image = Image.FromFile(Path.Combine("..", "..", "Resources", "todosNovo", "person.png"));
+			photo = new Bitmap(1, 1);
+			photoFileName = "";
 
 			this.textEditAddName.Text = "";
 			this.textEditNumber.Text = "2";

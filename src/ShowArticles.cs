@@ -201,12 +201,12 @@ namespace Access.Track {
 			Data.Article articles = new Data.Article(false);
 			String s = "";
 			int l = articles.Request(out s);
-			// The grid is rebound only when rows come back. For zero or a negative result,
+			// The grid is rebound to what comes back, also to no rows. For a negative result,
 			// DataSource is left as it was.
 			if (l < 0) {
 				if (s == null)
 					s = "";
-			} else if (l > 0) {
+			} else {
 				allArticles = articles.Response();
 				this.gridControl1.DataSource = allArticles;
 			}
@@ -256,11 +256,10 @@ namespace Access.Track {
 						DataLayer.Article deleteArticle = new Data.Article(true);
 						deleteArticle.SetId(rowId);
 						int rcDELETE = deleteArticle.RequestDelete(out receivedData);
-						// On success the cancel handler closes the list. The grid is reloaded only
-						// on the failure path.
+						// The grid is reloaded after the delete, whether it succeeded or not.
 						if (rcDELETE > 0) {
-							// Delete Article and go back to ShowUsers screen
-							this.simpleButtonCancel_Click(null, null);
+							// Delete Article and show the list without it
+							this.RefreshData();
 						} else {
 							// Delete Article denied
 							int timewatch = System.DateTime.Now.Millisecond - start;

@@ -66,6 +66,7 @@ namespace Access.Track.Tests
                 Assert.NotSame(person, photo.Image);
 
                 Assert.Contains("gravado com sucesso", Save(main, tag, tag, 2.5m));
+                Assert.NotEqual(DBNull.Value, Sql(main, "SELECT Imagem FROM ClientArticles WHERE ArtNumber =", tag));
                 Assert.Same(Ui.Get<Control>(main, "containerInfoView"), main.mainPanel.Controls[0]);
                 GridView grid = Ui.Get<GridView>(list, "gridView1");
                 Assert.Equal("Número de artigos: " + grid.RowCount, Ui.Get<Control>(list, "labelControlNumberOfArticles").Text);
@@ -82,11 +83,14 @@ namespace Access.Track.Tests
                 Assert.Equal(tag, Ui.Get<TextEdit>(main.articlesDetails, "textEditAddName").Text);
                 Assert.Contains("alterado com sucesso", Save(main, tag, tag, 7));
                 Assert.Equal(7m, Sql(main, "SELECT ArtPrice FROM ClientArticles WHERE ArtNumber =", tag));
+                Assert.NotEqual(DBNull.Value, Sql(main, "SELECT Imagem FROM ClientArticles WHERE ArtNumber =", tag));
 
                 Ui.Click(main.articlesDetails, "simpleButtonCancel");
                 grid.FocusedRowHandle = row;
                 Ui.Answer(DialogResult.Yes, () => Ui.Click(list, "simpleButtonDelete"));
                 Assert.Equal(0, Sql(main, "SELECT COUNT(*) FROM ClientArticles WHERE ArtNumber =", tag));
+                Assert.Same(list, Ui.Get<Control>(main, "containerInfoView").Controls[0]);
+                for (row = 0; row < grid.RowCount; row++) Assert.NotEqual(tag, grid.GetRowCellValue(row, "ArtName"));
             }
             finally { Sql(main, "DELETE FROM ClientArticles WHERE ArtNumber =", tag); main.Close(); }
         }

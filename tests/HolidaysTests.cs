@@ -13,7 +13,8 @@ namespace Access.Track.Tests
     public class HolidaysTests
     {
         private readonly string name = "Feriado " + Guid.NewGuid().ToString("N").Substring(0, 10);
-        private readonly DateTime date = new DateTime(DateTime.Now.Year + 1, 1, 1).AddDays(new Random().Next(365));
+        // A day from 2 to 9: compared as text, a day of ten or more comes before it.
+        private readonly DateTime date = new DateTime(DateTime.Now.Year + 1, new Random().Next(1, 13), new Random().Next(2, 10));
 
         private int Count(FormMain main, int year, string sql = "SELECT COUNT(*)")
         {
@@ -78,8 +79,12 @@ namespace Access.Track.Tests
             try
             {
                 main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, false, name, "");
+                main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, true, name + " fixo", "");
                 AddHolidays list = Open(main, date.Year);
+                Ui.Get<GridView>(list, "gridView1").FocusedRowHandle = -1;
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonSync")));
                 Focus(list, "");
+                Ui.Get<DevExpress.XtraScheduler.DateNavigator>(list, "dateNavigator1").SelectionStart = date.AddDays(1);
 
                 var first = Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonSync"));
                 var second = Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonSync"));
@@ -87,6 +92,11 @@ namespace Access.Track.Tests
                 Assert.Contains("Feriado copiado para o ano " + (date.Year + 1), Assert.Single(first));
                 Assert.Contains("O feriado já existe no ano " + (date.Year + 1), Assert.Single(second));
                 Assert.Equal(1, Count(main, date.Year + 1));
+
+                Focus(list, " fixo");
+                Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonSync"));
+                Assert.Equal(2, Count(main, date.Year + 1));
+                Assert.Equal(date.Day, Count(main, date.Year + 1, "SELECT MAX(DAY)"));
             }
             finally { Close(main); }
         }
@@ -99,12 +109,13 @@ namespace Access.Track.Tests
             {
                 main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, false, name + " A", "");
                 main.AccessTrack.InsertHoliday(date.Day, date.Month, date.Year, false, name + " B", "");
+                main.AccessTrack.InsertHoliday(date.Day + 10, date.Month, date.Year, false, name + " C", "");
                 AddHolidays list = Open(main, date.Year);
                 // B, listed after A, is focused: the dialog reloading the list must not move the focus to the first row.
                 Focus(list, " B");
                 Assert.NotEqual(0, Ui.Get<GridView>(list, "gridView1").FocusedRowHandle);
                 Ui.Answer(DialogResult.OK, () => Ui.Click(list, "simpleButtonDel"));
-                Assert.Equal(1, Count(main, date.Year));
+                Assert.Equal(2, Count(main, date.Year));
                 Assert.Empty(Listed(list, "name = '" + name + " B'"));
 
                 Focus(list, " A");
@@ -112,10 +123,10 @@ namespace Access.Track.Tests
                 HolidayPopUpData tab = (HolidayPopUpData)Tabs(main)[0].Controls[0];
                 Assert.Equal(name + " A", Ui.Get<TextEdit>(tab, "textEditName").Text);
                 Ui.Answer(DialogResult.Cancel, () => Ui.Click(tab, "simpleButtonDel"));
-                Assert.Equal(1, Count(main, date.Year));
+                Assert.Equal(2, Count(main, date.Year));
 
                 Ui.Answer(DialogResult.OK, () => Ui.Click(tab, "simpleButtonDel"));
-                Assert.Equal(0, Count(main, date.Year));
+                Assert.Equal(1, Count(main, date.Year));
                 Assert.Empty(Tabs(main));
             }
             finally { Close(main); }

@@ -16,6 +16,7 @@ namespace DataLayer
         private string id, name, number, type;
         private decimal price;
         private int entryNumber;
+        private byte[] photo;
         private DataSet read;
 
         /// <param name="write">true for an article to store or delete: Request stores it as a new one;
@@ -28,11 +29,13 @@ namespace DataLayer
         public void SetPrice(decimal price) { this.price = price; }
         public void SetArticleType(string type) { this.type = type; }
         public void SetEntryNumber(int entryNumber) { this.entryNumber = entryNumber; }
+        /// <summary>The picture's bytes, null for none.</summary>
+        public void SetPhoto(byte[] photo) { this.photo = photo; }
 
         public int Request(out string receivedData)
         {
             if (this.write)
-                return this.Change(out receivedData, "INSERT INTO ClientArticles (ArtId, ArtName, ArtNumber, ArtPrice, ArtType, ArtEntryNumber) VALUES (@id, @name, @number, @price, @type, @entry)", Guid.NewGuid().ToString());
+                return this.Change(out receivedData, "INSERT INTO ClientArticles (ArtId, ArtName, ArtNumber, ArtPrice, ArtType, ArtEntryNumber, Imagem) VALUES (@id, @name, @number, @price, @type, @entry, @photo)", Guid.NewGuid().ToString());
             receivedData = null;
             this.read = SqlHelper.ExecuteDataset(ConnectionString, CommandType.Text, Select + " ORDER BY ArtName");
             return this.Response().Rows.Count;
@@ -40,7 +43,7 @@ namespace DataLayer
 
         public int EditRequest(out string receivedData)
         {
-            return this.Change(out receivedData, "UPDATE ClientArticles SET ArtName = @name, ArtNumber = @number, ArtPrice = @price, ArtType = @type, ArtEntryNumber = @entry WHERE ArtId = @id", this.id);
+            return this.Change(out receivedData, "UPDATE ClientArticles SET ArtName = @name, ArtNumber = @number, ArtPrice = @price, ArtType = @type, ArtEntryNumber = @entry, Imagem = @photo WHERE ArtId = @id", this.id);
         }
 
         public int RequestDelete(out string receivedData)
@@ -64,7 +67,8 @@ namespace DataLayer
         {
             receivedData = null;
             return SqlHelper.ExecuteNonQuery(ConnectionString, CommandType.Text, sql, new SqlParameter("@id", id), new SqlParameter("@name", this.name),
-                new SqlParameter("@number", this.number), new SqlParameter("@price", this.price), new SqlParameter("@type", this.type), new SqlParameter("@entry", this.entryNumber));
+                new SqlParameter("@number", this.number), new SqlParameter("@price", this.price), new SqlParameter("@type", this.type), new SqlParameter("@entry", this.entryNumber),
+                new SqlParameter("@photo", (object)this.photo ?? DBNull.Value));
         }
     }
 }
