@@ -117,8 +117,6 @@ namespace Access.Track
             }
             catch (Exception ex)
             {
-                if (ex.Message != null)
-                    return;
                 this.main.Log.LogEvent(ex);
             }
         }

@@ -153,9 +153,10 @@ namespace Access.Track {
                     // add up to the number of rows.
                     this.emptySpaceItemTotalElevated.Text = Convert.ToString(dtTemperatureRecord.Rows.Count - TotalTemperatureNormal);
 
-                    this.chartControlNormalTemperature.DataSource = values;
+                    // Each chart shows the readings of its own kind.
+                    this.chartControlNormalTemperature.DataSource = Array.FindAll(values, v => v < 37560);
 
-                    this.chartControlElevatedTemperature.DataSource = values;
+                    this.chartControlElevatedTemperature.DataSource = Array.FindAll(values, v => v >= 37560);
 
                 }
             }

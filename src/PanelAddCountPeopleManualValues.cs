@@ -137,7 +137,7 @@ namespace Access.Track
             object selectedItem = checkedListBoxControlGroups.SelectedItem;
 
             //desmarca todos os grupos//
-            foreach (CheckedListBoxItem checkedItem in checkedListBoxControlGroups.CheckedItems)
+            foreach (CheckedListBoxItem checkedItem in checkedListBoxControlGroups.Items)
             {
                 checkedItem.CheckState = CheckState.Unchecked;
             }

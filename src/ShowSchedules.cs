@@ -58,11 +58,12 @@ namespace Access.Track
 
         /// <summary>
         /// main stays null until this is called, and the Close button dereferences it, so this must
-        /// be called before Close can be clicked.
+        /// be called before Close can be clicked. The help entry of the main window is kept for Close.
         /// </summary>
         public void SetFormMainReference(FormMain fm)
         {
             this.main = fm;
+            this.previousHelpMenu = fm.Help_Navigate_To;
         }
 
         #region Botões

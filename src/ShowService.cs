@@ -102,11 +102,12 @@ namespace Access.Track
 
             // Read-only: services are changed through DetailService, not in the grid.
             this.gridViewServices.OptionsBehavior.ReadOnly = true;
-            // The focus is read after rebinding and moved one row up, so row 3 becomes row 2.
+            // The focus is read after rebinding and moved one row up, so row 3 becomes row 2 and
+            // the first row stays focused.
             int selectedRow = this.gridViewServices.FocusedRowHandle;
             if ( _dtAllServices.Rows.Count > 0)
             {
-                this.gridViewServices.FocusedRowHandle = selectedRow - 1;
+                this.gridViewServices.FocusedRowHandle = Math.Max(selectedRow - 1, 0);
                 simpleButtonDelete.Enabled = simpleButtonEdit.Enabled = true;
             }
             else

@@ -229,8 +229,9 @@ namespace Access.Track
                 using (MemoryStream stream = new MemoryStream(e))
                 {
                     // Image.FromStream needs its stream for the image's lifetime. Copying into a
-                    // new Bitmap lets the stream be disposed when the using block ends.
-                    return new Bitmap(Image.FromStream(stream));
+                    // new Bitmap lets the stream and the image read be disposed.
+                    using (Image image = Image.FromStream(stream))
+                        return new Bitmap(image);
                 }
             }
             catch (Exception)

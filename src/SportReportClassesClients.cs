@@ -151,8 +151,10 @@ namespace Access.Track
                 using (MemoryStream stream = new MemoryStream(e))
                 {
                     // Bitmap.FromStream is the inherited Image.FromStream. Copying into a new
-                    // Bitmap frees the image from the stream that the using block disposes.
-                    return new Bitmap(Bitmap.FromStream(stream));
+                    // Bitmap frees the image from the stream that the using block disposes, and
+                    // the image read is disposed too.
+                    using (Image image = Bitmap.FromStream(stream))
+                        return new Bitmap(image);
                 }
             }
             catch (Exception)

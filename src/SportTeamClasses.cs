@@ -418,6 +418,7 @@ namespace Access.Track
             if (this.layoutControlItem5.Visible == true)
             {
                 this.layoutControlGroup2.Text = "Edit Time Line";
+                this.layoutControlGroup2.TextVisible = true;
             }
             else
             {

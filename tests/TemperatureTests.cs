@@ -40,7 +40,7 @@ namespace Access.Track.Tests
                 Ui.Click(dashboard, "simpleButtonRefresh");
                 var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(dashboard, "gridViewDashboardTemperature");
                 Assert.Equal(new[] { "1", "2" }, new[] { "Normal", "Elevated" }.Select(t => Ui.Get<DevExpress.XtraLayout.EmptySpaceItem>(dashboard, "emptySpaceItemTotal" + t).Text));
-                Assert.Equal(readings.Take(3), (int[])Ui.Get<DevExpress.XtraCharts.ChartControl>(dashboard, "chartControlElevatedTemperature").DataSource);
+                Assert.Equal(readings.Skip(1).Take(2), (int[])Ui.Get<DevExpress.XtraCharts.ChartControl>(dashboard, "chartControlElevatedTemperature").DataSource);
                 Assert.Equal(new object[] { number, tag, "T" + tag, png.ToArray() }, new[] { "Number", "Name", "Device", "Image" }.Select(f => view.GetRowCellValue(0, f)));
 
                 Ui.Get<RadioGroup>(dashboard, "radioGroupFiltrer").EditValue = 0;
