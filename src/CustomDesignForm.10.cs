@@ -34,7 +34,8 @@ namespace Access.Track
                 (xrDesignDockPanel1 != null))
             {
                 global::NexusGenAccess.Properties.Settings.Default.VisiblePropertyGridItems = propertyGridControl.VisiblePropertyItems;
-                global::NexusGenAccess.Properties.Settings.Default.ReportExplorerVisible = xrDesignDockPanel1.FloatForm.WindowState != FormWindowState.Minimized;
+                // A docked panel has no FloatForm and counts as visible.
+                global::NexusGenAccess.Properties.Settings.Default.ReportExplorerVisible = xrDesignDockPanel1.FloatForm == null || xrDesignDockPanel1.FloatForm.WindowState != FormWindowState.Minimized;
 
             }
 

@@ -12,7 +12,7 @@ namespace Access.Track
 
         protected override void Dispose(bool disposing)
         {
-           
+            base.Dispose(disposing);
         }
 
         private void crw()
@@ -28,12 +28,12 @@ namespace Access.Track
         protected override void RestoreLayout()
         {            
             base.RestoreLayout();
-            // Runs after base.RestoreLayout so the message reflects the restored panel. It shows
-            // "NULL" when the active panel has no designer host; otherwise it shows the host's
-            // IRichEditDocumentServer service, converted with Convert.ToString.
-            MessageBox.Show(
+            // Runs after base.RestoreLayout so the trace reflects the restored panel. It writes
+            // "NULL" when there is no active panel or it has no designer host; otherwise it writes
+            // the host's IRichEditDocumentServer service, converted with Convert.ToString.
+            System.Diagnostics.Trace.WriteLine(
                 "XtraRichEditService.Service: " +
-                Convert.ToString(DesignMdiController.ActiveDesignPanel.DesignerHost == null ? "NULL" :
+                Convert.ToString(DesignMdiController.ActiveDesignPanel?.DesignerHost == null ? "NULL" :
                     DesignMdiController.ActiveDesignPanel.DesignerHost.GetService(typeof(DevExpress.XtraRichEdit.IRichEditDocumentServer))));
         }
     }

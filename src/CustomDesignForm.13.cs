@@ -174,12 +174,12 @@ namespace Access.Track
                 toolboxLibraryPath = @"C:\Temp\Libraries\GAp-steric.k80";
             }
 
-            // With neither file present, the configuration key name is passed to AddToolbox in
-            // place of a path.
+            // With neither file present, the configured value itself is passed to AddToolbox as
+            // the path.
             if(File.Exists(toolboxLibraryPath))
                 reportDesignTool.AddToolbox(toolboxLibraryPath, false);
             else
-                reportDesignTool.AddToolbox("DevexpresToolboxLibrary", false);
+                reportDesignTool.AddToolbox(Track_Resources.GetConfigParams()["DevexpresToolboxLibrary"], false);
 
             reportDesignTool.OpenReport(ConfigSettings.DefaultReport);
 

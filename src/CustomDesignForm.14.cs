@@ -12,6 +12,7 @@ namespace Access.Track
         }
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region layout

@@ -11,6 +11,7 @@ namespace Access.Track
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

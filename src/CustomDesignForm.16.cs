@@ -17,6 +17,7 @@ namespace Access.Track
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         void cia()
@@ -54,9 +55,10 @@ namespace Access.Track
 
                     string imgPath = Definitions.REPORTS_OPEN_LOGIN_IMAGE_FOLDER + "/" + Utils.loadWebSiteConfig(Definitions.LOGIN_IMAGE);
 
-                    // Image.FromFile throws if the file is missing or not an image. The file stays
-                    // locked until the image is disposed.
-                    img.Image = Image.FromFile(imgPath);
+                    // Image.FromFile throws if the file is missing or not an image. A copy is shown
+                    // and the image read is disposed, so the file is not kept locked.
+                    using (Image file = Image.FromFile(imgPath))
+                        img.Image = new Bitmap(file);
 
 
                     m_DesignPanel.OpenTab(0);
@@ -81,7 +83,8 @@ namespace Access.Track
 
                     string imgPath = Definitions.REPORTS_OPEN_LOGIN_IMAGE_FOLDER + "/" + Utils.loadWebSiteConfig(Definitions.LOGIN_IMAGE);
 
-                    img.Image = Image.FromFile(imgPath);
+                    using (Image file = Image.FromFile(imgPath))
+                        img.Image = new Bitmap(file);
 
                     m_DesignPanel.OpenTab(0);
                     m_DesignPanel.EnableUndo(false);
@@ -106,7 +109,8 @@ namespace Access.Track
 
                     string imgPath = Definitions.REPORTS_OPEN_LOGIN_IMAGE_FOLDER + "/" + Utils.loadWebSiteConfig(Definitions.LOGIN_IMAGE);
 
-                    img.Image = Image.FromFile(imgPath);
+                    using (Image file = Image.FromFile(imgPath))
+                        img.Image = new Bitmap(file);
 
                     m_DesignPanel.OpenTab(0);
 
@@ -126,7 +130,8 @@ namespace Access.Track
 
                     string imgPath = Definitions.REPORTS_OPEN_LOGIN_IMAGE_FOLDER + "/" + Utils.loadWebSiteConfig(Definitions.LOGIN_IMAGE);
 
-                    img.Image = Image.FromFile(imgPath);
+                    using (Image file = Image.FromFile(imgPath))
+                        img.Image = new Bitmap(file);
 
                     m_DesignPanel.OpenTab(0);
 

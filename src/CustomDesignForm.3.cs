@@ -15,6 +15,7 @@ namespace Access.Track
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
 

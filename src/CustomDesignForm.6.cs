@@ -10,6 +10,7 @@ public class CustomDesignForm : XRDesignFormExBase
 
 	protected override void Dispose(bool disposing)
 	{
+		base.Dispose(disposing);
 	}
 
 	private void InitializeDesigner()

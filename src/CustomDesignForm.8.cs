@@ -15,6 +15,7 @@ namespace Access.Track
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SaveDesignPanelLayout()
