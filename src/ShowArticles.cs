@@ -202,7 +202,7 @@ namespace Access.Track {
 			String s = "";
 			int l = articles.Request(out s);
 			// The grid is rebound to what comes back, also to no rows. For a negative result,
-			// DataSource is left as it was.
+			// DataSource is left as it was and the user is told why.
 			if (l < 0) {
 				if (s == null)
 					s = "";
@@ -212,6 +212,8 @@ namespace Access.Track {
 			}
 
 			SplashScreenManager.CloseForm(false);
+			if (l < 0)
+				XtraMessageBox.Show("Os artigos não foram lidos.\n\n" + s, "Aviso", System.Windows.Forms.MessageBoxButtons.OK);
 			this.labelControlNumberOfArticles.Text = "Número de artigos: " + this.gridView1.RowCount;
 		}
 
