@@ -5,14 +5,12 @@ namespace Access.Track
 {
 	public class CustomDesignForm : XRDesignFormExBase
 	{
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public CustomDesignForm()
 		{
 			// Designer setup waits for Load rather than running at construction.
 			this.Load += (object sender, EventArgs e) => this.InitializeDesigner();
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			// Only on explicit disposal; managed objects are not touched during finalization.
@@ -30,17 +28,14 @@ namespace Access.Track
 			base.Dispose(disposing);
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeDesigner()
 		{
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void SaveLayout()
 		{
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void RestoreLayout()
 		{
 		}

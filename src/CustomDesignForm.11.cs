@@ -1,7 +1,6 @@
 namespace Access.Track
 {
     using DevExpress.XtraReports.UserDesigner;
-    using System.Runtime.CompilerServices;
     using System.Runtime.Versioning;
 
     /// <summary>
@@ -9,12 +8,10 @@ namespace Access.Track
     /// </summary>
     public partial class CustomDesignForm : XRDesignFormExBase
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CustomDesignForm()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Only on an explicit Dispose call, not from the finalizer, are other managed objects
@@ -34,7 +31,6 @@ namespace Access.Track
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeCustomDesign()
         {
 
@@ -43,7 +39,6 @@ namespace Access.Track
         /// <summary>
         /// The base implementation is not called, so no designer layout is saved here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SaveLayout()
         {
 
@@ -52,7 +47,6 @@ namespace Access.Track
         /// <summary>
         /// The base implementation is not called, so no designer layout is restored here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void RestoreLayout()
         {
             

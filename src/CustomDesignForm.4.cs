@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UserDesigner;
 
@@ -6,12 +5,10 @@ namespace Access.Track;
 
 public partial class CustomDesignForm : XRDesignFormExBase
 {
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void DisposeComponents()
 	{
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public CustomDesignForm()
 	{
 		InitializeComponent();
@@ -20,7 +17,6 @@ public partial class CustomDesignForm : XRDesignFormExBase
 		MenuManagerStrip.ShowMenu = false;
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing)
@@ -33,7 +29,6 @@ public partial class CustomDesignForm : XRDesignFormExBase
 	/// <summary>
 	/// Left empty so the designer's layout is never written out on close.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void SaveLayout()
 	{
 	}
@@ -42,7 +37,6 @@ public partial class CustomDesignForm : XRDesignFormExBase
 	/// Left empty so nothing is read back; the designer opens each time with the layout set up by
 	/// InitializeComponent and the constructor.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void RestoreLayout()
 	{
 	}

@@ -1,6 +1,5 @@
 using System.Resources;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 
@@ -8,20 +7,16 @@ namespace Access.Track
 {
 	public class CustomDesignForm : XRDesignFormExBase
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CustomDesignForm()
 		{
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose(disposing);
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SaveDesignPanelLayout()
 		{
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void SaveLayout()
 		{
 			// Replaces the base save entirely, since base.SaveLayout is never called, so only
@@ -32,7 +27,6 @@ namespace Access.Track
 		/// Overrides without calling base.RestoreLayout, so the designer never restores its window
 		/// layout from the base implementation.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void RestoreLayout()
 		{
 		}

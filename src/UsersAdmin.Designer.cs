@@ -83,7 +83,6 @@ namespace Access.Track
 		private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEditDevices;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public UsersAdmin(AccessLogic.AccessTrack acTrackRef)
 		{
 			this.InitializeComponent();
@@ -96,19 +95,16 @@ namespace Access.Track
 			this.ClearFields();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void setFormMainReference(FormMain fm)
 		{
 			this.main = fm;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void Refresh()
 		{
 			this.LoadData();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadData()
 		{
 			this.gridClick = false;
@@ -120,20 +116,17 @@ namespace Access.Track
 			this.gridControl1.DataSource = this.users;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void simpleButtonClose_Click(object sender, System.EventArgs e)
 		{
 			this.main.setContainerInfoView(new EmptyViewInfo());
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void gridView1_FocusedRowChanged(object sender, System.EventArgs e)
 		{
 			if (this.gridClick && this.gridView1.GetFocusedRowCellValue("Id") is string id)
 				this.LoadUser(id);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadUser(string idUser)
 		{
 			DataRow user = this.users.Select("Id = '" + idUser + "'")[0];
@@ -153,7 +146,6 @@ namespace Access.Track
 			this.checkedComboBoxEditDevices.SetEditValue(string.Join(",", this.acTrack.ReadUserDevices(idUser).ToArray()));
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ClearFields()
 		{
 			this.selectedIdUser = null;
@@ -172,13 +164,11 @@ namespace Access.Track
 			this.dxErrorProvider1.ClearErrors();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void simpleButtonClean_Click(object sender, System.EventArgs e)
 		{
 			this.ClearFields();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void simpleButtonSave_Click(object sender, System.EventArgs e)
 		{
 			this.ValidateFields();
@@ -194,7 +184,6 @@ namespace Access.Track
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private int SaveUser()
 		{
 			ArrayList devices = new ArrayList();
@@ -206,7 +195,6 @@ namespace Access.Track
 				this.lookUpEditPermissions.EditValue, this.lookUpEditEmployees.EditValue, this.selectedDepartments, devices);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void simpleButtonDel_Click(object sender, System.EventArgs e)
 		{
 			string id = this.gridView1.GetFocusedRowCellValue("Id") as string;
@@ -218,7 +206,6 @@ namespace Access.Track
 			this.LoadData();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void lookUpEditEmployees_EditValueChanged(object sender, System.EventArgs e)
 		{
 			DataRowView employee = this.lookUpEditEmployees.GetSelectedDataRow() as DataRowView;
@@ -229,7 +216,6 @@ namespace Access.Track
 			this.textEditPhone.Text = (string)employee["Phone"];
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ValidateFields()
 		{
 			this.ValidateRequired(this.textEditUsername);
@@ -239,13 +225,11 @@ namespace Access.Track
 			this.ValidatePasswords(this.textEditPassword1, this.textEditPassword2);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ValidateRequired(BaseEdit edit)
 		{
 			this.dxErrorProvider1.SetError(edit, string.IsNullOrWhiteSpace(Convert.ToString(edit.EditValue)) ? "Campo obrigatório." : "");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ValidateEmail(BaseEdit edit)
 		{
 			string email = Convert.ToString(edit.EditValue).Trim();
@@ -253,7 +237,6 @@ namespace Access.Track
 			this.dxErrorProvider1.SetError(edit, valid ? "" : "E-mail inválido.");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ValidatePasswords(BaseEdit password, BaseEdit confirmation)
 		{
 			if (this.selectedIdUser == null)
@@ -261,7 +244,6 @@ namespace Access.Track
 			this.dxErrorProvider1.SetError(confirmation, Equals(password.Text, confirmation.Text) ? "" : "As palavras-passe não coincidem.");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void editor_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (sender == this.textEditEmail)
@@ -272,58 +254,49 @@ namespace Access.Track
 				this.ValidateRequired((BaseEdit)sender);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadDepartments()
 		{
 			DepartmentTree.Load(this.treeList1, this.acTrack.ReadDepartments());
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetCheckedNode(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			this.SetCheckedChildNodes(node, node.Checked);
 			this.SetCheckedParentNodes(node, node.Checked);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetCheckedChildNodes(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool check)
 		{
 			DepartmentTree.CheckChildren(node, check);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetCheckedParentNodes(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool check)
 		{
 			DepartmentTree.CheckParents(node, check);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool IsChecked(object value)
 		{
 			return this.dbDepartments.Contains(value);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ToggleNodeState(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			node.Checked = node.CheckState != CheckState.Checked;
 			this.SetCheckedNode(node);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void treeList1_GetStateImage(object sender, DevExpress.XtraTreeList.GetStateImageEventArgs e)
 		{
 			e.NodeImageIndex = (int)e.Node.CheckState;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void treeList1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Space && this.treeList1.FocusedNode != null)
 				this.ToggleNodeState(this.treeList1.FocusedNode);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void treeList1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			TreeListHitInfo hit = this.treeList1.CalcHitInfo(e.Location);
@@ -331,7 +304,6 @@ namespace Access.Track
 				this.ToggleNodeState(hit.Node);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CollectSelectedDepartments(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			if (node.Checked)
@@ -340,20 +312,17 @@ namespace Access.Track
 				this.CollectSelectedDepartments(child);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void AddSelectedDepartment(string id, string name)
 		{
 			this.selectedDepartments.Add(id);
 			this.selectedDepartmentsName.Add(name);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void UpdatePopupText()
 		{
 			this.popupContainerEdit1.Text = string.Join(", ", this.selectedDepartmentsName.ToArray());
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
 		{
 			this.selectedDepartments.Clear();
@@ -363,7 +332,6 @@ namespace Access.Track
 			this.UpdatePopupText();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CheckUserDepartments(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			if (this.IsChecked(node.GetValue(this.treeListColumnId)))
@@ -375,7 +343,6 @@ namespace Access.Track
 				this.CheckUserDepartments(child);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void gridView1_Click(object sender, System.EventArgs e)
 		{
 			if (!(this.gridView1.GetFocusedRowCellValue("Id") is string id))
@@ -384,18 +351,15 @@ namespace Access.Track
 			this.gridClick = true;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnGenReport_Click(object sender, System.EventArgs e)
 		{
 			this.gridControl1.ShowPrintPreview();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void checkedComboBoxEditDevices_EditValueChanged(object sender, System.EventArgs e)
 		{
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadDevices()
 		{
 			DataLayer.AllowedDevice devices = new DataLayer.AllowedDevice(false);
@@ -405,7 +369,6 @@ namespace Access.Track
 				this.checkedComboBoxEditDevices.Properties.Items.Add(row["Id"], (string)row["Name"]);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -413,7 +376,6 @@ namespace Access.Track
 			base.Dispose(disposing);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
