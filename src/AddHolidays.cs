@@ -75,19 +75,19 @@ namespace Access.Track
 
             dateNavigator1.SelectionStart = DateTime.Now;
             this.year = DateTime.Now.Year;
-            RepositoryItemComboBox year = new RepositoryItemComboBox();
+            RepositoryItemComboBox yearCombo = new RepositoryItemComboBox();
             
             // Ten entries, from five years before the current one to four years after it.
             for (int i = this.year - 5; i < this.year + 5; i++)
             {
-                year.Items.Add(i);
+                yearCombo.Items.Add(i);
             }
-            year.SelectedValueChanged += YearCombo_SelectedValueChanged;
+            yearCombo.SelectedValueChanged += YearCombo_SelectedValueChanged;
 
             // The saved year goes into the editor before its item list is rebuilt below. The first
             // listing therefore uses it even if it is not one of the years offered.
             comboBoxEditYEar.EditValue = Properties.Settings.Default.HolidayYearForList;
-            year.SelectedValueChanged += YearCombo_SelectedValueChanged;
+            yearCombo.SelectedValueChanged += YearCombo_SelectedValueChanged;
             // Convert.ToInt32 turns a null setting into 0.
             showYearHolidays(Convert.ToInt32(comboBoxEditYEar.EditValue));
 
@@ -287,13 +287,11 @@ namespace Access.Track
         // Función para cambiar un festivo
         public int updateHoliday(string id, int day, int month, int year, bool fixe, string name, string desc)
         {
-            int inserted = 0;
-
-            inserted = this.main.AccessTrack.UpdateHoliday(id, day, month, year, fixe, name, desc);
+            int updated = this.main.AccessTrack.UpdateHoliday(id, day, month, year, fixe, name, desc);
 
             showYearHolidays(year);
 
-            return inserted;
+            return updated;
         }
         // Función para borrar un festivo
         public int delHoliday(string id, bool grid, string name) {
@@ -317,8 +315,7 @@ namespace Access.Track
                 if (myAlert.ShowDialog() == DialogResult.OK)
                 {
                     gridView1.FocusedRowHandle = focusedRow;
-                    string _idHolidayGrid = this.gridView1.GetFocusedRowCellValue("id").ToString();
-                    deleted = this.main.AccessTrack.DeleteHoliday(_idHolidayGrid);
+                    deleted = this.main.AccessTrack.DeleteHoliday(this.gridView1.GetFocusedRowCellValue("id").ToString());
                     // Removes the row locally, so the grid matches without reading again.
                     this.gridView1.DeleteSelectedRows();
                 }
@@ -382,21 +379,21 @@ namespace Access.Track
             //Si ya está añadido no hace nada
             if (result == 0)
             {
-                int num;
+                int newId;
                 // fixe is compared as text because the grid columns hold strings.
                 if (this.gridView1.GetFocusedRowCellValue("fixe").ToString() == "False")
                 {
-                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
+                    newId = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
                 }
                 else
                 {
                     // A fixed holiday goes into the next year too.
-                    num = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
+                    newId = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
                 }
                 
                 // The insert result is converted to a number; only a non-zero result shows the
                 // success message.
-                if (num != 0)
+                if (newId != 0)
                     MessageBox.Show(atAccessTrack.RM.GetString("sexception015", atAccessTrack.CurrentCulture) + " " + Convert.ToString(dateNavigator1.SelectionStart.Year + 1));
             }
             else

@@ -78,12 +78,12 @@ namespace Access.Track
             this.main = fm;
         }
 
-        private void textEditCardNumber_Leave(object e, EventArgs s)
+        private void textEditCardNumber_Leave(object sender, EventArgs e)
         {
             this.FormatCardNumber();
         }
 
-        private void btnAddEmployee_Click(object e, EventArgs s)
+        private void btnAddEmployee_Click(object sender, EventArgs e)
         {
             int number;
             string card = this.textEditCardNumber.Text.Trim();
@@ -121,40 +121,40 @@ namespace Access.Track
             }
         }
 
-        private void btnClosed_Click(object e, EventArgs s)
+        private void btnClosed_Click(object sender, EventArgs e)
         {
             this.main.setDetailEditorServices(new emtpyControl());
         }
 
         /// <summary>
-        /// Returns e unchanged when accepted and string.Empty when rejected. Every rejection of
+        /// Returns cardNumber unchanged when accepted and string.Empty when rejected. Every rejection of
         /// non-empty input shows a warning first, so callers only need to check for empty.
         /// </summary>
-        private string ValidateCardNumber(string e)
+        private string ValidateCardNumber(string cardNumber)
         {
             // Null or empty input returns empty without any dialog.
-            if (string.IsNullOrEmpty(e))
+            if (string.IsNullOrEmpty(cardNumber))
                 return string.Empty;
             // Exact, case-sensitive comparison, so a lowercase form of this value does not match
-            // here. It reads the text box, which is also what FormatCardNumber passes in as e.
+            // here. It reads the text box, which is also what FormatCardNumber passes in as cardNumber.
             if (this.textEditCardNumber.Text == "FFFFFFFF")
             {
                 this.main.ShowWarningDialog("Este cartão contém raparigas!");
                 return string.Empty;
             }
             // An accepted value is returned exactly as typed, with no trimming or case change.
-            if (IsValidCardFormat(e))
-                return e;
+            if (IsValidCardFormat(cardNumber))
+                return cardNumber;
             this.main.ShowWarningDialog("Cartão com formato inválido!");
             return string.Empty;
         }
 
         /// <summary>A card number is hexadecimal, of at most 8 digits (FFFFFFFF being the largest).</summary>
-        private bool IsValidCardFormat(string e)
+        private bool IsValidCardFormat(string cardNumber)
         {            
-            if (e.Length > 8)
+            if (cardNumber.Length > 8)
                 return false;
-            foreach (char c in e)
+            foreach (char c in cardNumber)
                 if (!Uri.IsHexDigit(c))
                     return false;
             return true;
@@ -175,7 +175,7 @@ namespace Access.Track
             this.lookUpEditDevicesList.Properties.DataSource = this.dtEnabledDevices;
         }
 
-        private void simpleButtonReadCard_Click(object e, EventArgs s)
+        private void simpleButtonReadCard_Click(object sender, EventArgs e)
         {
             if (this.selectedDevice.Length == 0)
             {
@@ -196,27 +196,27 @@ namespace Access.Track
             this.ReadCard(e.CardNumber);
         }
 
-        private void deviceUSB_OnError(object e, DeviceConnErrorEventArgs s)
+        private void deviceUSB_OnError(object sender, DeviceConnErrorEventArgs e)
         {
-            this.main.ShowWarningDialog(s.Message);
+            this.main.ShowWarningDialog(e.Message);
         }
 
         /// <summary>The reader may report from another thread: the field is set on the screen's thread.</summary>
-        private void ShowCardNumber(string e)
+        private void ShowCardNumber(string cardNumber)
         {
             if (this.InvokeRequired)
-                this.Invoke(new Action<string>(this.SetCardNumber), e);
+                this.Invoke(new Action<string>(this.SetCardNumber), cardNumber);
             else
-                this.SetCardNumber(e);
+                this.SetCardNumber(cardNumber);
         }
 
-        private void SetCardNumber(string e)
+        private void SetCardNumber(string cardNumber)
         {
-            this.textEditCardNumber.Text = e;
+            this.textEditCardNumber.Text = cardNumber;
             this.FormatCardNumber();
         }
 
-        private void lookUpEditDevicesList_EditValueChanged(object e, EventArgs s)
+        private void lookUpEditDevicesList_EditValueChanged(object sender, EventArgs e)
         {
             this.selectedDevice = Convert.ToString(this.lookUpEditDevicesList.EditValue);
             this.deviceUSB = null;

@@ -201,24 +201,24 @@ namespace Access.Track {
 			 * */
 			// Load all articles
 			Data.Article articleList = new Data.Article(false);
-			String s = "";
-			int l = articleList.Request(out s);
-			if (l < 0) {
-				if (s == null)
-					s = "";
-			} else if (l > 0) {
+			String receivedData = "";
+			int rc = articleList.Request(out receivedData);
+			if (rc < 0) {
+				if (receivedData == null)
+					receivedData = "";
+			} else if (rc > 0) {
 				articles = articleList.Response();
 			}
 
 			// Articles types
 			DataTable allowedDevice = null;
 			Data.AllowedDevice allowedDeviceList = new Data.AllowedDevice(false);
-			s = "";
-			l = allowedDeviceList.RequestDistinctDeviceTicket(ref s);
-			if (l < 0) {
-				if (s == null)
-					s = "";
-			} else if (l > 0) {
+			receivedData = "";
+			rc = allowedDeviceList.RequestDistinctDeviceTicket(ref receivedData);
+			if (rc < 0) {
+				if (receivedData == null)
+					receivedData = "";
+			} else if (rc > 0) {
 				allowedDevice = allowedDeviceList.Response();
 			}
 
@@ -568,22 +568,22 @@ namespace Access.Track {
 			this.edit = id.Length > 0;
 			this.flushEditText(id);
 			Data.Article articleList = new Data.Article(false);
-			articleList.Request(out string listed);
+			articleList.Request(out _);
 			this.articles = articleList.Response();
 
 			// Load Article values getting its ID
 			Data.Article articleDetail = new Data.Article(false);
 			articleDetail.SetId(id);
-			String s = "";
+			String receivedData = "";
 			// Returns 0 when a row was loaded, 2 when the request succeeded but ClientArticles is
 			// empty, and 1 when the request returns zero or less. In cases 1 and 2 the fields keep
 			// the defaults of flushEditText.
-			int l = articleDetail.RequestValuesFromID(ref s);
-			if (l < 0) {
-				if (s == null)
-					s = "";
+			int rc = articleDetail.RequestValuesFromID(ref receivedData);
+			if (rc < 0) {
+				if (receivedData == null)
+					receivedData = "";
 				return 1;
-			} else if (l > 0) {
+			} else if (rc > 0) {
 				DataSet articleDetailds = new DataSet();
 				articleDetailds = articleDetail.ResponseValuesDataSet();
 				// Only the first row of ClientArticles is used.

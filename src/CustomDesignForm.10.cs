@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UserDesigner;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,7 +9,7 @@ namespace Access.Track
         public CustomDesignForm()
         {
             InitializeComponent();
-            cpm();
+            SetDesignerIcon();
         }
 
         protected override void Dispose(bool disposing)
@@ -18,12 +17,11 @@ namespace Access.Track
             base.Dispose(disposing);
         }
 
-        private void cpm()
+        private void SetDesignerIcon()
         {
             // Icon is set after InitializeComponent so designer-generated settings do not replace
             // it.
-            XtraForm _xtraDesignForm = this as XtraForm;
-            _xtraDesignForm.IconOptions.Icon = Access.Track.Properties.Resources.Design;
+            this.IconOptions.Icon = Access.Track.Properties.Resources.Design;
         }
 
         protected override void SaveLayout()

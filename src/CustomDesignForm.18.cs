@@ -10,7 +10,7 @@ namespace Access.Track
 	{
 		public CustomDesignForm()
 		{
-			this.cdk();
+			this.SaveInitialLayout();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -24,7 +24,7 @@ namespace Access.Track
 			base.Dispose(disposing);
 		}
 
-		private void cdk()
+		private void SaveInitialLayout()
 		{
 			this.SaveLayout();
 		}

@@ -31,7 +31,7 @@ namespace Access.Track
 
         private void InitializeComponent()
         {
-            ((System.ComponentModel.ISupportInitialize)this.DesignDockManager).BeginInit();
+            this.DesignDockManager.BeginInit();
             SuspendLayout();
 
             ExtraReportEditor = new ExtraReportEditors();
@@ -41,7 +41,7 @@ namespace Access.Track
             fontsPanel.Size = new Size(200, 300);
             fontsPanel.ControlContainer.Controls.Add(ExtraReportEditor);
 
-            (this.DesignDockManager).EndInit();
+            this.DesignDockManager.EndInit();
             ResumeLayout(false);
         }
 
@@ -52,13 +52,9 @@ namespace Access.Track
         protected override void SaveLayout()
         {
             // Save dock panel layout to file
-            Stream stream2;
-            stream2 = new FileStream(LayoutSettings.Default.DesignLayoutFile, FileMode.Create);
-            base.DesignDockManager.SaveLayoutToStream(stream2);
-            if (stream2 != null)
-            {
-                stream2.Dispose();
-            }
+            Stream layoutStream = new FileStream(LayoutSettings.Default.DesignLayoutFile, FileMode.Create);
+            base.DesignDockManager.SaveLayoutToStream(layoutStream);
+            layoutStream.Dispose();
         }
 
         /// <summary>
@@ -68,17 +64,13 @@ namespace Access.Track
         /// </summary>
         protected override void RestoreLayout()
         {
-            Stream stream2;
             if (FileHelper.Instance.Exists(LayoutSettings.ResolvePath(
                     LayoutSettings.Default.DesignLayoutFile)))
             {
-                stream2 = new FileStream(LayoutSettings.Default.DesignLayoutFile,
+                Stream layoutStream = new FileStream(LayoutSettings.Default.DesignLayoutFile,
                     FileMode.OpenOrCreate);
-                base.DesignDockManager.RestoreLayoutFromStream(stream2);
-                if (stream2 != null)
-                {
-                    stream2.Dispose();
-                }
+                base.DesignDockManager.RestoreLayoutFromStream(layoutStream);
+                layoutStream.Dispose();
             }
         }
     }

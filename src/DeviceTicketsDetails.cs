@@ -135,8 +135,8 @@ namespace Access.Track {
 
 		private void DeviceTicketsDetails_Load(object sender, EventArgs e) {
 			Data.AllowedDevice devices = new Data.AllowedDevice(false);
-			String s = "";
-			devices.Request(ref s);
+			String receivedData = "";
+			devices.Request(ref receivedData);
 			this.lookUpEditDevices.Properties.DataSource = devices.Response();
 		}
 
@@ -159,16 +159,16 @@ namespace Access.Track {
 			// Save
 
 			// New Device 
-			Data.AllowedDevice newClientEmployee = new Data.AllowedDevice(true);
+			Data.AllowedDevice device = new Data.AllowedDevice(true);
 			// Set fields
-			newClientEmployee.SetId(this.lookUpEditDevices.EditValue);
-			newClientEmployee.SetPrinterNameButton1(strPrinterNameButton1);
-			newClientEmployee.SetPrinterNameButton2(strPrinterNameButton2);
-			newClientEmployee.SetPrinterNameButton3(strPrinterNameButton3);
-			newClientEmployee.SetPrinterNameButton4(strPrinterNameButton4);
+			device.SetId(this.lookUpEditDevices.EditValue);
+			device.SetPrinterNameButton1(strPrinterNameButton1);
+			device.SetPrinterNameButton2(strPrinterNameButton2);
+			device.SetPrinterNameButton3(strPrinterNameButton3);
+			device.SetPrinterNameButton4(strPrinterNameButton4);
 
 			// Send request
-			rc = newClientEmployee.Edit(out receivedData);
+			rc = device.Edit(out receivedData);
 
 			string alert;
 			// Edit returning above zero counts as success. Zero or a negative value shows the

@@ -199,21 +199,21 @@ namespace Access.Track {
 
 			// Load Articles
 			Data.Article articles = new Data.Article(false);
-			String s = "";
-			int l = articles.Request(out s);
+			String receivedData = "";
+			int rc = articles.Request(out receivedData);
 			// The grid is rebound to what comes back, also to no rows. For a negative result,
 			// DataSource is left as it was and the user is told why.
-			if (l < 0) {
-				if (s == null)
-					s = "";
+			if (rc < 0) {
+				if (receivedData == null)
+					receivedData = "";
 			} else {
 				allArticles = articles.Response();
 				this.gridControl1.DataSource = allArticles;
 			}
 
 			SplashScreenManager.CloseForm(false);
-			if (l < 0)
-				XtraMessageBox.Show("Os artigos não foram lidos.\n\n" + s, "Aviso", System.Windows.Forms.MessageBoxButtons.OK);
+			if (rc < 0)
+				XtraMessageBox.Show("Os artigos não foram lidos.\n\n" + receivedData, "Aviso", System.Windows.Forms.MessageBoxButtons.OK);
 			this.labelControlNumberOfArticles.Text = "Número de artigos: " + this.gridView1.RowCount;
 		}
 

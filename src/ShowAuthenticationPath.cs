@@ -100,14 +100,14 @@ namespace Access.Track
         /// <summary>
         /// Adds an empty row at the end of the grid, whose name the user types; Update saves it.
         /// </summary>
-        private void simpleButtonNew_Click(object e, EventArgs s)
+        private void simpleButtonNew_Click(object sender, EventArgs e)
         {
             this.dtAuthenticationPath.Rows.Add();
             this.gridView1.FocusedRowHandle = this.gridView1.RowCount - 1;
             this.gridView1.ShowEditor();
         }
 
-        private void simpleButtonUpdate_Click(object e, EventArgs s)
+        private void simpleButtonUpdate_Click(object sender, EventArgs e)
         {
             this.UpdateSelected();
         }
@@ -128,7 +128,7 @@ namespace Access.Track
             this.LoadData();
         }
 
-        private void simpleButtonDelete_Click(object e, EventArgs s)
+        private void simpleButtonDelete_Click(object sender, EventArgs e)
         {
             string id = this.getSelectedRowID();
             if (id != null && Common.ConfirmationDialog.Execute(this, GlobalAccessTrack.Actions.LANGUAGE_ALERT_DIALOG_DELETE))
@@ -138,12 +138,12 @@ namespace Access.Track
             }
         }
 
-        private void simpleButtonCancel_Click(object e, EventArgs s)
+        private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
             this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
-        private void gridView1_DoubleClick(object e, EventArgs s)
+        private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             this.gridView1.ShowEditor();
         }

@@ -218,15 +218,15 @@ namespace Access.Track
         /// <summary>
         /// Null or empty bytes, and bytes that cannot be read as an image, all return defaultMen.
         /// </summary>
-        private Bitmap getBitmapFromBytes(byte[] e)
+        private Bitmap getBitmapFromBytes(byte[] bytes)
         {
-            if ((e == null) || (e.Length == 0))
+            if ((bytes == null) || (bytes.Length == 0))
             {
                 return this.defaultMen;
             }
             try
             {
-                using (MemoryStream stream = new MemoryStream(e))
+                using (MemoryStream stream = new MemoryStream(bytes))
                 {
                     // Image.FromStream needs its stream for the image's lifetime. Copying into a
                     // new Bitmap lets the stream and the image read be disposed.

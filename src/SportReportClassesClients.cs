@@ -140,15 +140,15 @@ namespace Access.Track
         /// <summary>
         /// Null or empty bytes, and bytes that cannot be read as an image, all return defaultMen.
         /// </summary>
-        private Bitmap getBitmapFromBytes(byte[] e)
+        private Bitmap getBitmapFromBytes(byte[] bytes)
         {
-            if ((e == null) || (e.Length == 0))
+            if ((bytes == null) || (bytes.Length == 0))
             {
                 return this.defaultMen;
             }
             try
             {
-                using (MemoryStream stream = new MemoryStream(e))
+                using (MemoryStream stream = new MemoryStream(bytes))
                 {
                     // Bitmap.FromStream is the inherited Image.FromStream. Copying into a new
                     // Bitmap frees the image from the stream that the using block disposes, and
@@ -192,20 +192,20 @@ namespace Access.Track
         /// </summary>
         public int loadSportReportClasses(string idSportClasses)
         {
-            int num;
+            int result;
             try
             {
                 // For example, "12" selects the class with value 12, while "abc" throws
                 // FormatException and the method returns 0.
                 this.lookUpEditClasses.EditValue = Convert.ToInt32(idSportClasses);
-                num = 1;
+                result = 1;
             }
             catch (Exception exception)
             {
                 Trace.WriteLine("loadSportReportClasses(OPEN):" + exception.Message);
-                num = 0;
+                result = 0;
             }
-            return num;
+            return result;
         }
 
         /// <summary>

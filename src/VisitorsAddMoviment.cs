@@ -89,9 +89,9 @@ namespace Access.Track {
             
         }
 
-        private void setMovimentDevices(bool b) {
+        private void setMovimentDevices(bool hasDevices) {
             // Red while no device is checked.
-            checkedComboBoxEditDevices.Properties.Appearance.ForeColor = b ? Color.Black : Color.Red;
+            checkedComboBoxEditDevices.Properties.Appearance.ForeColor = hasDevices ? Color.Black : Color.Red;
         }
 
         private void checkedComboBoxEditDevices_EditValueChanged(object sender, EventArgs e) {

@@ -109,7 +109,7 @@ namespace Access.Track
         }
 
         /// <summary>Sends the settings to the terminal and shows what it reports back.</summary>
-        private void simpleButtonConfigure_Click(object e, EventArgs s)
+        private void simpleButtonConfigure_Click(object sender, EventArgs e)
         {
             this.terminal.WriteConfig(new SupremaNetworkConfig
             {
@@ -120,23 +120,23 @@ namespace Access.Track
             this.readTerminal();
         }
 
-        private void simpleButtonClose_Click(object e, EventArgs s)
+        private void simpleButtonClose_Click(object sender, EventArgs e)
         {
             this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
         /// <summary>With DHCP the terminal takes its address, gateway and mask from the network.</summary>
-        private void checkEditDHCP_CheckedChanged(object e, EventArgs s)
+        private void checkEditDHCP_CheckedChanged(object sender, EventArgs e)
         {
             this.textEditIP.Enabled = this.textEditGateway.Enabled = this.textEditMask.Enabled = !this.checkEditDHCP.Checked;
         }
 
-        private void checkEditUserServer_CheckedChanged(object e, EventArgs s)
+        private void checkEditUserServer_CheckedChanged(object sender, EventArgs e)
         {
             this.textEditServerIP.Enabled = this.textEditPort.Enabled = this.checkEditUserServer.Checked;
         }
 
-        private void checkEditSynchTime_CheckedChanged(object e, EventArgs s)
+        private void checkEditSynchTime_CheckedChanged(object sender, EventArgs e)
         {
         }
 
