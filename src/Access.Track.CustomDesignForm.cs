@@ -16,10 +16,9 @@ namespace Access.Track
 			// Only on explicit disposal; managed objects are not touched during finalization.
 			if (disposing)
 			{
-				XRDesignPanel designPanel;
 				// The design panel is disposed before base disposal, so the design surface is
 				// released when the window closes. It may be null, so it is checked first.
-				designPanel = base.DesignPanel;
+				XRDesignPanel designPanel = base.DesignPanel;
 				if (designPanel != null)
 				{
 					designPanel.Dispose();

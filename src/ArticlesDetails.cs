@@ -465,16 +465,14 @@ namespace Access.Track {
 		/// </summary>
 		private void NonNumberEntered_Validating(object sender, System.ComponentModel.CancelEventArgs e) {
 			DevExpress.XtraEditors.TextEdit edit = (DevExpress.XtraEditors.TextEdit)sender;
-			int? any = UserUtils.toInt(edit.Text);
-			if (any == null)
+			if (UserUtils.toInt(edit.Text) == null)
 				edit.Text = "";
 		}
 
 		private void NonFloatEntered_Validating(object sender, System.ComponentModel.CancelEventArgs e) {
 			DevExpress.XtraEditors.TextEdit edit = (DevExpress.XtraEditors.TextEdit)sender;
 			// Parses with "." as the decimal separator. Text it cannot parse is cleared.
-			double? any = UserUtils.toDouble(edit.Text, ".");
-			if (any == null)
+			if (UserUtils.toDouble(edit.Text, ".") == null)
 				edit.Text = "";
 		}
 
@@ -584,8 +582,7 @@ namespace Access.Track {
 					receivedData = "";
 				return 1;
 			} else if (rc > 0) {
-				DataSet articleDetailds = new DataSet();
-				articleDetailds = articleDetail.ResponseValuesDataSet();
+				DataSet articleDetailds = articleDetail.ResponseValuesDataSet();
 				// Only the first row of ClientArticles is used.
 				if (articleDetailds.Tables["ClientArticles"].Rows.Count > 0) {
 					DataRow data = articleDetailds.Tables["ClientArticles"].Rows[0];

@@ -144,7 +144,7 @@ namespace Access.Track
                         }
                     }
                     if (reportDesignTool.MenuManager.Bars[i].BarName == "Pointer")
-                        reportDesignTool.MenuManager.Bars[i].Visible = ConfigSettings.DesignerPointerMenuIsVisible; ;
+                        reportDesignTool.MenuManager.Bars[i].Visible = ConfigSettings.DesignerPointerMenuIsVisible;
                     if (reportDesignTool.MenuManager.Bars[i].BarName == "Standard")
                         reportDesignTool.MenuManager.Bars[i].Visible = ConfigSettings.DesignerStandardMenuIsVisible;
                     if (reportDesignTool.MenuManager.Bars[i].BarName == "Text Formatting")

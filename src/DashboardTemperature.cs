@@ -164,9 +164,7 @@ namespace Access.Track {
 
         private object getImage(int idTemperatureRecord)
         {
-            object img = this.acTrackRef.ReadTemperatureImage(idTemperatureRecord);
-
-            return img;
+            return this.acTrackRef.ReadTemperatureImage(idTemperatureRecord);
         }
 
         private Bitmap getimage(byte[] value)
@@ -176,8 +174,7 @@ namespace Access.Track {
             // not disposed here. A null array throws ArgumentNullException, and bytes that are not
             // a readable image throw ArgumentException.
             MemoryStream ms = new MemoryStream(value);
-            Bitmap im = new Bitmap(ms);
-            return im;
+            return new Bitmap(ms);
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)

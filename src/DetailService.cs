@@ -137,8 +137,8 @@ namespace Access.Track
                 // duration is passed as text.
                 _idService = Main.serviceController.AddEditService(textEditName.Text,
                                                        Convert.ToInt32(lookUpEditType.EditValue),
-                                                       Convert.ToInt32(ReflectionHelpers.SetDaysForServices(checkedComboBoxEdit.EditValue)),
-                                                       Convert.ToBoolean(checkEditActive.Checked),
+                                                       ReflectionHelpers.SetDaysForServices(checkedComboBoxEdit.EditValue),
+                                                       checkEditActive.Checked,
                                                        dateEdit.DateTime,
                                                        Convert.ToBoolean(checkEditRepeat.EditValue),
                                                        Convert.ToBoolean(checkEditProccessEmployeeData.EditValue),
@@ -153,7 +153,7 @@ namespace Access.Track
                 // the editor, then initialise the saved service by the id AddEditService returned.
                 this.main.setContainerInfoView(new ShowService(this.atAccessTrack));
                 this.main.currentServiceId = -1;
-                this.main.setDetailEditorServices(new emtpyControl() { });
+                this.main.setDetailEditorServices(new emtpyControl());
                 this.main.serviceController.InitService(_idService);
             }
             else

@@ -60,7 +60,7 @@ namespace Access.Track
             {
                 foreach (DataRow row in holidays)
                 {
-                    XtraTabPage page1 = new XtraTabPage(); ;
+                    XtraTabPage page1 = new XtraTabPage();
                     HolidayPopUpData p = new HolidayPopUpData(this.atAccessTrack, this.main);
 
                     // Positions 0 to 6 are day, month, year, fixe, name, desc and id, the column
@@ -84,7 +84,7 @@ namespace Access.Track
                 }
             }
             else {
-                XtraTabPage page1 = new XtraTabPage(); ;
+                XtraTabPage page1 = new XtraTabPage();
                 HolidayPopUpData p = new HolidayPopUpData(this.atAccessTrack, main);
 
 
@@ -124,7 +124,7 @@ namespace Access.Track
         private void simpleButtonAddHoliday_Click(object sender, EventArgs e)
         {
 
-            XtraTabPage page1 = new XtraTabPage(); ;
+            XtraTabPage page1 = new XtraTabPage();
             HolidayPopUpData p = new HolidayPopUpData(this.atAccessTrack, this.main);
 
             p.addDataToForm("-1", selectedDay,

@@ -73,7 +73,7 @@ namespace Access.Track
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
             DateTime d;
-            bool valid = DateTime.TryParseExact(this.textEditYear.Text + "-" + (this.comboBoxEditMonth.SelectedIndex + 1) + "-" + this.textEditDay.Text, "yyyy-M-d", null, 0, out d);
+            bool valid = DateTime.TryParseExact(this.textEditYear.Text + "-" + (this.comboBoxEditMonth.SelectedIndex + 1) + "-" + this.textEditDay.Text, "yyyy-M-d", null, System.Globalization.DateTimeStyles.None, out d);
             this.dxErrorProvider1.SetError(this.textEditDay, valid ? "" : "Data inválida");
             if (!valid)
                 return;

@@ -51,8 +51,6 @@ namespace Access.Track
         /// </summary>
         private void GetLookUpEditDevices()
         {
-            int i = 0;
-
             //Apaga da look up edit
             while (lookUpEditDevices.Properties.Columns.Count > 0)
                 lookUpEditDevices.Properties.Columns.RemoveAt(0);

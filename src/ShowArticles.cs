@@ -172,8 +172,7 @@ namespace Access.Track {
 		public string getSelectedRowID() {
 			// Returns null when nothing is selected and uses the first selected row otherwise. The
 			// cast expects the id cell to hold a string.
-			int n = gridView1.GetSelectedRows().Length;
-			if (n > 0)
+			if (gridView1.GetSelectedRows().Length > 0)
 				return (string)gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[this.gridColumnIdArticle.Name]);
 
 			return null;
@@ -181,8 +180,7 @@ namespace Access.Track {
 
 		// Get selected Article's name
 		public string getSelectedRowName() {
-			int n = gridView1.GetSelectedRows().Length;
-			if (n > 0)
+			if (gridView1.GetSelectedRows().Length > 0)
 				return (string)gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[this.gridColumnName.Name]);
 
 			return null;
@@ -219,7 +217,7 @@ namespace Access.Track {
 
 		// Add a new Article
 		private void simpleButtonNew_Click(object sender, EventArgs e) {
-			((DevExpress.XtraEditors.XtraUserControl)main.showArticlesDetails).Text = "Novo artigo";
+			main.showArticlesDetails.Text = "Novo artigo";
 
 			// An empty id is passed for a new article, and the return code of the load is ignored.
 			main.articlesDetails.AddArticlesDataToForm(String.Empty);
@@ -228,12 +226,11 @@ namespace Access.Track {
 		}
 
 		private void simpleButtonUpdate_Click(object sender, EventArgs e) {
-			int n = gridView1.GetSelectedRows().Length;
-			if (n > 0) {
+			if (gridView1.GetSelectedRows().Length > 0) {
 				// Reads the id of the first selected row in the same way as getSelectedRowID.
 				string rowId = (string)gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[this.gridColumnIdArticle.Name]);
 
-				((DevExpress.XtraEditors.XtraUserControl)main.showArticlesDetails).Text = "Editar artigo";
+				main.showArticlesDetails.Text = "Editar artigo";
 
 				main.articlesDetails.AddArticlesDataToForm(rowId);
 
@@ -242,13 +239,11 @@ namespace Access.Track {
 		}
 
 		private void simpleButtonDelete_Click(object sender, EventArgs e) {
-			int rc;
 			// Millisecond is only the 0-999 part of the current second, not an elapsed count.
 			int start = System.DateTime.Now.Millisecond;
 			string receivedData;
 			string alert;
-			int n = gridView1.GetSelectedRows().Length;
-			if (n > 0) {
+			if (gridView1.GetSelectedRows().Length > 0) {
 				string rowId = (string)gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[this.gridColumnIdArticle.Name]);
 				// For the all-zero id, no prompt is shown and no delete is sent.
 				if (!rowId.Equals("00000000-0000-0000-0000-000000000000")) {

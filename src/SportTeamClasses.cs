@@ -214,13 +214,12 @@ namespace Access.Track
                     sch.BD_ID = Convert.ToInt32(node.GetValue("IdSchedule"));
                     sch.Day = weekDay;
                     sch.Actived = false;
-                    sch.GraceTime = Convert.ToInt32(node.GetValue("TolerancePeriod")); ;
+                    sch.GraceTime = Convert.ToInt32(node.GetValue("TolerancePeriod"));
                     sch.MaxPunches = 0;
-                    TimeOfDayInterval tod = new TimeOfDayInterval();
                     // The TimeOfDay cell must hold a TimeOfDayInterval. Any other type throws
                     // InvalidCastException, and a null value fails at tod.Start. Start and End are
                     // copied unchanged into BeginTime and EndTime.
-                    tod = (TimeOfDayInterval)node.GetValue("TimeOfDay");
+                    TimeOfDayInterval tod = (TimeOfDayInterval)node.GetValue("TimeOfDay");
                     sch.BeginTime = tod.Start;
                     sch.EndTime = tod.End;
                     schedules.Add(sch);
