@@ -16,7 +16,7 @@ namespace Access.Track
             this.gridColumnDay = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnMonth = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnYear = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumnMonth2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.simpleButtonUpdate = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonChange = new DevExpress.XtraEditors.SimpleButton();
@@ -48,7 +48,7 @@ namespace Access.Track
             this.gridColumnDay,
             this.gridColumnMonth,
             this.gridColumnYear,
-            this.gridColumnMonth2,
+            this.gridColumnName,
             this.gridColumnId});
             this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
             this.gridColumnDay.Caption = "Dia";
@@ -60,9 +60,9 @@ namespace Access.Track
             this.gridColumnYear.Caption = "Ano";
             this.gridColumnYear.FieldName = "year";
             this.gridColumnYear.VisibleIndex = 2;
-            this.gridColumnMonth2.Caption = "Nome";
-            this.gridColumnMonth2.FieldName = "name";
-            this.gridColumnMonth2.VisibleIndex = 3;
+            this.gridColumnName.Caption = "Nome";
+            this.gridColumnName.FieldName = "name";
+            this.gridColumnName.VisibleIndex = 3;
             this.gridColumnId.FieldName = "id";
             this.simpleButtonUpdate.Text = "Atualizar";
             this.simpleButtonUpdate.Click += new System.EventHandler(this.simpleButtonUpdate_Click);
@@ -73,7 +73,7 @@ namespace Access.Track
             this.simpleButtonSync.Text = "Copiar para o ano seguinte";
             this.simpleButtonSync.Click += new System.EventHandler(this.simpleButtonSync_Click);
             this.simpleButtonClose.Text = "Fechar";
-            this.simpleButtonClose.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButtonClose.Click += new System.EventHandler(this.simpleButtonClose_Click);
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem1,
             this.layoutControlItem2,

@@ -53,7 +53,7 @@ namespace Access.Track
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox2;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnMonth2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnName;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditYEar;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
@@ -221,7 +221,7 @@ namespace Access.Track
         }
 
         // Botón para cerrar
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void simpleButtonClose_Click(object sender, EventArgs e)
         {
            main.setContainerInfoView(new EmptyViewInfo());
         }

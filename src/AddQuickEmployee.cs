@@ -185,13 +185,13 @@ namespace Access.Track
             if (this.deviceUSB == null)
             {
                 this.deviceUSB = new DeviceConnection(this.selectedDevice);
-                this.deviceUSB.OnVerifyRFIDCard += new EventHandler<RFIDCardVerifyEventArgs>(this.DetailEmployees_OnVerifyRFIDCard);
+                this.deviceUSB.OnVerifyRFIDCard += new EventHandler<RFIDCardVerifyEventArgs>(this.deviceUSB_OnVerifyRFIDCard);
                 this.deviceUSB.OnError += new EventHandler<DeviceConnErrorEventArgs>(this.deviceUSB_OnError);
             }
             this.deviceUSB.ReadCard();
         }
 
-        public void DetailEmployees_OnVerifyRFIDCard(object sender, RFIDCardVerifyEventArgs e)
+        public void deviceUSB_OnVerifyRFIDCard(object sender, RFIDCardVerifyEventArgs e)
         {
             this.ReadCard(e.CardNumber);
         }

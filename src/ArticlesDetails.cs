@@ -28,7 +28,7 @@ namespace Access.Track {
 		System.Data.DataTable articles;
 		private string previousHelpMenu;
 		#region Designer
-		private DevExpress.XtraEditors.GroupControl groupControlAddEmployee;
+		private DevExpress.XtraEditors.GroupControl groupControlArticle;
 		private DevExpress.XtraLayout.LayoutControl layoutControl1;
 
 		private DevExpress.XtraEditors.SimpleButton simpleButtonSave;
@@ -79,7 +79,7 @@ namespace Access.Track {
 
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.groupControlAddEmployee = new DevExpress.XtraEditors.GroupControl();
+			this.groupControlArticle = new DevExpress.XtraEditors.GroupControl();
 			this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
 			this.simpleButtonSave = new DevExpress.XtraEditors.SimpleButton();
 			this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
@@ -113,9 +113,9 @@ namespace Access.Track {
 			this.layoutControlItemCode = new DevExpress.XtraLayout.LayoutControlItem();
 			this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
 			this.emptySpaceItem8 = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.groupControlAddEmployee.Controls.Add(this.layoutControl1);
-			this.groupControlAddEmployee.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.groupControlAddEmployee.Text = "Artigo";
+			this.groupControlArticle.Controls.Add(this.layoutControl1);
+			this.groupControlArticle.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupControlArticle.Text = "Artigo";
 			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.layoutControl1.Root = this.layoutControlGroup1;
 			this.simpleButtonSave.Text = "Gravar";
@@ -179,7 +179,7 @@ namespace Access.Track {
 			this.emptySpaceItem8.Location = new System.Drawing.Point(100, 0);
 			this.layoutControlItem6.Control = this.simpleButtonCancel;
 			this.layoutControlItem6.Location = new System.Drawing.Point(200, 0);
-			this.Controls.Add(this.groupControlAddEmployee);
+			this.Controls.Add(this.groupControlArticle);
 			this.Load += new System.EventHandler(this.ArticlesDetails_Load);
 		}
 		#endregion

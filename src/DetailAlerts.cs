@@ -343,7 +343,7 @@ namespace Access.Track
             this._checkChildNodes(node, node.Checked);
             this._checkParentNodes(node, node.Checked);
             ArrayList ids = new ArrayList();
-            foreach (TreeListNode item in this.treeList1.AllNodes())
+            foreach (TreeListNode item in this.treeList1.GetNodeList())
                 if (item.Checked && "E".Equals(item.GetValue(this.treeListColumnType)))
                     ids.Add(item.GetValue(this.treeListColumnId));
             this.setSelectedEmployees(string.Join(",", ids.ToArray()));
@@ -365,7 +365,7 @@ namespace Access.Track
         {
             this.selectedEmployees = new ArrayList(s.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
             ArrayList names = new ArrayList();
-            foreach (TreeListNode item in this.treeList1.AllNodes())
+            foreach (TreeListNode item in this.treeList1.GetNodeList())
                 if ("E".Equals(item.GetValue(this.treeListColumnType)) && this.selectedEmployees.Contains(item.GetValue(this.treeListColumnId)))
                 {
                     item.Checked = true;

@@ -19,7 +19,7 @@ namespace Access.Track {
 		private string _idArticle;
 		private string previousHelpMenu;
 		#region Designer
-		private DevExpress.XtraEditors.GroupControl groupControlAddEmployee;
+		private DevExpress.XtraEditors.GroupControl groupControlTicketPrinters;
 		private DevExpress.XtraLayout.LayoutControl layoutControl1;
 
 		private DevExpress.XtraEditors.SimpleButton simpleButtonSave;
@@ -59,7 +59,7 @@ namespace Access.Track {
 
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.groupControlAddEmployee = new DevExpress.XtraEditors.GroupControl();
+			this.groupControlTicketPrinters = new DevExpress.XtraEditors.GroupControl();
 			this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
 			this.simpleButtonSave = new DevExpress.XtraEditors.SimpleButton();
 			this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
@@ -79,9 +79,9 @@ namespace Access.Track {
 			this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
 			this.layoutControlItem68 = new DevExpress.XtraLayout.LayoutControlItem();
 			this.emptySpaceItem8 = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.groupControlAddEmployee.Controls.Add(this.layoutControl1);
-			this.groupControlAddEmployee.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.groupControlAddEmployee.Text = "Impressoras de bilhetes";
+			this.groupControlTicketPrinters.Controls.Add(this.layoutControl1);
+			this.groupControlTicketPrinters.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupControlTicketPrinters.Text = "Impressoras de bilhetes";
 			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.layoutControl1.Root = this.layoutControlGroup1;
 			this.simpleButtonSave.Text = "Gravar";
@@ -116,7 +116,7 @@ namespace Access.Track {
 			this.emptySpaceItem8.Location = new System.Drawing.Point(100, 0);
 			this.layoutControlItem6.Control = this.simpleButtonCancel;
 			this.layoutControlItem6.Location = new System.Drawing.Point(200, 0);
-			this.Controls.Add(this.groupControlAddEmployee);
+			this.Controls.Add(this.groupControlTicketPrinters);
 			this.Load += new System.EventHandler(this.DeviceTicketsDetails_Load);
 		}
 		#endregion

@@ -160,7 +160,7 @@ namespace Access.Track
         private EmptySpaceItem emptySpaceItem8;
         private LayoutControlItem layoutControlItemMessage;
 
-        private GridColumn gridColumnIdDepartment;
+        private GridColumn gridColumnDepartment;
 
         private GridColumn gridColumnPhone;
 
@@ -391,7 +391,7 @@ namespace Access.Track
             this.colIdEmployee = new GridColumn();
             this.colNumber = new GridColumn();
             this.colName = new GridColumn();
-            this.gridColumnIdDepartment = new GridColumn();
+            this.gridColumnDepartment = new GridColumn();
             this.gridColumnPhone = new GridColumn();
             this.gridSelected = new GridControl();
             this.gridView2 = new GridView();
@@ -449,7 +449,7 @@ namespace Access.Track
             this.colIdEmployee,
             this.colNumber,
             this.colName,
-            this.gridColumnIdDepartment,
+            this.gridColumnDepartment,
             this.gridColumnPhone});
             this.gridView1.OptionsBehavior.Editable = false;
             this.gridView1.OptionsSelection.MultiSelect = true;
@@ -461,9 +461,9 @@ namespace Access.Track
             this.colName.Caption = "Nome";
             this.colName.FieldName = "Name";
             this.colName.VisibleIndex = 1;
-            this.gridColumnIdDepartment.Caption = "Departamento";
-            this.gridColumnIdDepartment.FieldName = "Department";
-            this.gridColumnIdDepartment.VisibleIndex = 2;
+            this.gridColumnDepartment.Caption = "Departamento";
+            this.gridColumnDepartment.FieldName = "Department";
+            this.gridColumnDepartment.VisibleIndex = 2;
             this.gridColumnPhone.Caption = "Telefone";
             this.gridColumnPhone.FieldName = "Phone";
             this.gridColumnPhone.VisibleIndex = 3;

@@ -153,7 +153,7 @@ namespace Access.Track {
 		}
 		#endregion
 
-		#region News Overview News display and update
+		#region Articles overview, display and update
 
 		public override void Refresh() {
 			// Only moves the selection to the first row, and only when the grid has rows.
@@ -161,7 +161,7 @@ namespace Access.Track {
 				gridView1.SelectRow(0);
 		}
 		
-		private void displayNews() {
+		private void displayArticles() {
 			this.RefreshData();
 			this.labelControlNumberOfArticles.Text = "Número de artigos: " + this.gridView1.RowCount;
 		}
@@ -282,7 +282,7 @@ namespace Access.Track {
 
 		#region Handle GUI Events
 		private void ShowArticles_Load(object sender, EventArgs e) {
-			this.displayNews();
+			this.displayArticles();
 		}
 
 		private void simpleButtonCancel_Click(object sender, EventArgs e) {

@@ -18,7 +18,7 @@ namespace Access.Track
         {
             this.groupControlSearch = new GroupControl();
             this.layoutControl1 = new LayoutControl();
-            this.gridControlAlerts = new DevExpress.XtraGrid.GridControl();
+            this.gridControlServices = new DevExpress.XtraGrid.GridControl();
             this.gridViewServices = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumnIdCloudService = new GridColumn();
             this.gridColumnName = new GridColumn();
@@ -50,7 +50,7 @@ namespace Access.Track
             this.groupControlSearch.Text = "Serviços";
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Root = this.layoutControlGroup1;
-            this.gridControlAlerts.MainView = this.gridViewServices;
+            this.gridControlServices.MainView = this.gridViewServices;
             this.gridViewServices.Columns.AddRange(new GridColumn[] {
             this.gridColumnIdCloudService,
             this.gridColumnName,
@@ -114,7 +114,7 @@ namespace Access.Track
             this.layoutControlItem6,
             this.emptySpaceItem1,
             this.layoutControlItem1});
-            this.layoutControlItem2.Control = this.gridControlAlerts;
+            this.layoutControlItem2.Control = this.gridControlServices;
             this.layoutControlItem4.Control = this.simpleButtonNew;
             this.layoutControlItem4.Location = new System.Drawing.Point(0, 1);
             this.layoutControlItem7.Control = this.simpleButtonEdit;

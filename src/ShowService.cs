@@ -38,7 +38,7 @@ namespace Access.Track
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private DevExpress.XtraGrid.GridControl gridControlAlerts;
+        private DevExpress.XtraGrid.GridControl gridControlServices;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewServices;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnIdCloudService;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
@@ -93,12 +93,12 @@ namespace Access.Track
             if (_dtAllServices != null)
             {
                 _dtAllServices.Clear();
-                this.gridControlAlerts.DataSource = _dtAllServices;
-                this.gridControlAlerts.Refresh();
+                this.gridControlServices.DataSource = _dtAllServices;
+                this.gridControlServices.Refresh();
             }
 
             _dtAllServices = this.atAccessTrack.ReadCloudsServices();
-            this.gridControlAlerts.DataSource = _dtAllServices;
+            this.gridControlServices.DataSource = _dtAllServices;
 
             // Read-only: services are changed through DetailService, not in the grid.
             this.gridViewServices.OptionsBehavior.ReadOnly = true;
@@ -195,12 +195,12 @@ namespace Access.Track
             if (_dtAllServices != null)
             {
                 _dtAllServices.Clear();
-                this.gridControlAlerts.DataSource = _dtAllServices;
-                this.gridControlAlerts.Refresh();
+                this.gridControlServices.DataSource = _dtAllServices;
+                this.gridControlServices.Refresh();
             }
 
             _dtAllServices = this.atAccessTrack.ReadCloudsServices();
-            this.gridControlAlerts.DataSource = _dtAllServices;           
+            this.gridControlServices.DataSource = _dtAllServices;           
             // Focus goes to the first row; the buttons are enabled only if that leaves a
             // non-negative handle.
             this.gridViewServices.FocusedRowHandle = 0;

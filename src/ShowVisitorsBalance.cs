@@ -31,7 +31,7 @@ namespace Access.Track {
         private System.Collections.ArrayList selectedDepartments;
         private System.Collections.ArrayList selectedVisitors;
         private string listIdVisitors;
-        private DataTable emplToShow;
+        private DataTable balancesToShow;
         private int selectedNodesCount = 0;
         private int processedCount = 0;
 
@@ -153,7 +153,7 @@ namespace Access.Track {
                 this.Invoke(this._setValueBar, this.processedCount);
                 this.Invoke(this._setProgressText, "Visitantes: " + this.processedCount + " de " + this.selectedNodesCount);
             }
-            this.emplToShow = balances;
+            this.balancesToShow = balances;
         }
 
         private void addLocalsToTree(TreeListNode loc) {
@@ -251,7 +251,7 @@ namespace Access.Track {
 
         private void updateSelectedVisitors() {
             this.selectedVisitors.Clear();
-            foreach (TreeListNode node in this.treeList1.AllNodes())
+            foreach (TreeListNode node in this.treeList1.GetNodeList())
                 if (node.Checked && Convert.ToString(node.GetValue(this.treeListColumnType)) == "V"
                     && (!this.checkEditOnlyMaster.Checked || Convert.ToBoolean(this.dtVisitors.Select("Id = " + node.GetValue(this.treeListColumnId))[0]["Master"])))
                     this.selectedVisitors.Add(node.GetValue(this.treeListColumnId));
@@ -276,7 +276,7 @@ namespace Access.Track {
             if (e.Error != null)
                 this.main.Log.LogEvent(e.Error);
             else if (!e.Cancelled)
-                this.gridControl1.DataSource = this.emplToShow;
+                this.gridControl1.DataSource = this.balancesToShow;
         }
 
         public void ActivateBackground() {

@@ -34,7 +34,7 @@ namespace Access.Track
         private LayoutControlItem layoutControlItem2;
         private EmptySpaceItem emptySpaceItem2;
         private LayoutControlGroup layoutControlGroup3;
-        private GridControl gridUserGroup;
+        private GridControl gridClients;
         private GridView gridView1;
         private LayoutControlItem layoutControlItem3;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnID;
@@ -100,7 +100,7 @@ namespace Access.Track
         private void simpleButtonConsult_Click(object sender, EventArgs e)
         {
             string ids = Convert.ToString(this.checkedComboBoxEditClients.EditValue);
-            this.gridUserGroup.DataSource = new DataView(this._dtVisitors, "Id IN (0" + (ids.Length > 0 ? ", " + ids : "") + ")", "", DataViewRowState.CurrentRows);
+            this.gridClients.DataSource = new DataView(this._dtVisitors, "Id IN (0" + (ids.Length > 0 ? ", " + ids : "") + ")", "", DataViewRowState.CurrentRows);
         }
 
         private void exportClients()
@@ -162,7 +162,7 @@ namespace Access.Track
             this.layoutControlGroup3 = new LayoutControlGroup();
             this.checkedComboBoxEditClients = new CheckedComboBoxEdit();
             this.simpleButtonConsult = new SimpleButton();
-            this.gridUserGroup = new GridControl();
+            this.gridClients = new GridControl();
             this.gridView1 = new GridView();
             this.gridColumnID = new GridColumn();
             this.colNumber = new GridColumn();
@@ -190,7 +190,7 @@ namespace Access.Track
             this.groupControlMain.Text = "Clientes";
             this.layoutControlMain.Dock = DockStyle.Fill;
             this.layoutControlMain.Root = this.layoutControlGroup1;
-            this.gridUserGroup.MainView = this.gridView1;
+            this.gridClients.MainView = this.gridView1;
             this.gridView1.Columns.AddRange(new GridColumn[] {
             this.colNumber,
             this.colName,
@@ -254,7 +254,7 @@ namespace Access.Track
             this.layoutControlItem4.Control = this.simpleButtonConsult;
             this.layoutControlItem4.Location = new System.Drawing.Point(300, 0);
             this.layoutControlItem4.Size = new System.Drawing.Size(100, 24);
-            this.layoutControlItem3.Control = this.gridUserGroup;
+            this.layoutControlItem3.Control = this.gridClients;
             this.layoutControlItem1.Control = this.simpleButtonExport;
             this.Controls.Add(this.groupControlMain);
             this.Load += new EventHandler(this.SportReportClients_Load);

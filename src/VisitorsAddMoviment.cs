@@ -48,7 +48,7 @@ namespace Access.Track {
             this.acTrack = acTrackRef;
             this.dateEditDate.EditValue = DateTime.Today;
             this.timeEdit.EditValue = DateTime.Now;
-            this.loadParkingMovementTypes();
+            this.loadMovementTypes();
             this.loadDevices();
         }
 
@@ -75,7 +75,7 @@ namespace Access.Track {
             main.setPreviewMaximized();
         }
 
-        private void loadParkingMovementTypes() {
+        private void loadMovementTypes() {
             this.lookUpEditMovType.Properties.DataSource = this.acTrack.ReadMovementTypes();
             this.lookUpEditMovType.EditValue = AccessTrack.EntryMovementType;
         }

@@ -53,7 +53,7 @@ namespace Access.Track.Tests
         private static TreeListNode Space(DetailAlerts detail, object id)
         {
             TreeList tree = Ui.Get<TreeList>(detail, "treeList1");
-            tree.FocusedNode = tree.AllNodes().Single(n => Equals(n.GetValue("Id"), id));
+            tree.FocusedNode = tree.GetNodeList().Single(n => Equals(n.GetValue("Id"), id));
             Ui.Call(detail, "treeList1_KeyDown", tree, new KeyEventArgs(Keys.Space));
             return tree.FocusedNode;
         }
@@ -90,7 +90,7 @@ namespace Access.Track.Tests
                 Assert.Equal("Alerta " + tag, Text(detail, "textEditName"));
                 Assert.Equal("912345678", Text(detail, "textEditSSpecificSMS"));
                 Assert.Equal("Ana " + tag + ", Rui " + tag, Text(detail, "popupContainerEditEmployees"));
-                Assert.Equal(CheckState.Checked, Ui.Get<TreeList>(detail, "treeList1").AllNodes().Single(n => Equals(n.GetValue("Id"), department)).CheckState);
+                Assert.Equal(CheckState.Checked, Ui.Get<TreeList>(detail, "treeList1").GetNodeList().Single(n => Equals(n.GetValue("Id"), department)).CheckState);
                 Ui.Click(detail, "simpleButtonClose");
 
                 Assert.Contains("eliminar", Ui.Answer(DialogResult.Yes, () => Ui.Click(list, "simpleButtonDelete")).Single());

@@ -112,7 +112,7 @@ namespace Access.Track.Tests
                 Assert.Contains(first, Listed(list));
 
                 var tree = Ui.Get<DevExpress.XtraTreeList.TreeList>(list, "treeList1");
-                Ui.Call(list, "SetCheckedNode", tree.AllNodes().Single(n => (string)n.GetValue("Name") == department));
+                Ui.Call(list, "SetCheckedNode", tree.GetNodeList().Single(n => (string)n.GetValue("Name") == department));
                 Ui.Call(list, "popupContainerEdit1_Closed", null, null);
                 Assert.Equal(new[] { first }, Listed(list));
             }

@@ -92,7 +92,7 @@ namespace Access.Track.Tests
                 SendManualSMS sms = this.Open(main);
                 Assert.DoesNotContain(n + 3, Listed(sms, "gridView1"));
                 var tree = Ui.Get<DevExpress.XtraTreeList.TreeList>(sms, "treeList1");
-                tree.FocusedNode = tree.AllNodes().Single(node => (string)node.GetValue("Name") == "Sms " + n);
+                tree.FocusedNode = tree.GetNodeList().Single(node => (string)node.GetValue("Name") == "Sms " + n);
                 Ui.Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Space));
                 Ui.Call(sms, "popupContainerEdit1_Closed", null, null);
                 Assert.Equal(new[] { n, n + 1 }, Listed(sms, "gridView1"));

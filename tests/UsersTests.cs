@@ -55,7 +55,7 @@ namespace Access.Track.Tests
                 Assert.Equal(new[] { tag, "e@x.pt", "912" }, new[] { "textEditName", "textEditEmail", "textEditPhone" }.Select(n => Edit(screen, n).Text));
                 var tree = Ui.Get<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
                 foreach (string name in new[] { tag + "a", tag + "c" })
-                    Ui.Call(screen, "ToggleNodeState", tree.AllNodes().Single(n => (string)n.GetValue("Name") == name));
+                    Ui.Call(screen, "ToggleNodeState", tree.GetNodeList().Single(n => (string)n.GetValue("Name") == name));
                 Ui.Call(screen, "popupContainerEdit1_Closed", null, null);
                 Ui.Get<CheckedComboBoxEdit>(screen, "checkedComboBoxEditDevices").SetEditValue(device);
                 Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(screen, "simpleButtonSave")));

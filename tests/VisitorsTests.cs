@@ -53,7 +53,7 @@ public class VisitorsTests
                 main.AccessTrack.InsertVisitorMovement(move.EndsWith("R") ? rui : ana, 0, DateTime.Parse(move.Substring(0, 10)), move[11] - '0', "");
             var screen = Ui.Open<ShowVisitorsBalance>(main, "barButtonItemVisitorsBalance");
             var tree = Ui.Get<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
-            tree.FocusedNode = tree.AllNodes().Single(n => (string)n.GetValue("Name") == "L" + Tag);
+            tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("Name") == "L" + Tag);
             Ui.Call(screen, "treeList1_KeyDown", null, new KeyEventArgs(Keys.Space));
             Ui.Get<PopupContainerEdit>(screen, "popupContainerEditVisitors").ClosePopup();
             Assert.Equal("Rui=4 Ana=8", Balances(screen));

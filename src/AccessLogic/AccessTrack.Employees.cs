@@ -14,30 +14,30 @@ namespace AccessLogic
         /// <summary>Every employee, with the name of the department as Department.</summary>
         public DataTable ReadEmployees()
         {
-            return this.QueryEmployees("SELECT e.Id, e.Number, e.Name, e.InternalNumber, e.City, e.DepartmentId, d.Name AS Department, e.GroupId, e.Phone, e.Email, e.Photo, e.Enabled, e.PaymentDate FROM Employees e LEFT JOIN Departments d ON d.Id = e.DepartmentId ORDER BY e.Number");
+            return this.QueryTable("SELECT e.Id, e.Number, e.Name, e.InternalNumber, e.City, e.DepartmentId, d.Name AS Department, e.GroupId, e.Phone, e.Email, e.Photo, e.Enabled, e.PaymentDate FROM Employees e LEFT JOIN Departments d ON d.Id = e.DepartmentId ORDER BY e.Number");
         }
 
         public DataTable ReadDepartments()
         {
-            return this.QueryEmployees("SELECT Id, ParentId, Name FROM Departments ORDER BY Name");
+            return this.QueryTable("SELECT Id, ParentId, Name FROM Departments ORDER BY Name");
         }
 
         public DataTable ReadGroups()
         {
-            return this.QueryEmployees("SELECT Id, Name FROM Groups ORDER BY Name");
+            return this.QueryTable("SELECT Id, Name FROM Groups ORDER BY Name");
         }
 
         /// <summary>The enabled USB card readers attached to this computer.</summary>
         public DataTable ReadCardReaders()
         {
-            return this.QueryEmployees("SELECT Id, Name, Address FROM Devices WHERE Type = @type AND Enabled = 1 AND Computer = @computer ORDER BY Name",
+            return this.QueryTable("SELECT Id, Name, Address FROM Devices WHERE Type = @type AND Enabled = 1 AND Computer = @computer ORDER BY Name",
                 new SqlParameter("@type", CardReaderType), new SqlParameter("@computer", Environment.MachineName));
         }
 
         /// <summary>The employee holding the card (no row for an unknown card), with the card as CardNumber.</summary>
         public DataTable ReadEmployeeByCard(string cardNumber)
         {
-            return this.QueryEmployees("SELECT e.Id, e.Number, e.Name, c.CardNumber, e.PaymentDate, e.Photo FROM Cards c INNER JOIN Employees e ON e.Id = c.EmployeeId WHERE c.CardNumber = @card",
+            return this.QueryTable("SELECT e.Id, e.Number, e.Name, c.CardNumber, e.PaymentDate, e.Photo FROM Cards c INNER JOIN Employees e ON e.Id = c.EmployeeId WHERE c.CardNumber = @card",
                 new SqlParameter("@card", cardNumber));
         }
 
@@ -71,7 +71,7 @@ namespace AccessLogic
                 new SqlParameter("@enabled", enabled), new SqlParameter("@id", id));
         }
 
-        private DataTable QueryEmployees(string sql, params SqlParameter[] parameters)
+        private DataTable QueryTable(string sql, params SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteDataset(this.ConnectionString, CommandType.Text, sql, parameters).Tables[0];
         }

@@ -9,7 +9,7 @@ namespace AccessLogic
     {
         public DataTable ReadAuthenticationPaths()
         {
-            return this.QueryEmployees("SELECT Id, Name FROM AuthenticationPaths ORDER BY Name");
+            return this.QueryTable("SELECT Id, Name FROM AuthenticationPaths ORDER BY Name");
         }
 
         public void InsertAuthenticationPath(string name)
@@ -35,7 +35,7 @@ namespace AccessLogic
         public DataTable ReadSchedules(bool groups)
         {
             string schedule = "s.Id AS IdTimeZonesGroupsSchedules, s.IdUser, s.IdDevice, v.Name AS Device, s.Schedule, s.StartDate, s.EndDate FROM TimeZonesGroupsSchedules s LEFT JOIN Devices v ON v.Id = s.IdDevice ";
-            return this.QueryEmployees(groups
+            return this.QueryTable(groups
                 ? "SELECT g.Id AS ID, NULL AS Number, g.Name, NULL AS Department, " + schedule + "INNER JOIN Groups g ON g.Id = s.IdGroup ORDER BY g.Name, s.StartDate"
                 : "SELECT e.Id AS ID, e.Number, e.Name, d.Name AS Department, " + schedule + "INNER JOIN Employees e ON e.Id = s.IdUser LEFT JOIN Departments d ON d.Id = e.DepartmentId ORDER BY e.Number, s.StartDate");
         }

@@ -12,7 +12,7 @@ namespace AccessLogic
         public DataTable LoadSportMoviments(object devices, int filter, DateTime startDate, DateTime endDate)
         {
             object[] ids = (object[])devices;
-            return this.QueryEmployees("SELECT v.Id, v.Photo, v.Number, v.Name, m.MovementDate, t.Name AS Type, m.Info FROM VisitorMovements m INNER JOIN Visitors v ON v.Id = m.VisitorId INNER JOIN MovementTypes t"
+            return this.QueryTable("SELECT v.Id, v.Photo, v.Number, v.Name, m.MovementDate, t.Name AS Type, m.Info FROM VisitorMovements m INNER JOIN Visitors v ON v.Id = m.VisitorId INNER JOIN MovementTypes t"
                 + " ON t.Id = m.MovementType WHERE m.MovementDate >= @start AND m.MovementDate < @end AND (@type = 0 OR m.MovementType = @type)" + (ids.Length > 0 ? " AND m.DeviceId = @device" : "")
                 + " ORDER BY m.MovementDate DESC", new SqlParameter("@start", startDate.Date), new SqlParameter("@end", endDate.Date.AddDays(1)), new SqlParameter("@type", filter),
                 new SqlParameter("@device", ids.Length > 0 ? ids[0] : 0));
@@ -20,7 +20,7 @@ namespace AccessLogic
 
         public DataTable ReadSportClassesClients()
         {
-            return this.QueryEmployees("SELECT u.ClassId, c.Name AS ClassName, c.MaxUsers, (SELECT COUNT(*) FROM SportClassClients n WHERE n.ClassId = u.ClassId) AS Users, v.Id AS IdVisitors,"
+            return this.QueryTable("SELECT u.ClassId, c.Name AS ClassName, c.MaxUsers, (SELECT COUNT(*) FROM SportClassClients n WHERE n.ClassId = u.ClassId) AS Users, v.Id AS IdVisitors,"
                 + " v.Number, v.Name, v.BirthDate, v.TaxNumber, v.Cellphone, v.Photo, u.EndDate FROM SportClassClients u INNER JOIN SportClasses c ON c.BD_ID = u.ClassId"
                 + " INNER JOIN Visitors v ON v.Id = u.VisitorId ORDER BY v.Name");
         }
@@ -28,19 +28,19 @@ namespace AccessLogic
         /// <summary>The classes (inactive too if asked), with the entries of their clients on day.</summary>
         public DataTable ReadSportClasses(bool inactive, DateTime day)
         {
-            return this.QueryEmployees("SELECT c.BD_ID, c.Name, c.Active, c.MaxUsers, (SELECT COUNT(*) FROM VisitorMovements m INNER JOIN SportClassClients u ON u.VisitorId = m.VisitorId"
+            return this.QueryTable("SELECT c.BD_ID, c.Name, c.Active, c.MaxUsers, (SELECT COUNT(*) FROM VisitorMovements m INNER JOIN SportClassClients u ON u.VisitorId = m.VisitorId"
                 + " WHERE u.ClassId = c.BD_ID AND m.MovementType = @entry AND m.MovementDate >= @day AND m.MovementDate < @next) AS Entries FROM SportClasses c WHERE c.Active = 1 OR @inactive = 1 ORDER BY c.Name",
                 new SqlParameter("@entry", EntryMovementType), new SqlParameter("@day", day.Date), new SqlParameter("@next", day.Date.AddDays(1)), new SqlParameter("@inactive", inactive));
         }
 
         public DataTable ReadSportTimeLines()
         {
-            return this.QueryEmployees("SELECT BD_ID, Name, BeginTime, EndTime, TolerancePeriod FROM SportTimeLines ORDER BY BeginTime");
+            return this.QueryTable("SELECT BD_ID, Name, BeginTime, EndTime, TolerancePeriod FROM SportTimeLines ORDER BY BeginTime");
         }
 
         public DataTable ReadSportClassSchedules(int classId)
         {
-            return this.QueryEmployees("SELECT Day, TimeLineId FROM SportClassSchedules WHERE ClassId = @id", new SqlParameter("@id", classId));
+            return this.QueryTable("SELECT Day, TimeLineId FROM SportClassSchedules WHERE ClassId = @id", new SqlParameter("@id", classId));
         }
 
         public int SaveSportClass(int id, string name, bool active)

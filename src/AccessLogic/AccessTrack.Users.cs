@@ -13,12 +13,12 @@ namespace AccessLogic
         /// <summary>Every user, without the password.</summary>
         public DataTable ReadUsers()
         {
-            return this.QueryEmployees("SELECT Id, Username, Name, Email, Phone, Active, PermissionId, EmployeeId FROM Users ORDER BY Username");
+            return this.QueryTable("SELECT Id, Username, Name, Email, Phone, Active, PermissionId, EmployeeId FROM Users ORDER BY Username");
         }
 
         public DataTable ReadPermissions()
         {
-            return this.QueryEmployees("SELECT Id, Name FROM Permissions ORDER BY Id");
+            return this.QueryTable("SELECT Id, Name FROM Permissions ORDER BY Id");
         }
 
         /// <summary>The Ids of the departments the user may see.</summary>
@@ -75,7 +75,7 @@ namespace AccessLogic
         private ArrayList ReadUserIds(string sql, string userId)
         {
             ArrayList ids = new ArrayList();
-            foreach (DataRow row in this.QueryEmployees(sql, new SqlParameter("@user", userId)).Rows)
+            foreach (DataRow row in this.QueryTable(sql, new SqlParameter("@user", userId)).Rows)
                 ids.Add(row[0]);
             return ids;
         }

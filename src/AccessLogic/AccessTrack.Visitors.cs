@@ -16,30 +16,30 @@ namespace AccessLogic
 
         public DataTable ReadLocations()
         {
-            return this.QueryEmployees("SELECT Id, ParentId, Name FROM Locations ORDER BY Name");
+            return this.QueryTable("SELECT Id, ParentId, Name FROM Locations ORDER BY Name");
         }
 
         public DataTable ReadVisitors()
         {
-            return this.QueryEmployees("SELECT Id, Number, Name, Company, CardNumber, LocationId, Master, Observations, Document, BirthDate, Profession, Address, TaxNumber, Cellphone, Email FROM Visitors WHERE Enabled = 1 ORDER BY Name");
+            return this.QueryTable("SELECT Id, Number, Name, Company, CardNumber, LocationId, Master, Observations, Document, BirthDate, Profession, Address, TaxNumber, Cellphone, Email FROM Visitors WHERE Enabled = 1 ORDER BY Name");
         }
 
         /// <summary>The visitor's row shown in the balance, with Balance: Entries less the entry movements from RequisitionDate to ExpiringDate.</summary>
         public DataTable ReadVisitorBalance(int visitorId)
         {
-            return this.QueryEmployees("SELECT v.CardNumber, v.Number, v.Name, v.Company, v.RequisitionDate, v.Entries - (SELECT COUNT(*) FROM VisitorMovements m WHERE m.VisitorId = v.Id AND m.MovementType = @type"
+            return this.QueryTable("SELECT v.CardNumber, v.Number, v.Name, v.Company, v.RequisitionDate, v.Entries - (SELECT COUNT(*) FROM VisitorMovements m WHERE m.VisitorId = v.Id AND m.MovementType = @type"
                 + " AND (v.RequisitionDate IS NULL OR m.MovementDate >= v.RequisitionDate) AND (v.ExpiringDate IS NULL OR m.MovementDate <= v.ExpiringDate)) AS Balance, v.ExpiringDate FROM Visitors v WHERE v.Id = @id",
                 new SqlParameter("@type", EntryMovementType), new SqlParameter("@id", visitorId));
         }
 
         public DataTable ReadMovementTypes()
         {
-            return this.QueryEmployees("SELECT Id, Name FROM MovementTypes ORDER BY Id");
+            return this.QueryTable("SELECT Id, Name FROM MovementTypes ORDER BY Id");
         }
 
         public DataTable ReadDevices()
         {
-            return this.QueryEmployees("SELECT Id, Name FROM Devices WHERE Enabled = 1 ORDER BY Name");
+            return this.QueryTable("SELECT Id, Name FROM Devices WHERE Enabled = 1 ORDER BY Name");
         }
 
         public void InsertVisitorMovement(int visitorId, int deviceId, DateTime date, int type, string info)

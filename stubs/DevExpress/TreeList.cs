@@ -105,9 +105,9 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, parentNodeId < 0 ? null : FindNodeByID(parentNodeId)); }
 
-        public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
+        public TreeListNode FindNodeByID(int id) { return GetNodeList().FirstOrDefault(n => n.Id == id); }
 
-        public IEnumerable<TreeListNode> AllNodes() { return Nodes.Descendants(); }
+        public List<TreeListNode> GetNodeList() { return Nodes.Descendants().ToList(); }
 
         public void ClearNodes() { Nodes.Clear(); }
         public void BeginUnboundLoad() { View.BeginUpdate(); }
