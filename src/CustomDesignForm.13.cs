@@ -28,7 +28,6 @@ namespace Access.Track
             try
             {
 
-                #region Model Driven Change
 
 
                 // Required for Visual Studio .NET Windows Forms designer support
@@ -44,7 +43,6 @@ namespace Access.Track
                 );
 
                 ImageOptions.ImageUri = "file:///" + ConfigSettings.ImagesFolder;
-                #endregion
             }
             catch (Exception x)
             {
@@ -53,13 +51,11 @@ namespace Access.Track
                 DebugBox.ErrorAsync(x);
             }
         }
-        #region Model Driven Change
 
         void reportDesignTool_ToolboxAssigned(object sender, System.EventArgs e)
         {
         }
 
-        #endregion
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -191,7 +187,6 @@ namespace Access.Track
             string logoFolder = logoFile.Contains(":") ? "" : imagesFolder;
             companyLogoReportPath = logoFolder + logoFile;
         }
-        #region Model Driven Change
 
         protected override void SaveLayout()
         {
@@ -201,6 +196,5 @@ namespace Access.Track
         {
             base.RestoreLayout();
         }
-        #endregion
     }
 }

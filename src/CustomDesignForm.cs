@@ -4,7 +4,7 @@ namespace Access.Track
 {
 	/// <summary>
 	/// Report designer window; layout saving and restoring go through the overrides in
-	/// CustomDesignForm.2.cs.
+	/// CustomDesignForm.DockLayout.cs.
 	/// </summary>
 	public partial class CustomDesignForm : XRDesignFormExBase
 	{

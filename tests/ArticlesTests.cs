@@ -12,7 +12,7 @@ namespace Access.Track.Tests
 {
     public class ArticlesTests : IDisposable
     {
-        private readonly string cwd = Directory.GetCurrentDirectory(), tag = "T4" + DateTime.Now.Ticks % 100000000;
+        private readonly string cwd = Directory.GetCurrentDirectory(), tag = "T" + DateTime.Now.Ticks % 100000000;
 
         // The program runs in src/bin/Debug, where its ..\..\Resources paths land on src/Resources.
         public ArticlesTests()

@@ -52,7 +52,7 @@ namespace Access.Track.Tests
         {
             FormMain main = Ui.Main();
             string database = (string)new DbConnectionStringBuilder { ConnectionString = main.AccessTrack.ConnectionString }["Database"];
-            Sql(main, "CREATE PROCEDURE ImportTest9() SELECT 1");
+            Sql(main, "CREATE PROCEDURE ImportTest() SELECT 1");
             Properties.Settings.Default.IntegrationPassword = "";
             try
             {
@@ -67,13 +67,13 @@ namespace Access.Track.Tests
 
                 Ui.Get<TextEdit>(link, "textEditPassword").Text = "accesstrack";
                 Assert.Contains("Ligado", Click(link, "simpleButtonTestDBConnection"));
-                Assert.Contains("ImportTest9", Enumerable.Range(0, operations.Properties.GetDataSourceRowCount()).Select(i => operations.Properties.GetDataSourceValue("Name", i)));
+                Assert.Contains("ImportTest", Enumerable.Range(0, operations.Properties.GetDataSourceRowCount()).Select(i => operations.Properties.GetDataSourceValue("Name", i)));
 
                 link = Shown<Integration_SoftwaresDalbevia>(Ui.Open<ImportExport>(main, "barButtonItemImportExport"), 2);
                 Assert.Equal(database, Ui.Get<TextEdit>(link, "textEditDataBase").Text);
                 Assert.Equal("accesstrack", Ui.Get<TextEdit>(link, "textEditPassword").Text);
             }
-            finally { Sql(main, "DROP PROCEDURE IF EXISTS ImportTest9"); main.Close(); }
+            finally { Sql(main, "DROP PROCEDURE IF EXISTS ImportTest"); main.Close(); }
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Access.Track.Tests
         {
             FormMain main = Ui.Main();
             string connection = main.AccessTrack.ConnectionString;
-            SqlHelper.ExecuteNonQuery(connection, CommandType.Text, "INSERT INTO Devices (Name, Type, Address) VALUES ('Suprema test 15', 'Suprema', 'localhost')");
+            SqlHelper.ExecuteNonQuery(connection, CommandType.Text, "INSERT INTO Devices (Name, Type, Address) VALUES ('Suprema test', 'Suprema', 'localhost')");
             try
             {
                 setSuprema screen = Ui.Open<setSuprema>(main, "barButtonItemSuprema");
@@ -41,7 +41,7 @@ namespace Access.Track.Tests
             }
             finally
             {
-                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, "DELETE FROM Devices WHERE Name = 'Suprema test 15'");
+                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, "DELETE FROM Devices WHERE Name = 'Suprema test'");
                 main.Close();
             }
         }
