@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using AccessLogic;
-using System.Collections;
 using System.Collections.Generic;
 using Microsoft.ApplicationBlocks.Data;
 using System.Data.SqlClient;
@@ -165,16 +164,15 @@ namespace Access.Track
             {
                 // Deletes every selected row, not only the focused one, and skips handles of -1. A
                 // failed delete shows its own alert and the loop carries on.
-                IEnumerator iterator = this.gridViewServices.GetSelectedRows().GetEnumerator();
-                while (iterator.MoveNext())
+                foreach (int handle in this.gridViewServices.GetSelectedRows())
                 {
-                    if ((iterator.Current != null) && ((int)iterator.Current != -1))
+                    if (handle != -1)
                     {
-                        if (!this.atAccessTrack.DeleteService(int.Parse(this.gridViewServices.GetRowCellValue((int)iterator.Current, "id").ToString())))
+                        if (!this.atAccessTrack.DeleteService(int.Parse(this.gridViewServices.GetRowCellValue(handle, "id").ToString())))
                         {
-                            FormAlert alertError1 = new FormAlert(this.atAccessTrack, this.atAccessTrack.FormMain, FormAlert.ALERT_INCORRECTINFO_ID);
-                            alertError1.setInfoLabelText(this.atAccessTrack.RM.GetString("sexception012", this.atAccessTrack.CurrentCulture));
-                            alertError1.ShowDialog();
+                            FormAlert alertError = new FormAlert(this.atAccessTrack, this.atAccessTrack.FormMain, FormAlert.ALERT_INCORRECTINFO_ID);
+                            alertError.setInfoLabelText(this.atAccessTrack.RM.GetString("sexception012", this.atAccessTrack.CurrentCulture));
+                            alertError.ShowDialog();
                         }
                     }
                 }
