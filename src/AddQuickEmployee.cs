@@ -127,8 +127,8 @@ namespace Access.Track
         }
 
         /// <summary>
-        /// Returns cardNumber unchanged when accepted and string.Empty when rejected. Every rejection of
-        /// non-empty input shows a warning first, so callers only need to check for empty.
+        /// Returns cardNumber unchanged when accepted and string.Empty when rejected. Every rejection
+        /// of non-empty input shows a warning first, so callers only need to check for empty.
         /// </summary>
         private string ValidateCardNumber(string cardNumber)
         {
@@ -136,7 +136,8 @@ namespace Access.Track
             if (string.IsNullOrEmpty(cardNumber))
                 return string.Empty;
             // Exact, case-sensitive comparison, so a lowercase form of this value does not match
-            // here. It reads the text box, which is also what FormatCardNumber passes in as cardNumber.
+            // here. It reads the text box, which is also what FormatCardNumber passes in as
+            // cardNumber.
             if (this.textEditCardNumber.Text == "FFFFFFFF")
             {
                 this.main.ShowWarningDialog("Este cartão contém raparigas!");

@@ -358,12 +358,12 @@ namespace Access.Track
         #region Métodos
         
         /// <summary>
-        /// The employees whose ids s lists (comma-separated) become the recipients: checked in the tree
-        /// and named in the popup's box.
+        /// The employees whose ids employeeIds lists (comma-separated) become the recipients: checked in
+        /// the tree and named in the popup's box.
         /// </summary>
-        private void setSelectedEmployees(string s)      
+        private void setSelectedEmployees(string employeeIds)      
         {
-            this.selectedEmployees = new ArrayList(s.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            this.selectedEmployees = new ArrayList(employeeIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
             ArrayList names = new ArrayList();
             foreach (TreeListNode item in this.treeList1.GetNodeList())
                 if ("E".Equals(item.GetValue(this.treeListColumnType)) && this.selectedEmployees.Contains(item.GetValue(this.treeListColumnId)))

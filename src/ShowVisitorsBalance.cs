@@ -232,15 +232,15 @@ namespace Access.Track {
             this.main.setContainerInfoView(new EmptyViewInfo());
         }
 
-        private void setSelectedVisitorsValue(bool b) {
+        private void setSelectedVisitorsValue(bool value) {
             
         }
 
-        private void setSelectedDepartmentsValue(bool b) {
+        private void setSelectedDepartmentsValue(bool value) {
             
         }
 
-        private void setOnlyMasterValue(bool b) {
+        private void setOnlyMasterValue(bool value) {
             
         }
 
