@@ -379,17 +379,8 @@ namespace Access.Track
             //Si ya está añadido no hace nada
             if (result == 0)
             {
-                int newId;
-                // fixe is compared as text because the grid columns hold strings.
-                if (this.gridView1.GetFocusedRowCellValue("fixe").ToString() == "False")
-                {
-                    newId = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
-                }
-                else
-                {
-                    // A fixed holiday goes into the next year too.
-                    newId = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
-                }
+                // Fixed or not, the holiday goes into the next year.
+                int newId = Convert.ToInt32(this.main.AccessTrack.InsertHoliday(day, month, dateNavigator1.SelectionStart.Year + 1, Convert.ToBoolean(this.gridView1.GetFocusedRowCellValue("fixe").ToString()), this.gridView1.GetFocusedRowCellValue("name").ToString(), this.gridView1.GetFocusedRowCellValue("desc").ToString()));
                 
                 // The insert result is converted to a number; only a non-zero result shows the
                 // success message.
